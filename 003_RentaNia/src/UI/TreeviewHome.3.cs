@@ -1,0 +1,94 @@
+using System.Windows.Forms;
+using DataAccessLayer;
+using RentaNia.UI.Forms;
+using System.Xml.Serialization;
+using RentaNia.UI.Dialog;
+using SignalRClient49;
+
+using Microsoft.AspNet.SignalR.Client;
+using System.Security.Cryptography;
+using System.Runtime.Serialization.Json;
+using Newtonsoft.Json;
+
+namespace RentaNia.UI
+{
+    public partial class TreeviewHome : Telerik.WinControls.UI.RadForm
+    {
+
+        /// <summary>
+        /// Runs for each chat item as it is formatted and sets every style each time, so no earlier
+        /// message's look carries over.
+        /// </summary>
+        private void mainchat_ItemFormatting(object sender, Telerik.WinControls.UI.ChatItemElementEventArgs e)
+            {
+
+                Telerik.WinControls.UI.LightVisualElement lightVisualElement1 = e.ItemElement.MainMessageElement;
+                Telerik.WinControls.UI.ChatMessageNameElement chatMessageNameElement = e.ItemElement.NameLabelElement;
+
+                e.ItemElement.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
+                // The -3 top margin draws bubbles 3 px closer together, and the 40 right margin
+                // keeps them clear of the right edge.
+                e.ItemElement.Margin = new System.Windows.Forms.Padding(0, -3, 40, 0);
+                e.ItemElement.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+                e.ItemElement.DrawFill = false;
+                lightVisualElement1.ShadowDepth = 3;
+                // A depth is set but the colour is transparent, so no shadow is visible while this
+                // colour stays.
+                lightVisualElement1.ShadowColor = System.Drawing.Color.Transparent;
+                e.ItemElement.GradientStyle = Telerik.WinControls.GradientStyles.Solid;
+                lightVisualElement1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+                chatMessageNameElement.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+
+                if (!e.ItemElement.IsOwnMessage)
+                {
+                    lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
+
+                }
+                else
+                {
+                    lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
+
+                }
+                    // This check must come after the default colours: in referral or business
+                    // chats it swaps them, so own messages get #dcf4fd and others #f2f6f9. Moving
+                    // it earlier would let the defaults win.
+                    if((ViewSendReferal.PatientName != "")|| (BussinessChat.frombussiness != ""))
+                {
+                    if (e.ItemElement.IsOwnMessage)
+                    {
+                        lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
+
+                    }
+                    else
+                    {
+                        lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
+
+                    }
+                }
+          
+
+                System.Drawing.Font nameFont = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+
+                Telerik.WinControls.UI.ChatMessageAvatarElement avatarElement = e.ItemElement.AvatarPictureElement;
+                Telerik.WinControls.UI.ChatMessageStatusElement chatMessageStatusElement = e.ItemElement.StatusLabelElement;
+                // The avatar is drawn and the bubble filled only for other people's messages.
+                if (!e.ItemElement.IsOwnMessage)
+                {
+                    avatarElement.DrawImage = true;
+                    chatMessageNameElement.Font = nameFont;
+                    lightVisualElement1.DrawFill = true;
+                }
+            else
+            {
+                    // Chat item elements can be reused for other messages, so values set locally
+                    // for another sender's message are cleared here rather than left on the
+                    // element.
+                    avatarElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.ImageProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    chatMessageStatusElement.ResetValue(Telerik.WinControls.RadElement.VisibilityProperty, Telerik.WinControls.ValueResetFlags.Local);
+
+                }
+            
+
+        }
+    }
+}
