@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Installs what is missing (apt-get), builds the native stand-ins and every project, then runs the
+# tests under Xvfb with Mono. `bash build.sh build` stops after the build.
+set -euo pipefail
+cd "$(dirname "$0")"
+missing=()
+command -v mono >/dev/null || missing+=(mono-complete)
+command -v xvfb-run >/dev/null || missing+=(xvfb xauth)
+[ -e /usr/lib/libgdiplus.so ] || missing+=(libgdiplus)
+command -v gcc >/dev/null || missing+=(gcc)
+if [ ${#missing[@]} -gt 0 ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
+fi
+[ -f stubs/native/build.sh ] && bash stubs/native/build.sh
+dotnet build Program.slnx -nologo -v q
+[ "${1:-}" = build ] && exit 0
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+export MONO_IOMAP=all
+out=$(mktemp)
+set +e
+xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+set -e
+# The plain closing line: N passed, N failed.
+awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
+     END { print t - f - e " passed, " f + e " failed" }' "$out"
+rm -f "$out"
+exit $rc
