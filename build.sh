@@ -8,6 +8,7 @@ command -v mono >/dev/null || missing+=(mono-complete)
 command -v xvfb-run >/dev/null || missing+=(xvfb xauth)
 [ -e /usr/lib/libgdiplus.so ] || missing+=(libgdiplus)
 command -v gcc >/dev/null || missing+=(gcc)
+command -v curl >/dev/null || missing+=(curl)
 if [ ${#missing[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null

@@ -135,6 +135,10 @@ namespace RentaNia
                     BindReferralsUnreadCount(currentId, sendReferrals, receiveReferrals)
                 );
 
+                _hubProxy.On<string, string, string, string>("BindUnreadChatCount", (currentId, unreadChatLevel1, unreadChatLevel2, locations) =>
+                    BindUnreadChatCount(currentId, unreadChatLevel1, unreadChatLevel2, locations)
+                );
+
                 _hubProxy.On<string, string, string>("BindReferralDetailViaWeb", (currentId, toBusinessID, referralType) =>
                    BindReferralDetailViaWeb(currentId, toBusinessID, referralType)
                );

@@ -9,11 +9,9 @@ using RentaNia.Models;
 using Telerik.WinControls.Data;
 using RentaNia.UI;
 using Capshot;
-using RentaNia.Account;
 using RentaNia.Properties;
 using System.Data;
 using Telerik.WinControls;
-using RentaNia.Model;
 
 
 namespace RentaNia
@@ -28,7 +26,7 @@ namespace RentaNia
         private void BindToothChart()
         {
             // A null list skips every permanent tooth. An empty list matches nothing. The match is
-            // a substring test on each entry, not an equality test.
+            // a substring test on each permanent entry; primary entries must equal their code.
             if (Permanentlist != null && Permanentlist.Any(str => str.Contains("21")))
             {
                 // A new Bitmap is made from the resource, so each box gets its own image object.
@@ -98,83 +96,83 @@ namespace RentaNia
 
             // Primary codes 1 to 20 map in order to boxes A to T. For example, "1" marks picboxA
             // and "20" marks picboxT.
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("1")))
+            if (Primarylist != null && Primarylist.Any(str => str == "1"))
             {
                 this.picboxA.Image = new Bitmap(Properties.Resources.CA);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("2")))
+            if (Primarylist != null && Primarylist.Any(str => str == "2"))
             {
                 this.picboxB.Image = new Bitmap(Properties.Resources.CB);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("3")))
+            if (Primarylist != null && Primarylist.Any(str => str == "3"))
             {
                 this.picboxC.Image = new Bitmap(Properties.Resources.CC);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("4")))
+            if (Primarylist != null && Primarylist.Any(str => str == "4"))
             {
                 this.picbocD.Image = new Bitmap(Properties.Resources.CD);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("5")))
+            if (Primarylist != null && Primarylist.Any(str => str == "5"))
             {
                 this.picboxE.Image = new Bitmap(Properties.Resources.CE);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("6")))
+            if (Primarylist != null && Primarylist.Any(str => str == "6"))
             {
                 this.picboxF.Image = new Bitmap(Properties.Resources.CF);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("7")))
+            if (Primarylist != null && Primarylist.Any(str => str == "7"))
             {
                 this.picboxG.Image = new Bitmap(Properties.Resources.CG);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("8")))
+            if (Primarylist != null && Primarylist.Any(str => str == "8"))
             {
                 this.picboxH.Image = new Bitmap(Properties.Resources.CH);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("9")))
+            if (Primarylist != null && Primarylist.Any(str => str == "9"))
             {
                 this.picboxI.Image = new Bitmap(Properties.Resources.CI);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("10")))
+            if (Primarylist != null && Primarylist.Any(str => str == "10"))
             {
                 this.picboxJ.Image = new Bitmap(Properties.Resources.CJ);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("11")))
+            if (Primarylist != null && Primarylist.Any(str => str == "11"))
             {
                 this.picboxK.Image = new Bitmap(Properties.Resources.CK);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("12")))
+            if (Primarylist != null && Primarylist.Any(str => str == "12"))
             {
                 this.picboxL.Image = new Bitmap(Properties.Resources.CL);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("13")))
+            if (Primarylist != null && Primarylist.Any(str => str == "13"))
             {
                 this.picboxM.Image = new Bitmap(Properties.Resources.CM);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("14")))
+            if (Primarylist != null && Primarylist.Any(str => str == "14"))
             {
                 this.picboxN.Image = new Bitmap(Properties.Resources.CN);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("15")))
+            if (Primarylist != null && Primarylist.Any(str => str == "15"))
             {
                 this.picboxO.Image = new Bitmap(Properties.Resources.CO);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("16")))
+            if (Primarylist != null && Primarylist.Any(str => str == "16"))
             {
                 this.picboxP.Image = new Bitmap(Properties.Resources.CP);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("17")))
+            if (Primarylist != null && Primarylist.Any(str => str == "17"))
             {
                 this.picboxQ.Image = new Bitmap(Properties.Resources.CQ);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("18")))
+            if (Primarylist != null && Primarylist.Any(str => str == "18"))
             {
                 this.picboxR.Image = new Bitmap(Properties.Resources.CR);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("19")))
+            if (Primarylist != null && Primarylist.Any(str => str == "19"))
             {
                 this.picboxS.Image = new Bitmap(Properties.Resources.CS);
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("20")))
+            if (Primarylist != null && Primarylist.Any(str => str == "20"))
             {
                 this.picboxT.Image = new Bitmap(Properties.Resources.CT);
             }

@@ -442,7 +442,7 @@ namespace RentaNia
                 lblDentalPrimaryInsuranceGroup.Text = objViewRefferal.result.group_number;
                 lblDentalSecondaryInsuranceCarrier.Text = objViewRefferal.result.sec_dental_ins_provider;
                 lblDentalSecondaryInsuranceSubscriberID.Text = objViewRefferal.result.sec_dental_insured_ID;
-                lblDentalSecondaryInsuranceGroup.Text = objViewRefferal.result.group_number;
+                lblDentalSecondaryInsuranceGroup.Text = objViewRefferal.result.group_number_sec;
                 lblPrivateNotes.Text = objViewRefferal.result.privatecasesummary;
                 lblPublicNote.Text = objViewRefferal.result.casesummary;
               

@@ -9,6 +9,7 @@ using System.Net;
 using RentaNia.Models;
 using System.IO;
 using RentaNia.DataModel;
+using MimeTypes;
 namespace RentaNia.DataAccess
 {
     /// <summary>

@@ -292,7 +292,7 @@ namespace ToastNotifications
                     if (Models.ChatNotification.type != "Bussiness")
                     {
                         DataAccess.DataAcessLayer objdata = new DataAccess.DataAcessLayer();
-                        ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.fromlocation.ToString(), Models.ChatNotification.frombusiness.ToString(), ViewSendReferal.ReferalID);
+                        ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
                         ViewSendReferal.tolocation = viewReferral.result.tobusinesslocation.ToString();
                         ViewSendReferal.fromlocation = viewReferral.result.frombusinesslocation.ToString();
                         ViewSendReferal.frombusinessname = viewReferral.result.from_business_name;
@@ -484,7 +484,7 @@ namespace ToastNotifications
                     ViewSendReferal.patientNo = Models.ChatNotification.patientNo.ToString();
                     TreeviewHome.TypeNotification = Models.ChatNotification.type;
                     DataAccess.DataAcessLayer objdata = new DataAccess.DataAcessLayer();
-                    ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.fromlocation.ToString(), Models.ChatNotification.frombusiness.ToString(), ViewSendReferal.ReferalID);
+                    ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
                     ViewSendReferal.tolocation = viewReferral.result.tobusinesslocation.ToString();
                     ViewSendReferal.fromlocation = viewReferral.result.frombusinesslocation.ToString();
                     ViewSendReferal.frombusinessname = viewReferral.result.from_business_name;

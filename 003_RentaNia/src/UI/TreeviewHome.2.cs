@@ -329,7 +329,7 @@ namespace RentaNia.UI
             if (mainchat.ChatElement.MessagesViewElement.VScrollBar.Value == 0)
             {
                 isScrollUp = true;
-                offset += 10;
+                newoffset += 10;
                 HistoryReferralBindChat(ToOffice, patient);
             }
         }
@@ -433,8 +433,6 @@ namespace RentaNia.UI
                 {
                     try
                     {
-                        // The hub call takes limit and newoffset. The scroll handler shown here
-                        // raises offset instead, so paging depends on how the two are related.
                         string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
                         await CallBindBussinessChatList(chats);
                         ViewSendReferal.BussinessPairId = null;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using DataAccessLayer;
-using RentaNia.UI.Forms;
 using System.Xml.Serialization;
-using RentaNia.UI.Dialog;
-using SignalRClient49;
 
 using Microsoft.AspNet.SignalR.Client;
 using System.Security.Cryptography;

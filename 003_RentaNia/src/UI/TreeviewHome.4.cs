@@ -5,20 +5,14 @@ using System.Data;
 using RentaNia.Helpers;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
-using l = RentaNia.Connections.LocationBLL;
-using d = RentaNia.Connections.DAL;
-using RentaNia.UI.LiveScan;
 using Telerik.WinControls;
-using Ctree.Data.SqlClient;
 using RentaNia.Models;
 using Newtonsoft.Json;
 using System.Media;
-using RentaNia.DataSchema.BLL;
 using Microsoft.AspNet.SignalR.Client;
 using System.Drawing;
 
 using Microsoft.AspNet.SignalR.Client.Transports;
-using DataAccessLayer.Helpers;
 
 namespace RentaNia.UI
 {

@@ -228,7 +228,7 @@ namespace RentaNia.UI {
             {
                 if (this.patient != null && this.mainchat.Author != null)
                 {
-                    Telerik.WinControls.UI.ChatTextMessage txtmessage = new Telerik.WinControls.UI.ChatTextMessage(NotificationConnectionServer.PatientMessage, this.patient, DateTime.Now);
+                    Telerik.WinControls.UI.ChatTextMessage txtmessage = new Telerik.WinControls.UI.ChatTextMessage(Print.PatientMessage, this.patient, DateTime.Now);
                     // The message is added only when called from another thread, as a hub callback
                     // would be; on the UI thread nothing is added.
                     if (this.mainchat.InvokeRequired)

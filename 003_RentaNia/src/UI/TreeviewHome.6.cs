@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.AspNet.SignalR.Client;
 using Microsoft.AspNet.SignalR.Client.Http;
 using RentaNia.DataAccess;
-using RentaNia.Enums;
 using RentaNia.Helpers;
 using RentaNia.Models;
 using Telerik.WinControls.UI.Localization;
@@ -334,9 +333,7 @@ namespace RentaNia.UI
 
                 lblDentalSecondaryInsuranceCarrier.Text = referral.referral.sec_dental_ins_provider;
                 lblDentalSecondaryInsuranceSubscriberID.Text = referral.referral.sec_dental_insured_ID;
-                // The secondary insurance group label is filled from the same group_number field
-                // as the primary group.
-                lblDentalSecondaryInsuranceGroup.Text = referral.referral.group_number;
+                lblDentalSecondaryInsuranceGroup.Text = referral.referral.group_number_sec;
 
                 lblPrivateNotes.Text = referral.referral.privatecasesummary;
                 lblPublicNote.Text = referral.referral.casesummary;
@@ -475,7 +472,7 @@ namespace RentaNia.UI
 
                 lblDentalSecondaryInsuranceCarrier.Text = referral.sec_dental_ins_provider;
                 lblDentalSecondaryInsuranceSubscriberID.Text = referral.sec_dental_insured_ID;
-                lblDentalSecondaryInsuranceGroup.Text = referral.group_number;
+                lblDentalSecondaryInsuranceGroup.Text = referral.group_number_sec;
 
                 lblPrivateNotes.Text = referral.privatecasesummary;
                 lblPublicNote.Text = referral.casesummary;
@@ -601,7 +598,7 @@ namespace RentaNia.UI
 
                 lblDentalSecondaryInsuranceCarrier.Text = referral.referral.sec_dental_ins_provider;
                 lblDentalSecondaryInsuranceSubscriberID.Text = referral.referral.sec_dental_insured_ID;
-                lblDentalSecondaryInsuranceGroup.Text = referral.referral.group_number;
+                lblDentalSecondaryInsuranceGroup.Text = referral.referral.group_number_sec;
 
                 lblPrivateNotes.Text = referral.referral.privatecasesummary;
                 lblPublicNote.Text = referral.referral.casesummary;

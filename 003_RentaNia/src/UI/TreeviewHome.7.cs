@@ -21,9 +21,8 @@ namespace RentaNia.UI
             // previous patient or selection.
             ClearToothChart();
             // Each null check lets an absent list leave its teeth blank rather than throw. The
-            // tests use string Contains rather than equality, so an entry matches when the number
-            // appears anywhere inside it. For example, the entry "121" satisfies the checks for
-            // "21", "12", "1" and "2".
+            // permanent tests use string Contains, so an entry matches when the number appears
+            // anywhere inside it; primary entries must equal their number.
             if (Permanentlist != null && Permanentlist.Any(str => str.Contains("21")))
             {
                 // A new Bitmap is built from the resource on every call, so each picture box
@@ -109,104 +108,102 @@ namespace RentaNia.UI
 
             // The primary teeth use the Primarylist with numbers 1 to 20 on boxes A to T. These
             // numbers are separate from the 21 to 52 used by the Permanentlist checks.
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("1")))
+            if (Primarylist != null && Primarylist.Any(str => str == "1"))
             {
                 picboxA.Image = new Bitmap(Resources.CA);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("2")))
+            if (Primarylist != null && Primarylist.Any(str => str == "2"))
             {
                 picboxB.Image = new Bitmap(Resources.CB);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("3")))
+            if (Primarylist != null && Primarylist.Any(str => str == "3"))
             {
                 picboxC.Image = new Bitmap(Resources.CC);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("4")))
+            if (Primarylist != null && Primarylist.Any(str => str == "4"))
             {
                 picbocD.Image = new Bitmap(Resources.CD);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("5")))
+            if (Primarylist != null && Primarylist.Any(str => str == "5"))
             {
                 picboxE.Image = new Bitmap(Resources.CE);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("6")))
+            if (Primarylist != null && Primarylist.Any(str => str == "6"))
             {
                 picboxF.Image = new Bitmap(Resources.CF);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("7")))
+            if (Primarylist != null && Primarylist.Any(str => str == "7"))
             {
                 picboxG.Image = new Bitmap(Resources.CG);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("8")))
+            if (Primarylist != null && Primarylist.Any(str => str == "8"))
             {
                 picboxH.Image = new Bitmap(Resources.CH);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("9")))
+            if (Primarylist != null && Primarylist.Any(str => str == "9"))
             {
                 picboxI.Image = new Bitmap(Resources.CI);
 
             }
-            // Under Contains, any primary entry that matches "10" also matches "1" and "0"-free
-            // checks like "1". In that case picboxA is highlighted as well as picboxJ.
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("10")))
+            if (Primarylist != null && Primarylist.Any(str => str == "10"))
             {
                 picboxJ.Image = new Bitmap(Resources.CJ);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("11")))
+            if (Primarylist != null && Primarylist.Any(str => str == "11"))
             {
                 picboxK.Image = new Bitmap(Resources.CK);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("12")))
+            if (Primarylist != null && Primarylist.Any(str => str == "12"))
             {
                 picboxL.Image = new Bitmap(Resources.CL);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("13")))
+            if (Primarylist != null && Primarylist.Any(str => str == "13"))
             {
                 picboxM.Image = new Bitmap(Resources.CM);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("14")))
+            if (Primarylist != null && Primarylist.Any(str => str == "14"))
             {
                 picboxN.Image = new Bitmap(Resources.CN);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("15")))
+            if (Primarylist != null && Primarylist.Any(str => str == "15"))
             {
                 picboxO.Image = new Bitmap(Resources.CO);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("16")))
+            if (Primarylist != null && Primarylist.Any(str => str == "16"))
             {
                 picboxP.Image = new Bitmap(Resources.CP);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("17")))
+            if (Primarylist != null && Primarylist.Any(str => str == "17"))
             {
                 picboxQ.Image = new Bitmap(Resources.CQ);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("18")))
+            if (Primarylist != null && Primarylist.Any(str => str == "18"))
             {
                 picboxR.Image = new Bitmap(Resources.CR);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("19")))
+            if (Primarylist != null && Primarylist.Any(str => str == "19"))
             {
                 picboxS.Image = new Bitmap(Resources.CS);
 
             }
-            if (Primarylist != null && Primarylist.Any(str => str.Contains("20")))
+            if (Primarylist != null && Primarylist.Any(str => str == "20"))
             {
                 picboxT.Image = new Bitmap(Resources.CT);
 
@@ -334,7 +331,7 @@ namespace RentaNia.UI
             picboxH.Image = new Bitmap(Resources.H1);
             picboxI.Image = new Bitmap(Resources.I1);
             picboxJ.Image = new Bitmap(Resources.J1);
-            picboxK.Image = new Bitmap(Resources.CK);
+            picboxK.Image = new Bitmap(Resources.K1);
             picboxL.Image = new Bitmap(Resources.L1);
             picboxM.Image = new Bitmap(Resources.M1);
             picboxN.Image = new Bitmap(Resources.N1);

@@ -2,7 +2,6 @@ using DataAccessLayer;
 using RentaNia.DataAccess;
 using RentaNia.Models;
 using RentaNia.Properties;
-using RentaNia.Reports;
 using Microsoft.AspNet.SignalR.Client;
 using Microsoft.VisualBasic.PowerPacks;
 using MySql.Data.MySqlClient;
@@ -21,7 +20,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using static RentaNia.Models.GlobalData.Global;
 
 namespace RentaNia.UI
 {

@@ -3,10 +3,6 @@ using RentaNia.Helpers;
 using RentaNia.Models;
 using RentaNia.Properties;
 using RentaNia.StaticDataStorage;
-using RentaNia.UI.Forms;
-using RentaNia.UI.NewDesignForms;
-using RentaNia.UI.Simulator;
-using RentaNia.UI.UserControls;
 using Microsoft.AspNet.SignalR.Client;
 using System;
 using System.Collections.Generic;
@@ -437,7 +433,7 @@ namespace RentaNia.UI
             Image c = RentaNia.Properties.Resources.imgaeIcon;
             b.DisplayStyle = DisplayStyle.Image;
             b.Image = c;
-            b.Click += new EventHandler(ImageClick);
+            b.Click += new EventHandler(ReferralImageClick);
             b.Margin = new System.Windows.Forms.Padding(25, 5, 0, 0);
             if (ChatType == "Business" || (ChatType == "Refferal"))
             {

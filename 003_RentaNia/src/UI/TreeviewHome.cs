@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using RentaNia.Helpers;
 using MySql.Data.MySqlClient;
 using Microsoft.AspNet.SignalR.Client;
-using Ctree.Data.SqlClient;
 using RentaNia.Properties;
 using RentaNia.DataAccess;
 using RentaNia.StaticDataStorage;
@@ -480,12 +479,12 @@ namespace RentaNia.UI
 
         private void VScrollBar_ScheduledValueChanged(object sender, EventArgs e)
         {
-            // Reaching the very top (value 0) asks for an older page. offset grows by 10 each
+            // Reaching the very top (value 0) asks for an older page. newoffset grows by 10 each
             // time, and isScrollUp stops the loader from jumping back to the bottom.
             if(this.mainchat.ChatElement.MessagesViewElement.VScrollBar.Value == 0)
             {
                 isScrollUp = true;
-                offset += 10;
+                newoffset += 10;
                 HistoryScheduledBindChat(ToOffice, patient);
             }
            
@@ -543,6 +542,7 @@ namespace RentaNia.UI
             }
         }
 
+#if false // the fuller TimerReferralBindChat is in TreeviewHome.Chat.cs; this copy stays out of the build
         /// <summary>
         /// Switches the shared chat control to referral mode and loads history with CallBindChat,
         /// keyed by referral ID alone. Unlike the scheduled chat, it has no pair filter.
@@ -677,6 +677,7 @@ namespace RentaNia.UI
 
             }
         }
+#endif
 
         private void LoadScreen()
         {

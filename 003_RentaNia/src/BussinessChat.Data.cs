@@ -1,0 +1,8 @@
+namespace RentaNia
+{
+    public partial class BussinessChat
+    {
+        public static string fromlocation;
+        public static string tolocation;
+    }
+}

@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Starts the backend stand-in on 127.0.0.1:5080 unless it is running, then RRApp under Mono.
+cd "$(dirname "$0")"
+if ! curl -sf http://127.0.0.1:5080/update.xml >/dev/null; then
+  (cd stubs/Server/bin/Debug/net48 && exec mono Server.exe 5080 >/tmp/rrapp-server.log 2>&1) &
+  for i in $(seq 50); do curl -sf http://127.0.0.1:5080/update.xml >/dev/null && break; sleep 0.2; done
+fi
+cd 003_RentaNia/bin/Debug/net48 && MONO_IOMAP=all exec mono RRApp.exe "$@"
