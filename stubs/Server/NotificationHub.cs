@@ -115,6 +115,7 @@ namespace Server
             var c = Store.AddChat(string.IsNullOrEmpty(p.ChatType) ? "Refferal" : p.ChatType, sender, p, message, mediaUrl);
             G(c.tobusiness).ReceiveMessage(sender.ToString(), p, pushText ?? mediaUrl ?? message, c.id.ToString());
             G(c.tobusiness).AddNotification(sender.ToString(), mediaUrl != null ? "Image" : message, 0, c.id, c.referral_id, c.type, J(Store.Unread(c.tobusiness)));
+            G(c.tobusiness).BindUnreadChatCount(c.tobusiness.ToString(), J(Store.UnreadCounts(c.tobusiness, "0")), J(new { status = 200, message = "Unread chats", result = Store.Unread(c.tobusiness) }), J(Store.Locations(c.tobusiness)));
             return c;
         }
 

@@ -177,7 +177,7 @@ namespace Server
                     NotificationHub.PushAttachments(bid, r, true);
                     return new { status = 200, message = "Referral updated" };
                 case "BindViewRefferal":
-                    if ((r = Store.PartyReferral(A("refferalId"), bid)) == null) return Store.Fail(404, "Referral not found");
+                    if ((r = Store.PartyReferral(A("refferalId"), bid)) == null || Store.PartyReferral(A("refferalId"), I("bussinessId")) == null) return Store.Fail(404, "Referral not found");
                     return new { status = 200, message = "Referral", result = Store.View(r, bid) };
                 case "BindReferralNoteList":
                     if ((r = Store.PartyReferral(A("referalId"), bid)) == null) return Store.Fail(404, "Referral not found");

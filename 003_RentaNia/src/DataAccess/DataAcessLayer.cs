@@ -362,7 +362,7 @@ namespace RentaNia.DataAccess
                 // Saved under the application folder with a name from
                 // Capshot.ActionForm.GetAutoFormat(). Both statics below point to this file for
                 // later use.
-                String thumbnailPath = Application.StartupPath + "\\" + Capshot.ActionForm.GetAutoFormat() + ".jpg";
+                String thumbnailPath = Path.Combine(Application.StartupPath, Capshot.ActionForm.GetAutoFormat() + ".jpg");
                 // With no format argument, Bitmap.Save writes PNG data even though the name ends
                 // in .jpg.
                 thumbnail.Save(thumbnailPath);

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.AspNet.SignalR.Client;
+using RentaNia;
+using RentaNia.Models;
+using RentaNia.StaticDataStorage;
+using RentaNia.UI;
+using Xunit;
+
+namespace Tests
+{
+    // Sign-in, hub connection and data load, toasts and the update check, on the test thread with its forms.
+    [Collection("Backend")]
+    public class StartupTests : IDisposable
+    {
+        readonly List<string> messages = new List<string>();
+        readonly System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer { Interval = 100 };
+
+        // A message box is modal: it is closed on sight and its text kept in messages.
+        public StartupTests()
+        {
+            dismiss.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            dismiss.Start();
+            RentaNia.Properties.Settings.Default.UserName = null;
+            RentaNia.Properties.Settings.Default.Password = null;
+            RentaNia.Properties.Settings.Default.NotificationEnabled = true;
+        }
+
+        public void Dispose()
+        {
+            dismiss.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+            Application.DoEvents();
+        }
+
+        static bool Pump(Func<bool> done, int ms = 15000)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
+            return done();
+        }
+
+        static void Call(object target, string handler) =>
+            target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
+
+        static void Fill(Form form, string box, string text) =>
+            ((TextBox)form.GetType().GetField(box, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = text;
+
+        static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault();
+
+        static void Await(Task task) { Assert.True(Pump(() => task.IsCompleted)); task.Wait(); }
+
+        // Office A writes in the chat of a new referral to office B; returns what B's group is pushed as AddNotification.
+        static object[] ChatFromAToB(ReferralListSingle referral, string text, string token)
+        {
+            string url = ConfigurationManager.AppSettings["NotificationUrl"];
+            var pushed = new TaskCompletionSource<object[]>();
+            using (var b = new HubConnection(url))
+            using (var a = new HubConnection(url))
+            {
+                var bHub = b.CreateHubProxy("NotificationHub");
+                bHub.On<string, string, int, int, int, string, string>("AddNotification", (from, message, patient, chat, id, type, unread) =>
+                    pushed.TrySetResult(new object[] { from, message, patient, chat, id, type, unread }));
+                Await(b.Start());
+                Await(bHub.Invoke("JoinGroup", "NotificationGroup2"));
+                var aHub = a.CreateHubProxy("NotificationHub");
+                Await(a.Start());
+                Await(aHub.Invoke("SendMessage", new ParticipantModel { FromBussinessID = 1, ToBussinessID = 2, ReferralID = referral.id, FromlocationID = 11, ToLocationID = 21,
+                    FromBussinessName = "Office A", ToBussinessName = "Office B", ChatType = "Refferal", ReferralType = "sent", PhoneNo = "", AccessToken = token, LoginedBusinessId = "1" }, text));
+                Await(pushed.Task);
+            }
+            return pushed.Task.Result;
+        }
+
+        LoginNew SignInThroughTheForm(string email, string password)
+        {
+            var login = new LoginNew();
+            login.Show();
+            Fill(login, "txtEmail", email);
+            Fill(login, "txtPassword", password);
+            Call(login, "btnLogin_Click");
+            return login;
+        }
+
+        [Fact]
+        public void SignInFillsTheOfficeSavesTheUserAndOpensTheHomeWindow()
+        {
+            var login = SignInThroughTheForm("b@office-b.test", "b-secret");
+
+            Assert.Equal("2", LoginNew.LoginUserBusinessInfo.BussinessID);
+            Assert.Equal("OFFB2", LoginNew.LoginUserBusinessInfo.BussinessCode);
+            Assert.Equal("b@office-b.test", RentaNia.Properties.Settings.Default.UserName);
+            Assert.Equal("b-secret", RentaNia.Properties.Settings.Default.Password);
+            Assert.False(login.Visible);
+            Assert.NotNull(Open<Print>());
+            Assert.True(Pump(() => Open<TreeviewHome>() != null, 60000));
+            Assert.Empty(messages);
+        }
+
+        [Fact]
+        public void FailedSignInShowsTheServersReasonAndSavesNothing()
+        {
+            var login = SignInThroughTheForm("b@office-b.test", "wrong");
+
+            Assert.True(Pump(() => messages.Count > 0));
+            Assert.Equal("Invalid email or password", messages.Single());
+            Assert.True(login.Visible);
+            Assert.Null(RentaNia.Properties.Settings.Default.UserName);
+            Assert.Null(Open<Print>());
+        }
+
+        [Fact]
+        public void HubConnectionLoadsTheOfficesData()
+        {
+            var login = DataLayerTests.SignIn("a@office-a.test", "a-secret");
+            TreeviewHome.SendReferralList = null;
+            StaticRefferalStorage.Categories = null;
+            StaticRefferalStorage.Locations = null;
+
+            var connecting = new NotificationConnectionServer().connectStartAsync("1", login.access_token);
+            Assert.True(Pump(() => connecting.IsCompleted));
+
+            Assert.True(connecting.Result);
+            Assert.Equal(Microsoft.AspNet.SignalR.Client.ConnectionState.Connected, NotificationConnectionServer._signalRConnection.State);
+            Assert.Contains(StaticRefferalStorage.Categories.result, c => c.name == "Endodontics");
+            Assert.Equal(new[] { 11, 12 }, StaticRefferalStorage.Locations.result.Select(l => l.id).OrderBy(i => i));
+            Assert.Equal(200, TreeviewHome.SendReferralList.status);
+            Assert.NotNull(StaticRefferalStorage.LinkedBussiness.result);
+            NotificationConnectionServer._signalRConnection.Stop();
+        }
+        [Fact]
+        public void PushedChatMessageRaisesAToastWithSenderAndTextThatOpensTheReferral()
+        {
+            var referral = DataLayerTests.SendFromAToB();
+            var n = ChatFromAToB(referral, "Is Tuesday fine?", LoginNew.LoginUserBusinessInfo.AccessToken);
+            DataLayerTests.SignIn("b@office-b.test", "b-secret");
+            var toast = new ToastNotifications.Notification { Opacity = 0 };
+            toast.Show();
+            toast.Hide();
+            Print.LastReferralMessageID = 0;
+            ViewSendReferal.ReferalID = "";
+
+            new Print().ReceiveNotification((string)n[0], (string)n[1], (int)n[2], (int)n[3], (int)n[4], (string)n[5], (string)n[6]);
+            Assert.True(Pump(() => toast.Visible));
+            Assert.Equal("New message from Office A", toast.lblSenderText);
+            Assert.Equal("Is Tuesday fine?", toast.lblMessageText);
+
+            // issue 10 item 2: the toast asks for the referral by business, then location.
+            Call(toast, "lblMessage_Click");
+            Assert.Equal(referral.id.ToString(), ViewSendReferal.ReferalID);
+            Assert.Equal("Office A", ViewSendReferal.frombusinessname);
+            Assert.NotNull(Open<TreeviewHome>());
+            Assert.False(toast.Visible);
+        }
+
+        // issue 10 item 7: the unread counts the server pushes reach the handler that passes them to Print.BindUnreadChatCount.
+        [Fact]
+        public void PushedUnreadChatCountsReachTheProgram()
+        {
+            var referral = DataLayerTests.SendFromAToB();
+            var login = DataLayerTests.SignIn("b@office-b.test", "b-secret");
+            var connecting = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
+            Assert.True(Pump(() => connecting.IsCompleted));
+            StaticRefferalStorage.UnreadChatLevel1 = null;
+
+            ChatFromAToB(referral, "Any news?", new RentaNia.DataAccess.DataAcessLayer().Login("a@office-a.test", "a-secret").access_token);
+            Assert.True(Pump(() => StaticRefferalStorage.UnreadChatLevel1 != null));
+            Assert.True(StaticRefferalStorage.UnreadChatLevel1.result.referralcount > 0);
+            NotificationConnectionServer._signalRConnection.Stop();
+        }
+
+        [Fact]
+        public void UpdateCheckOpensSignInForTheSameVersionAndUpdatesForANewerOne()
+        {
+            RentaNia.Properties.Settings.Default.UpdateReminder = DateTime.Now.AddDays(-1);
+            new TaskTrayApplicationContext();
+            Assert.NotNull(Open<LoginNew>());
+            Assert.Null(Open<Updates>());
+            Open<LoginNew>().Close();
+
+            // The served version (1.0.0) is newer than an older update.xml beside the program.
+            string local = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update.xml"), kept = File.ReadAllText(local);
+            try
+            {
+                File.WriteAllText(local, kept.Replace("<version>1.0.0</version>", "<version>0.9.0</version>"));
+                new TaskTrayApplicationContext();
+                Assert.NotNull(Open<Updates>());
+                Assert.Null(Open<LoginNew>());
+                Assert.Equal("1.0.0", Program.NewVersion);
+            }
+            finally
+            {
+                File.WriteAllText(local, kept);
+            }
+        }
+    }
+}
