@@ -1,0 +1,92 @@
+using System.Linq;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.PowerPacks;
+using RentaNia;
+using RentaNia.DataAccess;
+using RentaNia.Models;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("Backend")]
+    public class ViewSendReferalTests
+    {
+        // Saves a draft from SendReferal with teeth 21 and K (11) ticked and, if given, a file
+        // uploaded through ManageFile; returns the ViewSendReferal the draft opened.
+        static ViewSendReferal Draft(string last, string file = null)
+        {
+            var f = Ui.OpenFilled("Ann", last);
+            Ui.Click(f, "picbox1_Click");
+            Ui.Click(f, "picboxK_Click");
+            if (file != null) Assert.NotNull(ManageFile.UploadAttachment(file, "Scan", "Other", ""));
+            Ui.Click(f, "btnDraft_Click");
+            return Application.OpenForms.OfType<ViewSendReferal>().Single();
+        }
+
+        static List<ReferralNote> Notes(ViewSendReferal v) => (List<ReferralNote>)Ui.F<DataRepeater>(v, "dtReferalNotes").DataSource;
+
+        [Fact]
+        public void OpensOnASavedReferralWithItsPatientOfficesAndTeeth()
+        {
+            using (new Dialogs())
+            {
+                string last = Ui.Name();
+                Draft(last).Close();
+                var v = new ViewSendReferal();
+                string[] boxes = { "picbox1", "picbox2", "picboxK", "picboxA" };
+                var before = boxes.Select(b => Ui.F<PictureBox>(v, b).Image).ToArray();
+                v.Show();
+                Assert.StartsWith("Ann " + last + " by Office A On ", Ui.F<Label>(v, "lblPatientName").Text);
+                Assert.Equal("Office A", Ui.F<Label>(v, "lblBussinessFrom").Text);
+                Assert.Equal("Office B", Ui.F<Label>(v, "lblBussinessTo").Text);
+                // A marked tooth gets a new image; the others keep the one the designer gave them.
+                Assert.Equal(new[] { true, false, true, false }, boxes.Select((b, i) => Ui.F<PictureBox>(v, b).Image != before[i]));
+            }
+        }
+
+        [Fact]
+        public void AddedNoteIsListedAndAnEmptyNoteBringsNoMessage()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                var v = Draft(Ui.Name());
+                var note = Ui.F<RadTextBox>(v, "rdtxtReferralNote");
+                note.Text = "Call before noon";
+                Ui.Click(v, "btnSendReferral_Click");
+                Assert.Equal("", note.Text);
+                Assert.Equal(" by : Ann Archer", Notes(v).Single(n => n.comment == "Call before noon").refferby);
+
+                int seen = dialogs.Seen.Count;
+                Ui.Click(v, "btnSendReferral_Click");
+                Assert.Equal(seen, dialogs.Seen.Count);
+                Assert.Contains(Notes(v), n => n.comment == "Call before noon");
+            }
+        }
+
+        [Fact]
+        public void DeletedAttachmentIsGoneHereAndAtTheStandIn()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                var v = Draft(Ui.Name(), Ui.Png());
+                var list = Ui.F<ListView>(v, "lstAttachments");
+                Assert.Single(list.Items);
+                Ui.F<RadPageView>(v, "rdPages").SelectedPage = Ui.F<RadPageViewPage>(v, "rdAttachment");
+                // The viewer opened by a click on the thumbnail offers Delete in its context menu.
+                dialogs.Answer = (text, form) =>
+                {
+                    if (form.Name == "DisplayOutput")
+                        form.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Delete").PerformClick();
+                    return DialogResult.Cancel;
+                };
+                list.Items[0].Selected = true;
+                Ui.Click(v, "lstAttachments_Click");
+                Ui.Pump(() => false, 1000);
+                Assert.Empty(list.Items);
+                Assert.Empty(new DataAcessLayer().BindAttachments("1", "11", ViewSendReferal.ReferalID).result);
+            }
+        }
+    }
+}
