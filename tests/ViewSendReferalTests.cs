@@ -83,7 +83,7 @@ namespace Tests
                 };
                 list.Items[0].Selected = true;
                 Ui.Click(v, "lstAttachments_Click");
-                Ui.Pump(() => false, 1000);
+                Ui.Pump(() => list.Items.Count == 0);
                 Assert.Empty(list.Items);
                 Assert.Empty(new DataAcessLayer().BindAttachments("1", "11", ViewSendReferal.ReferalID).result);
             }
