@@ -19,12 +19,15 @@ dotnet build Program.slnx -nologo -v q
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 export MONO_IOMAP=all
 out=$(mktemp)
-set +e
-xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" tests/bin/Debug/net48/Tests.dll -noshadow 2>&1 | tee "$out"
-rc=${PIPESTATUS[0]}
-set -e
+rc=0
+# Each test class runs in a process of its own: RRApp keeps its state in statics.
+for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/*.cs | awk '{print $3}'); do
+  timeout 900 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" \
+    tests/bin/Debug/net48/Tests.dll -noshadow -class "Tests.$class" >"$out.1" 2>&1 || rc=1
+  cat "$out.1" | tee -a "$out"
+done
 # The plain closing line: N passed, N failed.
-awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t = $(i+1); if ($i == "Failed:") f = $(i+1); if ($i == "Errors:") e = $(i+1) } }
-     END { print t - f - e " passed, " f + e " failed" }' "$out"
-rm -f "$out"
+awk '/Total:/ { gsub(",", ""); for (i = 1; i <= NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Failed:") f += $(i+1); if ($i == "Errors:") f += $(i+1) } }
+     END { print t - f " passed, " f " failed" }' "$out"
+rm -f "$out" "$out.1"
 exit $rc

@@ -24,7 +24,11 @@ namespace Tests
         public BackendFixture()
         {
             string exe = Path.Combine(RepoRoot(), "stubs", "Server", "bin", "Debug", "net48", "Server.exe");
-            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false });
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            server.OutputDataReceived += (s, e) => { };
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
             for (int i = 0; i < 100; i++)
             {
                 try { new WebClient().DownloadString("http://127.0.0.1:" + Port + "/update.xml"); return; }

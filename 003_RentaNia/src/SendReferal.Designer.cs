@@ -352,6 +352,7 @@ namespace RentaNia
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.errorprovidersummary = new System.Windows.Forms.ErrorProvider(this.components);
             this.bgNotification = new System.ComponentModel.BackgroundWorker();
+            this.bgNotification.WorkerSupportsCancellation = true;
             this.pnlHeader.SuspendLayout();
             this.pnlOfficeinformation.SuspendLayout();
             this.rdPages.SuspendLayout();
