@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.AspNet.SignalR.Client;
+using Microsoft.AspNet.SignalR.Client.Hubs;
+using Microsoft.VisualBasic.PowerPacks;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using RentaNia;
+using RentaNia.DataAccess;
+using RentaNia.Models;
+using RentaNia.UI;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    // Office A sends office B a referral; office B, signed in with its hub connected, works with it in its home window.
+    [Collection("Backend")]
+    public class TreeviewHomeTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        readonly string patient = "Pat" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        int referralId;
+        TreeviewHome home;
+
+        // Each test runs whole on its own thread with the message loop's context, which its Pump drives: the form's
+        // awaits resume there. xunit's own awaits must not, so the old context is back before the test returns.
+        void Run(Action test)
+        {
+            SynchronizationContext old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                Setting("LocationId", "0");
+                Setting("ReferralStatus", "0");
+                var login = new DataAcessLayer().Login("b@office-b.test", "b-secret");
+                LoginNew.LoginUserBusinessInfo.BussinessID = login.result.businessInfo.id.ToString();
+                LoginNew.LoginUserBusinessInfo.BussinessName = login.result.businessInfo.name;
+                LoginNew.LoginUserBusinessInfo.BussinessCode = login.result.businessInfo.unique_code;
+                LoginNew.LoginUserBusinessInfo.AccessToken = login.access_token;
+                LoginNew.LoginUserBusinessInfo.TrialEnded = login.result.businessInfo.trail_ended;
+                LoginNew.LoginUserBusinessInfo.Subscribed = login.result.businessInfo.subscribed;
+                if (NotificationConnectionServer._signalRConnection?.State != ConnectionState.Connected || NotificationConnectionServer.BussinessID != "2")
+                {
+                    Task<bool> connect = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
+                    Assert.True(Pump(() => connect.IsCompleted));
+                }
+                else // closing the home window left the group
+                    NotificationConnectionServer._hubProxy.Invoke("JoinGroup", NotificationConnectionServer.GroupName).Wait();
+                referralId = Send("21");
+                home = new TreeviewHome();
+                home.Show();
+                // the locations are filled after OnLoad's one await, in the step that builds the trees and counts
+                Assert.True(Pump(() => F<RadDropDownList>("rdDDLReferringLocation").Items.Count > 1 && Node(referralId) != null && TreeviewHome.subcriptionAccessResult != null));
+                test();
+            }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                Application.DoEvents();
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
+        }
+
+        // Office A uploads an image (by hand: the data client's own upload saves its thumbnail through GDI+ under a
+        // backslash path, which fails on Linux) and sends the referral (primary tooth 11, permanent 21) with it through
+        // the data client, with its own token; office B's list gets it through the hub push.
+        int Send(string toLocation)
+        {
+            string tokenA = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token;
+            string api = System.Configuration.ConfigurationManager.AppSettings["newbasicurl"];
+            var web = new WebClient();
+            web.Headers["Authorization"] = "Bearer " + tokenA;
+            web.Headers["Content-Type"] = "multipart/form-data; boundary=b";
+            byte[] head = Encoding.ASCII.GetBytes("\r\n--b\r\nContent-Disposition: form-data; name=\"attachment\"; filename=\"xray.png\"\r\n\r\n"), tail = Encoding.ASCII.GetBytes("\r\n--b--\r\n");
+            var body = new MemoryStream();
+            body.Write(head, 0, head.Length);
+            using (var image = new Bitmap(8, 8)) image.Save(body, ImageFormat.Png);
+            body.Write(tail, 0, tail.Length);
+            int attachment = (int)JObject.Parse(Encoding.UTF8.GetString(web.UploadData(api + "business/uploadAttachment", body.ToArray())))["result"]["id"];
+            var none = new List<int>();
+            global::DataAccessLayer.DataAccess.DataAccessLayer.basicURL = api;
+            string reply = new global::DataAccessLayer.DataAccess.DataAccessLayer().SendReferal("", "2", "11", toLocation, "101", patient, "Doe", "", "Delta", "", "", "",
+                "1 Main St", "Town", "IL", "62701", "Cigna", "", "PRI-1", "SEC-9", "", "", none, new List<string> { "21" }, new List<string> { "11" }, none, none, none, none, none,
+                "201", "", "555-0100", "", "2000-01-01", "", "", "", "", "", 1, false, 0, "", "", 1, new List<int> { attachment }, tokenA);
+            int id = (int)JObject.Parse(reply)["result"]["id"];
+            Assert.True(Pump(() => TreeviewHome.ReceiveReferralList?.result?.Any(r => r.id == id) == true));
+            return id;
+        }
+
+        static void Setting(string name, string value)
+        {
+            Type settings = typeof(TreeviewHome).Assembly.GetType("RentaNia.Properties.Settings");
+            settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
+        }
+
+        static bool Pump(Func<bool> done, int ms = 15000)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        T F<T>(string name) => (T)typeof(TreeviewHome).GetField(name, Any).GetValue(home);
+        object Call(string method, params object[] args) => typeof(TreeviewHome).GetMethod(method, Any).Invoke(home, args);
+        void Click(string handler) => Call(handler, null, EventArgs.Empty);
+
+        RadTreeNode Node(int id) => F<RadTreeView>("rdTvIncomming").Nodes.SelectMany(root => root.Nodes).FirstOrDefault(n => (n.Value as ReferralListSingle)?.id == id);
+
+        void SelectReferral()
+        {
+            F<RadTreeView>("rdTvIncomming").SelectedNode = Node(referralId);
+            Assert.True(Pump(() => F<Label>("lblPatientFullName").Text == patient + " Doe"));
+        }
+
+        // Runs act, which opens a modal window; a timer on this thread hands the window to onModal, which closes it.
+        static void WithModal(Func<Form, bool> which, Action<Form> onModal, Action act)
+        {
+            bool seen = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(which);
+                    if (modal == null || seen) return;
+                    seen = true;
+                    onModal(modal);
+                };
+                timer.Start();
+                act();
+                Assert.True(Pump(() => seen));
+            }
+        }
+
+        // Mono's MessageBox is a form of its own: its text is read and it is answered.
+        static string AnswerMessageBox(DialogResult answer, Action act)
+        {
+            string text = null;
+            WithModal(f => f.GetType().Name == "MessageBoxForm", f => { text = (string)f.GetType().GetField("msgbox_text", Any).GetValue(f); f.DialogResult = answer; }, act);
+            return text;
+        }
+
+        [Fact]
+        public void IncomingTreeListsTheReferralAndItsTabShowsTheUnreadCount() => Run(() =>
+        {
+            RadTreeNode node = Node(referralId);
+            Assert.Equal("All Incomming Referrals", node.Parent.Text);
+            Assert.Equal(patient + " Doe", node.Text);
+            Assert.Equal("1", node.Tag);
+            int unread = node.Parent.Nodes.Count(n => (string)n.Tag != "0");
+            TabControl tabs = F<TabControl>("tbReferralsTabs");
+            int badge = tabs.TabPages["tbInComming"].ImageIndex;
+            Assert.True(badge >= 0);
+            var expected = (Bitmap)Call("MakeNumberNotificationBitmap", 20, Color.Red, Color.White, false, new Font("Tahoma", 7, FontStyle.Bold), unread.ToString());
+            var shown = (Bitmap)tabs.ImageList.Images[badge];
+            Assert.True(Enumerable.Range(0, 400).All(i => expected.GetPixel(i % 20, i / 20) == shown.GetPixel(i % 20, i / 20)));
+        });
+
+        [Fact]
+        public void StatusFilterHidesReferralsOfOtherStatuses() => Run(() =>
+        {
+            var status = F<RadDropDownList>("rdddlReferralStatus");
+            status.SelectedValue = "2";
+            Assert.Null(Node(referralId));
+            status.SelectedValue = "0";
+            Assert.NotNull(Node(referralId));
+        });
+
+        [Fact]
+        public void LocationFilterKeepsOnlyReferralsToThatLocation() => Run(() =>
+        {
+            int elsewhere = Send("");
+            var location = F<RadDropDownList>("rdDDLReferringLocation");
+            Assert.True(Pump(() => location.Items.Count > 1));
+            location.SelectedValue = "21";
+            Assert.NotNull(Node(referralId));
+            Assert.Null(Node(elsewhere));
+            location.SelectedValue = "0";
+            Assert.NotNull(Node(elsewhere));
+        });
+
+        // The tooth images are all the same placeholder, so a marked tooth shows as a box whose image is
+        // set twice (reset, then marked) where an unmarked one is set once.
+        [Fact]
+        public void SelectingTheReferralFillsTheDetailPaneAndToothChart() => Run(() =>
+        {
+            var sets = new ConcurrentDictionary<string, int>();
+            foreach (string box in new[] { "picbox1", "picbox2", "picboxA", "picboxB", "picboxK" })
+            {
+                PictureBox picture = F<PictureBox>(box);
+                IntPtr handle = picture.Handle;
+                picture.Invalidated += (s, e) => sets.AddOrUpdate(box, 1, (k, v) => v + 1);
+            }
+            SelectReferral();
+            Assert.Equal("Office A", F<Label>("lblBussinessFrom").Text);
+            Assert.Equal("Office B", F<Label>("lblBussinessTo").Text);
+            Assert.Equal("SEC-9", F<Label>("lblDentalSecondaryInsuranceGroup").Text); // issue 10 item 4: it showed PRI-1
+            Assert.Equal(sets["picbox2"] + 1, sets["picbox1"]);
+            Assert.Equal(sets["picboxB"] + 1, sets["picboxK"]);
+            Assert.Equal(sets["picboxB"], sets["picboxA"]); // issue 10 item 5: "11" marked A too
+        });
+
+        [Fact]
+        public void AddNoteListsItAndAnEmptyNoteIsAddedAsItIs() => Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            SelectReferral();
+            Func<List<ReferralNote>> notes = () => F<DataRepeater>("dtReferalNotes").DataSource as List<ReferralNote> ?? new List<ReferralNote>();
+            var box = F<RadTextBox>("rdtxtReferralNote");
+            box.Text = "Please call first";
+            Click("btnSendReferral_Click");
+            Assert.True(Pump(() => notes().Any(n => n.appcomment == "Please call first")));
+            Assert.Equal("", box.Text);
+            int count = notes().Count;
+            Click("btnSendReferral_Click");
+            Assert.True(Pump(() => notes().Count == count + 1));
+            Assert.Equal("", notes()[0].appcomment);
+        });
+
+        [Fact]
+        public void OpeningAnAttachmentAndChoosingDeleteRemovesIt() => Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            SelectReferral();
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
+            var list = F<ListView>("lstAttachments");
+            Assert.True(Pump(() => list.Items.Count == 1));
+            list.Items[0].Selected = true;
+            WithModal(f => f.Name == "DisplayOutput",
+                f => f.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Delete").PerformClick(),
+                () => Click("lstAttachments_Click"));
+            Assert.Empty(list.Items);
+            Assert.Empty(new DataAcessLayer().BindAttachments("2", "21", referralId.ToString()).result);
+        });
+
+        [Fact]
+        public void ReferralChatButtonAnswersWithTheSubscriptionMessage() => Run(() =>
+        {
+            string text = AnswerMessageBox(DialogResult.Cancel, () => Click("nchat_Click"));
+            Assert.False(TreeviewHome.subcriptionAccessResult.result.chat);
+            Assert.False(string.IsNullOrEmpty(text));
+            Assert.Equal(TreeviewHome.subcriptionAccessResult.message, text);
+            Assert.NotEqual(F<TabPage>("tbChatView"), F<TabControl>("tbRightHand").SelectedTab);
+        });
+
+        [Fact]
+        public void SignOutOpensTheSignInFormAndClosesTheOthers() => Run(() =>
+        {
+            Click("rdLogout_Click");
+            Assert.True(Pump(() => !Application.OpenForms.OfType<TreeviewHome>().Any()));
+            Assert.Single(Application.OpenForms.OfType<LoginNew>());
+        });
+
+        // Issue 10 item 6: the scroll handler raised offset while the hub call read newoffset, so every page was the first.
+        [Fact]
+        public void ScrollingAReferralChatToTheTopAsksTheHubForTheNextOlderPage() => Run(() =>
+        {
+            ViewSendReferal.ReferalID = referralId.ToString();
+            ViewSendReferal.fromlocation = "11";
+            ViewSendReferal.tolocation = "21";
+            var hub = new RecordingHub(NotificationConnectionServer._hubProxy);
+            NotificationConnectionServer._hubProxy = hub;
+            try
+            {
+                Click("VScrollBar_ReferralValueChanged");
+                Assert.True(Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindChat")));
+                Assert.Equal(10, (int)hub.Calls.First(c => c.Item1 == "CallBindChat").Item2[3]);
+            }
+            finally
+            {
+                NotificationConnectionServer._hubProxy = hub.Inner;
+            }
+        });
+
+        class RecordingHub : IHubProxy
+        {
+            public readonly IHubProxy Inner;
+            public readonly ConcurrentQueue<Tuple<string, object[]>> Calls = new ConcurrentQueue<Tuple<string, object[]>>();
+            public RecordingHub(IHubProxy inner) { Inner = inner; }
+            public JToken this[string name] { get => Inner[name]; set => Inner[name] = value; }
+            public JsonSerializer JsonSerializer => Inner.JsonSerializer;
+            public Task Invoke(string method, params object[] args) { Calls.Enqueue(Tuple.Create(method, args)); return Inner.Invoke(method, args); }
+            public Task<T> Invoke<T>(string method, params object[] args) { Calls.Enqueue(Tuple.Create(method, args)); return Inner.Invoke<T>(method, args); }
+            public Task Invoke<T>(string method, Action<T> onProgress, params object[] args) => Inner.Invoke(method, onProgress, args);
+            public Task<TResult> Invoke<TResult, TProgress>(string method, Action<TProgress> onProgress, params object[] args) => Inner.Invoke<TResult, TProgress>(method, onProgress, args);
+            public Subscription Subscribe(string eventName) => Inner.Subscribe(eventName);
+        }
+    }
+}
