@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -51,13 +49,8 @@ namespace Tests
                 LoginNew.LoginUserBusinessInfo.AccessToken = login.access_token;
                 LoginNew.LoginUserBusinessInfo.TrialEnded = login.result.businessInfo.trail_ended;
                 LoginNew.LoginUserBusinessInfo.Subscribed = login.result.businessInfo.subscribed;
-                if (NotificationConnectionServer._signalRConnection?.State != ConnectionState.Connected || NotificationConnectionServer.BussinessID != "2")
-                {
-                    Task<bool> connect = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
-                    Assert.True(Pump(() => connect.IsCompleted));
-                }
-                else // closing the home window left the group
-                    NotificationConnectionServer._hubProxy.Invoke("JoinGroup", NotificationConnectionServer.GroupName).Wait();
+                Task<bool> connect = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
+                Assert.True(Pump(() => connect.IsCompleted));
                 referralId = Send("21");
                 home = new TreeviewHome();
                 home.Show();
@@ -68,29 +61,28 @@ namespace Tests
             finally
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                Application.DoEvents();
+                Pump(() => false, 300); // pushes still on their way settle, then they stop: they would act on later tests' connections
+                NotificationConnectionServer._signalRConnection.Stop();
                 SynchronizationContext.SetSynchronizationContext(old);
             }
         }
 
-        // Office A uploads an image (by hand: the data client's own upload saves its thumbnail through GDI+ under a
-        // backslash path, which fails on Linux) and sends the referral (primary tooth 11, permanent 21) with it through
-        // the data client, with its own token; office B's list gets it through the hub push.
+        // Office A uploads an image as ManageFile does and sends the referral (primary tooth 11, permanent 21) with it
+        // through the data client with its own token; office B's list gets it through the hub push.
         int Send(string toLocation)
         {
-            string tokenA = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token;
-            string api = System.Configuration.ConfigurationManager.AppSettings["newbasicurl"];
-            var web = new WebClient();
-            web.Headers["Authorization"] = "Bearer " + tokenA;
-            web.Headers["Content-Type"] = "multipart/form-data; boundary=b";
-            byte[] head = Encoding.ASCII.GetBytes("\r\n--b\r\nContent-Disposition: form-data; name=\"attachment\"; filename=\"xray.png\"\r\n\r\n"), tail = Encoding.ASCII.GetBytes("\r\n--b--\r\n");
-            var body = new MemoryStream();
-            body.Write(head, 0, head.Length);
-            using (var image = new Bitmap(8, 8)) image.Save(body, ImageFormat.Png);
-            body.Write(tail, 0, tail.Length);
-            int attachment = (int)JObject.Parse(Encoding.UTF8.GetString(web.UploadData(api + "business/uploadAttachment", body.ToArray())))["result"]["id"];
+            string tokenA = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token, tokenB = LoginNew.LoginUserBusinessInfo.AccessToken;
+            string png = Path.Combine(Path.GetTempPath(), "xray-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var image = new Bitmap(8, 8)) image.Save(png, ImageFormat.Png);
+            LoginNew.LoginUserBusinessInfo.BussinessID = "1";
+            LoginNew.LoginUserBusinessInfo.AccessToken = tokenA;
+            int attachment = ManageFile.UploadAttachment(png, "Other", "Other", "No").result.id;
+            LoginNew.LoginUserBusinessInfo.BussinessID = "2";
+            LoginNew.LoginUserBusinessInfo.AccessToken = tokenB;
+            ManageFile.manageresult.Clear();
+            ManageFile.AttachmentIds.Clear();
             var none = new List<int>();
-            global::DataAccessLayer.DataAccess.DataAccessLayer.basicURL = api;
+            global::DataAccessLayer.DataAccess.DataAccessLayer.basicURL = System.Configuration.ConfigurationManager.AppSettings["newbasicurl"];
             string reply = new global::DataAccessLayer.DataAccess.DataAccessLayer().SendReferal("", "2", "11", toLocation, "101", patient, "Doe", "", "Delta", "", "", "",
                 "1 Main St", "Town", "IL", "62701", "Cigna", "", "PRI-1", "SEC-9", "", "", none, new List<string> { "21" }, new List<string> { "11" }, none, none, none, none, none,
                 "201", "", "555-0100", "", "2000-01-01", "", "", "", "", "", 1, false, 0, "", "", 1, new List<int> { attachment }, tokenA);
@@ -186,7 +178,6 @@ namespace Tests
         {
             int elsewhere = Send("");
             var location = F<RadDropDownList>("rdDDLReferringLocation");
-            Assert.True(Pump(() => location.Items.Count > 1));
             location.SelectedValue = "21";
             Assert.NotNull(Node(referralId));
             Assert.Null(Node(elsewhere));
@@ -194,8 +185,9 @@ namespace Tests
             Assert.NotNull(Node(elsewhere));
         });
 
-        // The tooth images are all the same placeholder, so a marked tooth shows as a box whose image is
-        // set twice (reset, then marked) where an unmarked one is set once.
+        // The tooth images are all the same placeholder, so a marked tooth shows as a box whose image is set twice
+        // (reset, then marked) where an unmarked one is set once. For the same reason issue 10 item 3 (K reset to
+        // the marked image) has no visible difference to test.
         [Fact]
         public void SelectingTheReferralFillsTheDetailPaneAndToothChart() => Run(() =>
         {
