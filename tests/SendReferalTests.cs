@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -10,6 +12,8 @@ using System.Windows.Forms;
 using RentaNia;
 using RentaNia.DataAccess;
 using RentaNia.Models;
+using Microsoft.AspNet.SignalR.Client;
+using Microsoft.Win32;
 using Telerik.WinControls.UI;
 using Xunit;
 
@@ -97,6 +101,23 @@ namespace Tests
         {
             Click(f, "btnSendReferral_Click");
             Assert.True(Pump(() => f.IsDisposed));
+        }
+
+        // An executable that writes its arguments to <its path>.out: the browser or viewer a handler starts.
+        public static string Recorder(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "rr-recorders", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Delete(path + ".out");
+            File.WriteAllText(path, "#!/bin/sh\necho \"$@\" > \"$0.out\"\n");
+            Process.Start(new ProcessStartInfo("chmod", "+x " + path) { UseShellExecute = false }).WaitForExit();
+            return path;
+        }
+
+        public static string Recorded(string path)
+        {
+            Assert.True(Pump(() => File.Exists(path + ".out") && new FileInfo(path + ".out").Length > 0));
+            return File.ReadAllText(path + ".out").Trim();
         }
 
         public static void CloseAll()
@@ -279,6 +300,80 @@ namespace Tests
                 Ui.SignIn("b@office-b.test", "b-secret");
                 var arrived = new DataAcessLayer().BindAttachments("1", "11", sent.id.ToString()).result;
                 Assert.Equal("Panoramic.png", arrived.Single().letterName);
+            }
+        }
+
+        [Fact]
+        public void SentReferralIsPushedToOfficeBAndListedInOfficeAsOutgoingList()
+        {
+            string last = Ui.Name();
+            var heard = new TaskCompletionSource<string[]>();
+            using (new Dialogs())
+            using (var b = new HubConnection(ConfigurationManager.AppSettings["NotificationUrl"]))
+            {
+                var hub = b.CreateHubProxy("NotificationHub");
+                hub.On<string, string, string, string, string, string, string>("UpdateReferralsList", (from, to, from2, toName, fromName, patient, id) =>
+                {
+                    if (patient == "Ann " + last) heard.TrySetResult(new[] { to, toName, fromName, id });
+                });
+                Assert.True(Task.Run(async () => { await b.Start(); await hub.Invoke("JoinGroup", "NotificationGroup2"); }).Wait(30000));
+                Ui.Send(Ui.OpenFilled("Ann", last));
+                Assert.True(Ui.Pump(() => heard.Task.IsCompleted));
+                Assert.Equal(new[] { "2", "Office B", "Office A", ViewSendReferal.ReferalID }, heard.Task.Result);
+                Assert.Contains(RentaNia.UI.TreeviewHome.SendReferralList.result, r => r.id.ToString() == ViewSendReferal.ReferalID && r.last_name == last);
+            }
+        }
+
+        [Fact]
+        public void InviteOfficeOpensTheOfficePageInTheDefaultBrowserAndCloses()
+        {
+            const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
+            string browser = Ui.Recorder("browser");
+            try
+            {
+                // The default browser as DefaultBroswer reads it from the registry: the recorder.
+                using (var k = Registry.CurrentUser.CreateSubKey(choice)) k.SetValue("ProgId", "RRTestBrowser");
+                using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestBrowser\shell\open\command")) k.SetValue("", "\"" + browser + "\" \"%1\"");
+                using (new Dialogs { Answer = (t, d) => DialogResult.Yes })
+                {
+                    var f = Ui.OpenFilled("Ann", Ui.Name());
+                    Ui.Click(f, "btnInviteOffice_Click");
+                    Assert.True(f.IsDisposed);
+                    Assert.Equal(ConfigurationManager.AppSettings["officeurl"] + "OFFA1", Ui.Recorded(browser));
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(choice, false);
+                Registry.ClassesRoot.DeleteSubKeyTree("RRTestBrowser", false);
+            }
+        }
+
+        [Fact]
+        public void CancelAsksFirstThenClosesAndEmptiesTheSharedLists()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                ViewSendReferal.ReferalID = "";
+                var f = Ui.OpenFilled("Ann", Ui.Name());
+                Ui.Click(f, "picbox1_Click");
+                ManageFile.AttachmentIds.Add(7);
+                Ui.Click(f, "btnCancel_Click");
+                Assert.False(f.IsDisposed);
+                Assert.Equal(new[] { 7 }, ManageFile.AttachmentIds);
+
+                dialogs.Answer = (t, d) => DialogResult.Yes;
+                Ui.Click(f, "btnCancel_Click");
+                Assert.True(f.IsDisposed);
+                Assert.Empty(ManageFile.AttachmentIds);
+                Assert.Empty(SendReferal.Permanentlist);
+
+                // The close icon also ends the capture's "add to a new referral" state.
+                Capshot.EditForm.AddnewReferal = 1;
+                f = Ui.OpenFilled("Ann", Ui.Name());
+                Ui.Click(f, "pcClose_Click");
+                Assert.True(f.IsDisposed);
+                Assert.Equal(0, Capshot.EditForm.AddnewReferal);
             }
         }
     }

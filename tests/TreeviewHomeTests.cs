@@ -28,13 +28,13 @@ namespace Tests
     public class TreeviewHomeTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        readonly string patient = "Pat" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        int referralId;
-        TreeviewHome home;
+        internal readonly string patient = "Pat" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        internal int referralId;
+        internal TreeviewHome home;
 
         // Each test runs whole on its own thread with the message loop's context, which its Pump drives: the form's
         // awaits resume there. xunit's own awaits must not, so the old context is back before the test returns.
-        void Run(Action test)
+        internal void Run(Action test)
         {
             SynchronizationContext old = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -114,7 +114,7 @@ namespace Tests
 
         RadTreeNode Node(int id) => F<RadTreeView>("rdTvIncomming").Nodes.SelectMany(root => root.Nodes).FirstOrDefault(n => (n.Value as ReferralListSingle)?.id == id);
 
-        void SelectReferral()
+        internal void SelectReferral()
         {
             F<RadTreeView>("rdTvIncomming").SelectedNode = Node(referralId);
             Assert.True(Pump(() => F<Label>("lblPatientFullName").Text == patient + " Doe"));

@@ -1,6 +1,12 @@
+using System;
+using System.Configuration;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Microsoft.AspNet.SignalR.Client;
 using Microsoft.VisualBasic.PowerPacks;
 using RentaNia;
 using RentaNia.DataAccess;
@@ -86,6 +92,50 @@ namespace Tests
                 Ui.Pump(() => list.Items.Count == 0);
                 Assert.Empty(list.Items);
                 Assert.Empty(new DataAcessLayer().BindAttachments("1", "11", ViewSendReferal.ReferalID).result);
+            }
+        }
+
+        [Fact]
+        public void PdfHandsTheReferralsPdfFromTheStandInToTheSystem()
+        {
+            using (new Dialogs())
+            {
+                string last = Ui.Name();
+                var v = Draft(last);
+                string pdf = ViewSendReferal.PatientPDFURL;
+                Assert.Contains("Patient: Ann " + last, new WebClient().DownloadString(pdf));
+                // Mono's shell has no URL handler: it looks the address up as a relative path on
+                // PATH, so a recorder placed there shows what the handler started.
+                string viewer = Ui.Recorder("pdf/" + pdf.Replace("//", "/"));
+                string root = Path.Combine(Path.GetTempPath(), "rr-recorders", "pdf");
+                Environment.SetEnvironmentVariable("PATH", root + ":" + Environment.GetEnvironmentVariable("PATH"));
+                Ui.Click(v, "pcPDF_Click");
+                Ui.Recorded(viewer);
+            }
+        }
+
+        [Fact]
+        public void ChatBadgesShowTheUnreadCountsOnRefresh()
+        {
+            using (new Dialogs())
+            using (var b = new HubConnection(ConfigurationManager.AppSettings["NotificationUrl"]))
+            {
+                var v = Draft(Ui.Name());
+                // Office B writes twice in the referral's chat and once in its scheduling chat.
+                var chat = new ParticipantModel { FromBussinessID = 1, ToBussinessID = 2, ReferralID = int.Parse(ViewSendReferal.ReferalID),
+                    FromlocationID = int.Parse(ViewSendReferal.fromlocation), ToLocationID = int.Parse(ViewSendReferal.tolocation),
+                    AccessToken = new DataAcessLayer().Login("b@office-b.test", "b-secret").access_token };
+                var hub = b.CreateHubProxy("NotificationHub");
+                Assert.True(Task.Run(async () =>
+                {
+                    await b.Start();
+                    foreach (string type in new[] { "Refferal", "Refferal", "Scheduled" }) { chat.ChatType = type; await hub.Invoke("SendMessage", chat, "Hello"); }
+                }).Wait(30000));
+                var chats = Ui.F<NotificationButton>(v, "nchat");
+                var scheduled = Ui.F<NotificationButton>(v, "scChat");
+                Assert.Equal(0, chats.NotificationCount);
+                Ui.Click(v, "nchat_Click");
+                Assert.True(Ui.Pump(() => chats.NotificationCount == 2 && scheduled.NotificationCount == 1));
             }
         }
     }

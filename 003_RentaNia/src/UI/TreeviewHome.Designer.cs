@@ -857,10 +857,6 @@ namespace RentaNia.UI
             this.rdPages.Controls.Add(this.rdNotes);
             this.rdPages.Controls.Add(this.rdAttachment);
             this.rdPages.Controls.Add(this.rdDental);
-            this.rdPages.Controls.Add(this.rdDentrixPatient);
-            this.rdPages.Controls.Add(this.rdNotes);
-            this.rdPages.Controls.Add(this.rdAttachment);
-            this.rdPages.Controls.Add(this.rdDental);
             this.rdPages.Location = new System.Drawing.Point(0, 160);
             this.rdPages.Name = "rdPages";
             this.rdPages.SelectedPage = this.rdDentrixPatient;

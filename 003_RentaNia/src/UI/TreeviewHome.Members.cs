@@ -468,7 +468,9 @@ namespace RentaNia.UI
 
         private void rdbtnWebLink_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(ConfigurationManager.AppSettings["officeurl"]);
+            string browser = new DefaultBroswer().GetSystemDefaultBrowser();
+            if (!browser.Contains("ERROR"))
+                System.Diagnostics.Process.Start(browser, ConfigurationManager.AppSettings["officeurl"]);
         }
 
         private void pcMinus_Click(object sender, EventArgs e)

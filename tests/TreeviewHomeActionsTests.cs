@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using RentaNia;
+using RentaNia.DataAccess;
+using RentaNia.UI;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    // The home window's buttons and menus, run as TreeviewHomeTests runs them: office B signed in with a referral from office A.
+    [Collection("Backend")]
+    public class TreeviewHomeActionsTests
+    {
+        readonly TreeviewHomeTests t = new TreeviewHomeTests();
+
+        T F<T>(string name) => Ui.F<T>(t.home, name);
+        void Click(string handler) => Ui.Click(t.home, handler);
+
+        // Under Mono 6.8 Process.Start of a web address fails (its shell-execute gives up even when xdg-open is there),
+        // so the click ends there, after the stand-in has made the PDF; no browser starts.
+        [Fact]
+        public void PdfIsGeneratedByTheStandInAndHandedToTheShell() => t.Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            t.SelectReferral();
+            var thrown = Assert.Throws<TargetInvocationException>(() => Click("pcPDF_Click"));
+            Assert.IsType<Win32Exception>(thrown.InnerException);
+            Assert.StartsWith("%PDF", new WebClient().DownloadString("http://127.0.0.1:" + BackendFixture.Port + "/files/referral-" + t.referralId + ".pdf"));
+        });
+
+        [Fact]
+        public void WebLinkOpensTheOfficePageInTheDefaultBrowser() => t.Run(() =>
+        {
+            const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
+            string browser = Ui.Recorder("weblink-browser");
+            try
+            {
+                using (var k = Registry.CurrentUser.CreateSubKey(choice)) k.SetValue("ProgId", "RRTestWebLink");
+                using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestWebLink\shell\open\command")) k.SetValue("", "\"" + browser + "\" \"%1\"");
+                Click("rdbtnWebLink_Click");
+                Assert.Equal(ConfigurationManager.AppSettings["officeurl"], Ui.Recorded(browser));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(choice, false);
+                Registry.ClassesRoot.DeleteSubKeyTree("RRTestWebLink", false);
+            }
+        });
+
+        [Fact]
+        public void StatusChosenFromTheButtonsMenuReachesTheStandInAndTheButton() => t.Run(() =>
+        {
+            t.SelectReferral();
+            var button = F<RadButton>("btnStatus");
+            Click("btnStatus_Click");
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var menu = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);
+            Assert.Equal(new[] { "New", "Scheduled", "Completed", "Declined" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+            menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Scheduled").PerformClick();
+            Assert.Equal("Scheduled", button.Text);
+            Assert.Equal(2, new DataAcessLayer().BindViewRefferal("2", "21", t.referralId.ToString()).result.status);
+        });
+
+        [Fact]
+        public void EditOpensEditReferalOnTheSelectedReferralAndNothingWithoutOne() => t.Run(() =>
+        {
+            ViewSendReferal.ReferalID = "";
+            Click("pcEdit_Click");
+            Assert.Empty(Application.OpenForms.OfType<EditReferal>());
+            t.SelectReferral();
+            Click("pcEdit_Click");
+            var edit = Application.OpenForms.OfType<EditReferal>().Single();
+            Assert.Equal("Referral " + t.referralId + "\nFrom: Office A\nTo: Office B, B Main\nDoctor: Bob Brown", edit.Controls.OfType<Label>().Single().Text);
+        });
+
+        [Fact]
+        public void NewReferralOpensOneSendReferalForTheSignedInOffice() => t.Run(() =>
+        {
+            Click("rdbtnAddNewReferral_Click");
+            Click("rdbtnAddNewReferral_Click");
+            var form = Application.OpenForms.OfType<SendReferal>().Single();
+            Assert.True(Ui.Pump(() => Ui.F<RadTextBox>(form, "rdtxtRefBusiness").Text == "Office B"));
+        });
+
+        [Fact]
+        public void CheckUpdatesSaysNoUpdatesOrOpensUpdatesAndAboutTellsTheVersion() => t.Run(() =>
+        {
+            using (var dialogs = new Dialogs { Answer = (text, f) => DialogResult.OK })
+            {
+                Click("rdCheckUpdates_Click");
+                Click("rdAbout_Click");
+                Assert.Contains("No updates available here..!!!", dialogs.Seen);
+                Assert.Contains("Current Version 1.0.0", dialogs.Seen);
+                string local = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update.xml"), kept = File.ReadAllText(local);
+                try
+                {
+                    File.WriteAllText(local, kept.Replace("<version>1.0.0</version>", "<version>0.9.0</version>"));
+                    Click("rdCheckUpdates_Click");
+                    Assert.True(t.home.IsDisposed);
+                    Assert.Single(Application.OpenForms.OfType<Updates>());
+                }
+                finally
+                {
+                    File.WriteAllText(local, kept);
+                }
+            }
+        });
+
+        [Fact]
+        public void MinimiseHoldsUntilActivatedWhichShowsTheHotkeyAndCloseClosesTheWindow() => t.Run(() =>
+        {
+            RentaNia.Properties.Settings.Default.Modifers = Keys.Control;
+            RentaNia.Properties.Settings.Default.KeySet = Keys.L;
+            TreeviewHome.FromNotification = 0;
+            Click("pcMinus_Click");
+            Assert.True(TreeviewHome.MinimizedByUser); // Xvfb has no window manager to show the minimised state
+            Click("TreeviewHome_Activated");
+            Assert.False(TreeviewHome.MinimizedByUser);
+            Assert.Equal("Press  Control + L to capture a screen and send referral", F<Label>("lblkeySetting").Text);
+            Click("pictureBox2_Click");
+            Assert.True(t.home.IsDisposed);
+            Assert.Empty(Application.OpenForms.OfType<TreeviewHome>());
+        });
+
+        // The gate's OK opens the subscription screen; the number screen is opened as SendReferal opens it. Each
+        // screen is filled and submitted once, then closed; the billing stand-in refuses both.
+        [Fact]
+        public void GatedPdfOffersSubscriptionAndBothBillingScreensShowTheRefusal() => t.Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 1;
+            LoginNew.LoginUserBusinessInfo.Subscribed = 0;
+            var numbers = TreeviewHome.MyNumberResult;
+            string found = null;
+            var acted = new HashSet<Form>();
+            Action<Form, string[]> fill = (f, pairs) => { for (int i = 0; i < pairs.Length; i += 2) Ui.F<TextBox>(f, pairs[i]).Text = pairs[i + 1]; };
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Answer = (text, f) =>
+                {
+                    if (!(f is SubscriptionScreen || f is VirtualNumberScreen)) return DialogResult.OK;
+                    if (acted.Add(f)) f.BeginInvoke(new Action(() =>
+                    {
+                        if (f is SubscriptionScreen)
+                        {
+                            fill(f, new[] { "txtCardNumber", "4242424242424242", "txtMonth", "12", "txtYear", "2030", "txtCvv", "123", "txtName", "Bob Brown" });
+                            Ui.Click(f, "btnSubscribe_Click");
+                        }
+                        else
+                        {
+                            fill(f, new[] { "txtAreaCode", "217", "txtNumber", "+12175551001" });
+                            Ui.Click(f, "btnSearch_Click");
+                            found = Ui.F<Label>(f, "lblNumbers").Text;
+                            Ui.Click(f, "btnBuy_Click");
+                        }
+                        f.Close();
+                    }));
+                    return DialogResult.None;
+                };
+                Click("pcPDF_Click");
+                t.home.CallVirtualNumberScreen();
+                Assert.Contains(TreeviewHome.subcriptionAccessResult.message, dialogs.Seen);
+                Assert.Contains("Card registration refused: payment is not available.", dialogs.Seen);
+                Assert.Equal("Available numbers", found);
+                Assert.Contains("Number purchase refused: no active subscription.", dialogs.Seen);
+                Assert.Same(numbers, TreeviewHome.MyNumberResult);
+            }
+        });
+    }
+}
