@@ -66,7 +66,7 @@ namespace Tests
         static void Await(Task task) { Assert.True(Pump(() => task.IsCompleted)); task.Wait(); }
 
         // Office A writes in the chat of a new referral to office B; returns what B's group is pushed as AddNotification.
-        static object[] ChatFromAToB(ReferralListSingle referral, string text, string token)
+        internal static object[] ChatFromAToB(ReferralListSingle referral, string text, string token)
         {
             string url = ConfigurationManager.AppSettings["NotificationUrl"];
             var pushed = new TaskCompletionSource<object[]>();
