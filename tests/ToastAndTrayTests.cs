@@ -100,6 +100,17 @@ namespace Tests
             }
         });
 
+        [Fact]
+        public void DismissHidesTheToastAndClearsTheReply() => Run(() =>
+        {
+            var toast = HiddenToast();
+            toast.Show();
+            toast.rdtxtMessage.Text = "later";
+            Ui.Click(toast, "btnDismiss_Click");
+            Assert.False(toast.Visible);
+            Assert.Equal("", toast.rdtxtMessage.Text);
+        });
+
         // Issue 10 item 1: the bubble read NotificationConnectionServer.PatientMessage, which nothing sets, so it was always empty.
         [Fact]
         public void PatientsPushedMessageShowsInTheOpenSchedulingChat() => Run(() =>
