@@ -28,7 +28,7 @@ namespace Tests
     public class TreeviewHomeTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        internal readonly string patient = "Pat" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        readonly string patient = "Pat" + Guid.NewGuid().ToString("N").Substring(0, 8);
         internal int referralId;
         internal TreeviewHome home;
 
@@ -279,15 +279,17 @@ namespace Tests
             }
         });
 
-        class RecordingHub : IHubProxy
+        // The hub calls made through it, each with its task.
+        internal class RecordingHub : IHubProxy
         {
             public readonly IHubProxy Inner;
-            public readonly ConcurrentQueue<Tuple<string, object[]>> Calls = new ConcurrentQueue<Tuple<string, object[]>>();
+            public readonly ConcurrentQueue<Tuple<string, object[], Task>> Calls = new ConcurrentQueue<Tuple<string, object[], Task>>();
             public RecordingHub(IHubProxy inner) { Inner = inner; }
             public JToken this[string name] { get => Inner[name]; set => Inner[name] = value; }
             public JsonSerializer JsonSerializer => Inner.JsonSerializer;
-            public Task Invoke(string method, params object[] args) { Calls.Enqueue(Tuple.Create(method, args)); return Inner.Invoke(method, args); }
-            public Task<T> Invoke<T>(string method, params object[] args) { Calls.Enqueue(Tuple.Create(method, args)); return Inner.Invoke<T>(method, args); }
+            public Task Invoke(string method, params object[] args) => Record(method, args, Inner.Invoke(method, args));
+            public Task<T> Invoke<T>(string method, params object[] args) => Record(method, args, Inner.Invoke<T>(method, args));
+            T Record<T>(string method, object[] args, T task) where T : Task { Calls.Enqueue(Tuple.Create(method, args, (Task)task)); return task; }
             public Task Invoke<T>(string method, Action<T> onProgress, params object[] args) => Inner.Invoke(method, onProgress, args);
             public Task<TResult> Invoke<TResult, TProgress>(string method, Action<TProgress> onProgress, params object[] args) => Inner.Invoke<TResult, TProgress>(method, onProgress, args);
             public Subscription Subscribe(string eventName) => Inner.Subscribe(eventName);

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Microsoft.AspNet.SignalR.Client;
+using Newtonsoft.Json.Linq;
+using RentaNia;
+using RentaNia.DataAccess;
+using RentaNia.Models;
+using RentaNia.UI;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    // The home window's chats with office A, which takes part as a second hub client: office B opens each chat through
+    // the window's own handler (history shown), types a message (office A receives it) and sees what office A sends.
+    [Collection("Backend")]
+    public class TreeviewHomeChatTests
+    {
+        readonly TreeviewHomeTests home = new TreeviewHomeTests();
+        OfficeA a;
+        TreeviewHomeTests.RecordingHub hub;
+
+        // The stand-in bills no one: once its own (unpaid) answer has settled, the test grants the rights it needs.
+        void Run(bool chat, bool networkChat, Action test)
+        {
+            TreeviewHome.subcriptionAccessResult = null;
+            home.Run(() =>
+            {
+                Ui.Pump(() => false, 300);
+                LoginNew.LoginUserBusinessInfo.Subscribed = 1;
+                TreeviewHome.subcriptionAccessResult = new SubscriptionAccess { message = "", result = new SubscriptionRights { chat = chat, networkchat = networkChat }, allowedReferralsIds = new List<int>() };
+                NotificationConnectionServer._hubProxy = hub = new TreeviewHomeTests.RecordingHub(NotificationConnectionServer._hubProxy);
+                using (a = new OfficeA()) test();
+            });
+        }
+
+        RadChat Chat => Ui.F<RadChat>(home.home, "mainchat");
+        ChatMessage[] Shown(string text) => Chat.ChatElement.MessagesViewElement.Items.Where(m => (m as ChatTextMessage)?.Message == text).ToArray();
+        static string Text() => "Hello " + Guid.NewGuid().ToString("N");
+
+        // What the user types into the chat's input box and sends with Enter.
+        void Type(string text)
+        {
+            Ui.F<TextBox>(Chat, "input").Text = text;
+            typeof(RadChat).GetMethod("Send", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Chat, null);
+        }
+
+        void Open(string handler, string earlier)
+        {
+            Ui.Pump(() => false, 300); // office A's earlier message has reached office B's window, which drops it: no chat is open
+            home.SelectReferral();
+            Ui.Click(home.home, handler);
+            Opened(earlier);
+        }
+
+        // The history shows office A's earlier message. Opening a chat leaves and rejoins both offices' groups, unawaited:
+        // office B hears nothing from its own group in between, so the test goes on once both joins are done.
+        void Opened(string earlier)
+        {
+            Assert.True(Ui.Pump(() => Shown(earlier).Length > 0));
+            Assert.Equal("Office A", Shown(earlier)[0].Author.Name);
+            Assert.True(Ui.Pump(() => hub.Calls.Count(c => c.Item1 == "JoinGroup") == 2 && hub.Calls.All(c => c.Item3.IsCompleted)));
+        }
+
+        // Office B types a message, which office A receives (its participant is returned); office A answers.
+        JObject Exchange(object participant, string chatType)
+        {
+            string fromB = Text(), fromA = Text();
+            Type(fromB);
+            Assert.True(Ui.Pump(() => a.Got(fromB) != null));
+            Assert.Equal(chatType, (string)a.Got(fromB)["ChatType"]);
+            Assert.Same(Chat.Author, Assert.Single(Shown(fromB)).Author);
+            a.Invoke("SendMessage", participant, fromA);
+            Assert.True(Ui.Pump(() => Shown(fromA).Length > 0));
+            Assert.Equal("Office A", Assert.Single(Shown(fromA)).Author.Name);
+            return a.Got(fromB);
+        }
+
+        [Fact]
+        public void ReferralChatShowsItsHistoryAndCarriesTextAndImagesBothWays() => Run(true, false, () =>
+        {
+            object p = a.Participant("Refferal", home.referralId, 21, "sent");
+            string earlier = Text();
+            a.Invoke("SendMessage", p, earlier);
+            Open("nchat_Click", earlier);
+            Assert.Equal(home.referralId, (int)Exchange(p, "Refferal")["ReferralID"]);
+            using (var png = new MemoryStream())
+            {
+                using (var picture = new Bitmap(12, 7)) picture.Save(png, ImageFormat.Png);
+                a.Invoke("SendImageMessage", p, png.ToArray(), "xray.png");
+            }
+            Assert.True(Ui.Pump(() => Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Any()));
+            var card = Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Single();
+            Assert.Equal("Office A", card.Author.Name);
+            Assert.Equal(new Size(12, 7), ((ChatImageCardDataItem)card.Card).Image.Size);
+        });
+
+        // The scheduling chat opens through its own button, which needs a number besides the chat right, and loads its own history.
+        [Fact]
+        public void SchedulingChatShowsItsHistoryAndCarriesTextBothWays() => Run(true, false, () =>
+        {
+            TreeviewHome.MyNumberResult = new BuyNumberResult { status = 200, result = new List<BuyNumberData> { new BuyNumberData() } };
+            object p = a.Participant("Scheduled", home.referralId, 21, "sent");
+            string earlier = Text();
+            a.Invoke("SendMessage", p, earlier);
+            Open("scChat_Click", earlier);
+            Exchange(p, "Scheduled");
+        });
+
+        // Office B's location 21 and office A's location 11 are linked businesses' locations: a node of the Network tab.
+        // The network chat right alone: with the chat right too, ReceiveMessage (first commit) drops business messages.
+        [Fact]
+        public void NetworkTabOpensTheBusinessChatWithALinkedOffice() => Run(false, true, () =>
+        {
+            object p = a.Participant("Business", 0, 21, "");
+            string earlier = Text();
+            a.Invoke("SendMessage", p, earlier);
+            Ui.Pump(() => false, 300);
+            var tree = Ui.F<RadTreeView>(home.home, "tvBusiness");
+            Func<RadTreeNode> node = () => tree.Nodes.SelectMany(n => n.Nodes).SelectMany(n => n.Nodes).FirstOrDefault(n => (n.Value as Result)?.tolocation == 11);
+            Assert.True(Ui.Pump(() => node() != null));
+            tree.SelectedNode = node();
+            Opened(earlier);
+            Exchange(p, "Business");
+        });
+
+        // Office A's own hub connection, in its own group, keeping the messages pushed to it.
+        sealed class OfficeA : IDisposable
+        {
+            readonly HubConnection connection = new HubConnection(ConfigurationManager.AppSettings["NotificationUrl"]);
+            readonly IHubProxy hub;
+            readonly string token = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token;
+            readonly ConcurrentQueue<Tuple<JObject, string>> received = new ConcurrentQueue<Tuple<JObject, string>>();
+
+            public OfficeA()
+            {
+                hub = connection.CreateHubProxy("NotificationHub");
+                hub.On<string, JObject, string, string>("ReceiveMessage", (from, participant, message, chatId) => received.Enqueue(Tuple.Create(participant, message)));
+                Assert.True(Task.Run(async () =>
+                {
+                    await connection.Start();
+                    await hub.Invoke("SetParticipants", 1);
+                    await hub.Invoke("JoinGroup", "NotificationGroup1");
+                }).Wait(30000));
+            }
+
+            public object Participant(string chatType, int referral, int toLocation, string referralType) => new ParticipantModel
+            {
+                FromBussinessID = 1, ToBussinessID = 2, ReferralID = referral, FromlocationID = 11, ToLocationID = toLocation, FromBussinessName = "Office A",
+                ToBussinessName = "Office B", ReferralType = referralType, ChatType = chatType, PhoneNo = "", AccessToken = token, LoginedBusinessId = "1"
+            };
+
+            public void Invoke(string method, params object[] args) => Assert.True(Task.Run(() => hub.Invoke(method, args)).Wait(30000));
+
+            public JObject Got(string message) => received.FirstOrDefault(r => r.Item2 == message)?.Item1;
+
+            public void Dispose() => connection.Stop();
+        }
+    }
+}
