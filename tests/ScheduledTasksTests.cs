@@ -10,7 +10,7 @@ namespace Tests
     [Collection("Scheduler")]
     public class ScheduledTasksTests
     {
-        static readonly string Root = RepoRoot();
+        static readonly string Root = BackendFixture.RepoRoot();
         readonly string store = Path.Combine(Path.GetTempPath(), "tasks-" + Guid.NewGuid().ToString("N"));
 
         public ScheduledTasksTests()
@@ -19,13 +19,6 @@ namespace Tests
             string bin = Path.Combine(Root, "stubs", "bin");
             if (!Environment.GetEnvironmentVariable("PATH").Contains(bin))
                 Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
-        }
-
-        static string RepoRoot()
-        {
-            var dir = new DirectoryInfo(Path.GetDirectoryName(typeof(ScheduledTasksTests).Assembly.Location));
-            while (!File.Exists(Path.Combine(dir.FullName, "build.sh"))) dir = dir.Parent;
-            return dir.FullName;
         }
 
         static bool WaitFor(Func<bool> condition)

@@ -642,7 +642,7 @@ namespace ToastNotifications
         /// "NotificationGroup12". Each group is left before it is joined again, and the connection
         /// state is checked again before every call because it can drop between awaits.
         /// </summary>
-        private async void ChatGroupJoin(string tobusiness, string frombusiness)
+        internal static async void ChatGroupJoin(string tobusiness, string frombusiness)
         {
             string GroupName = "NotificationGroup" + tobusiness;
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)

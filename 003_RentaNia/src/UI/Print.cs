@@ -1593,7 +1593,7 @@ namespace RentaNia.UI
         /// 10pt bold Tahoma this roughly centres one letter. The first 29x29 bitmap and its
         /// graphics are created and disposed without being used.
         /// </summary>
-        private Image DrawText(string text, Font font, Color textColor, Color backColor)
+        internal static Image DrawText(string text, Font font, Color textColor, Color backColor)
         {
             //first, create a dummy bitmap just to get a graphics object
             Image img = new Bitmap(29, 29);

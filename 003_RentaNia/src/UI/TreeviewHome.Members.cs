@@ -486,52 +486,11 @@ namespace RentaNia.UI
         #endregion
 
         #region Chat helpers
-        /// <summary>
-        /// Reconnects when the hub is not connected and rejoins the group; as in SendReferal, the
-        /// caller's state test runs before the reconnect completes.
-        /// </summary>
-        private async void CheckConnection(string GroupName)
-        {
-            if (!(NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected))
-            {
-                NotificationConnectionServer connectionServer = new NotificationConnectionServer();
-                await connectionServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
-                if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
-                {
-                    await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", GroupName);
-                }
-            }
-        }
+        private void CheckConnection(string GroupName) => SendReferal.CheckConnection(GroupName);
 
-        /// <summary>
-        /// Leaves and rejoins the groups "NotificationGroup" + id of both businesses of the chat.
-        /// </summary>
-        private async void ChatGroupJoin(string tobusiness, string frombusiness)
-        {
-            foreach (string business in new[] { tobusiness, frombusiness })
-            {
-                string GroupName = "NotificationGroup" + business;
-                if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
-                    await NotificationConnectionServer._hubProxy.Invoke("LeaveGroup", GroupName);
-                if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
-                    await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", GroupName);
-            }
-        }
+        private void ChatGroupJoin(string tobusiness, string frombusiness) => ToastNotifications.Notification.ChatGroupJoin(tobusiness, frombusiness);
 
-        /// <summary>
-        /// A 32x32 avatar tile: the text drawn at (8, 8) on the background colour.
-        /// </summary>
-        private Image DrawText(string text, Font font, Color textColor, Color backColor)
-        {
-            Image img = new Bitmap(32, 32);
-            using (Graphics drawing = Graphics.FromImage(img))
-            using (Brush textBrush = new SolidBrush(textColor))
-            {
-                drawing.Clear(backColor);
-                drawing.DrawString(text, font, textBrush, 8, 8);
-            }
-            return img;
-        }
+        private Image DrawText(string text, Font font, Color textColor, Color backColor) => Print.DrawText(text, font, textColor, backColor);
 
         private new Image Resize(Image image, int width, int height, bool keepAspect)
         {
