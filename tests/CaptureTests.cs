@@ -33,11 +33,7 @@ namespace Tests
         // As LoginNew.SignIn fills LoginUserBusinessInfo after a successful DataAcessLayer.Login.
         static void SignIn(string email, string password)
         {
-            var login = new DataAcessLayer().Login(email, password);
-            LoginNew.LoginUserBusinessInfo.BussinessID = login.result.businessInfo.id.ToString();
-            LoginNew.LoginUserBusinessInfo.BussinessName = login.result.businessInfo.name;
-            LoginNew.LoginUserBusinessInfo.BussinessCode = login.result.businessInfo.unique_code;
-            LoginNew.LoginUserBusinessInfo.AccessToken = login.access_token;
+            DataLayerTests.SignIn(email, password);
             ViewSendReferal.ReferalID = "";
             ManageFile.manageresult = new List<RentaNia.Models.Attachments>();
             ManageFile.AttachmentIds = new List<int>();

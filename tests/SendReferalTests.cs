@@ -22,14 +22,7 @@ namespace Tests
     // Signs in, fills SendReferal through its own handlers and reads the forms' private parts.
     static class Ui
     {
-        public static void SignIn(string email, string password)
-        {
-            var login = new DataAcessLayer().Login(email, password);
-            LoginNew.LoginUserBusinessInfo.BussinessID = login.result.businessInfo.id.ToString();
-            LoginNew.LoginUserBusinessInfo.BussinessName = login.result.businessInfo.name;
-            LoginNew.LoginUserBusinessInfo.BussinessCode = login.result.businessInfo.unique_code;
-            LoginNew.LoginUserBusinessInfo.AccessToken = login.access_token;
-        }
+        public static void SignIn(string email, string password) => DataLayerTests.SignIn(email, password);
 
         // Office A with a live hub connection, which SendReferal's Load and lists need.
         public static void SignInA()

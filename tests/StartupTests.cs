@@ -48,13 +48,6 @@ namespace Tests
             Application.DoEvents();
         }
 
-        static bool Pump(Func<bool> done, int ms = 15000)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!done() && clock.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
-            return done();
-        }
-
         static void Call(object target, string handler) =>
             target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { null, EventArgs.Empty });
 
@@ -63,7 +56,7 @@ namespace Tests
 
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault();
 
-        static void Await(Task task) { Assert.True(Pump(() => task.IsCompleted)); task.Wait(); }
+        static void Await(Task task) { Assert.True(Ui.Pump(() => task.IsCompleted)); task.Wait(); }
 
         // Office A writes in the chat of a new referral to office B; returns what B's group is pushed as AddNotification.
         internal static object[] ChatFromAToB(ReferralListSingle referral, string text, string token)
@@ -108,7 +101,7 @@ namespace Tests
             Assert.Equal("b-secret", RentaNia.Properties.Settings.Default.Password);
             Assert.False(login.Visible);
             Assert.NotNull(Open<Print>());
-            Assert.True(Pump(() => Open<TreeviewHome>() != null, 60000));
+            Assert.True(Ui.Pump(() => Open<TreeviewHome>() != null, 60000));
             Assert.Empty(messages);
         }
 
@@ -117,7 +110,7 @@ namespace Tests
         {
             var login = SignInThroughTheForm("b@office-b.test", "wrong");
 
-            Assert.True(Pump(() => messages.Count > 0));
+            Assert.True(Ui.Pump(() => messages.Count > 0));
             Assert.Equal("Invalid email or password", messages.Single());
             Assert.True(login.Visible);
             Assert.Null(RentaNia.Properties.Settings.Default.UserName);
@@ -133,7 +126,7 @@ namespace Tests
             StaticRefferalStorage.Locations = null;
 
             var connecting = new NotificationConnectionServer().connectStartAsync("1", login.access_token);
-            Assert.True(Pump(() => connecting.IsCompleted));
+            Assert.True(Ui.Pump(() => connecting.IsCompleted));
 
             Assert.True(connecting.Result);
             Assert.Equal(Microsoft.AspNet.SignalR.Client.ConnectionState.Connected, NotificationConnectionServer._signalRConnection.State);
@@ -156,7 +149,7 @@ namespace Tests
             ViewSendReferal.ReferalID = "";
 
             new Print().ReceiveNotification((string)n[0], (string)n[1], (int)n[2], (int)n[3], (int)n[4], (string)n[5], (string)n[6]);
-            Assert.True(Pump(() => toast.Visible));
+            Assert.True(Ui.Pump(() => toast.Visible));
             Assert.Equal("New message from Office A", toast.lblSenderText);
             Assert.Equal("Is Tuesday fine?", toast.lblMessageText);
 
@@ -175,11 +168,11 @@ namespace Tests
             var referral = DataLayerTests.SendFromAToB();
             var login = DataLayerTests.SignIn("b@office-b.test", "b-secret");
             var connecting = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
-            Assert.True(Pump(() => connecting.IsCompleted));
+            Assert.True(Ui.Pump(() => connecting.IsCompleted));
             StaticRefferalStorage.UnreadChatLevel1 = null;
 
             ChatFromAToB(referral, "Any news?", new RentaNia.DataAccess.DataAcessLayer().Login("a@office-a.test", "a-secret").access_token);
-            Assert.True(Pump(() => StaticRefferalStorage.UnreadChatLevel1 != null));
+            Assert.True(Ui.Pump(() => StaticRefferalStorage.UnreadChatLevel1 != null));
             Assert.True(StaticRefferalStorage.UnreadChatLevel1.result.referralcount > 0);
             NotificationConnectionServer._signalRConnection.Stop();
         }

@@ -42,26 +42,22 @@ namespace Tests
             {
                 Setting("LocationId", "0");
                 Setting("ReferralStatus", "0");
-                var login = new DataAcessLayer().Login("b@office-b.test", "b-secret");
-                LoginNew.LoginUserBusinessInfo.BussinessID = login.result.businessInfo.id.ToString();
-                LoginNew.LoginUserBusinessInfo.BussinessName = login.result.businessInfo.name;
-                LoginNew.LoginUserBusinessInfo.BussinessCode = login.result.businessInfo.unique_code;
-                LoginNew.LoginUserBusinessInfo.AccessToken = login.access_token;
+                var login = DataLayerTests.SignIn("b@office-b.test", "b-secret");
                 LoginNew.LoginUserBusinessInfo.TrialEnded = login.result.businessInfo.trail_ended;
                 LoginNew.LoginUserBusinessInfo.Subscribed = login.result.businessInfo.subscribed;
                 Task<bool> connect = new NotificationConnectionServer().connectStartAsync("2", login.access_token);
-                Assert.True(Pump(() => connect.IsCompleted));
+                Assert.True(Ui.Pump(() => connect.IsCompleted));
                 referralId = Send("21");
                 home = new TreeviewHome();
                 home.Show();
                 // the locations are filled after OnLoad's one await, in the step that builds the trees and counts
-                Assert.True(Pump(() => F<RadDropDownList>("rdDDLReferringLocation").Items.Count > 1 && Node(referralId) != null && TreeviewHome.subcriptionAccessResult != null));
+                Assert.True(Ui.Pump(() => F<RadDropDownList>("rdDDLReferringLocation").Items.Count > 1 && Node(referralId) != null && TreeviewHome.subcriptionAccessResult != null));
                 test();
             }
             finally
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                Pump(() => false, 300); // pushes still on their way settle, then they stop: they would act on later tests' connections
+                Ui.Pump(() => false, 300); // pushes still on their way settle, then they stop: they would act on later tests' connections
                 NotificationConnectionServer._signalRConnection.Stop();
                 SynchronizationContext.SetSynchronizationContext(old);
             }
@@ -87,7 +83,7 @@ namespace Tests
                 "1 Main St", "Town", "IL", "62701", "Cigna", "", "PRI-1", "SEC-9", "", "", none, new List<string> { "21" }, new List<string> { "11" }, none, none, none, none, none,
                 "201", "", "555-0100", "", "2000-01-01", "", "", "", "", "", 1, false, 0, "", "", 1, new List<int> { attachment }, tokenA);
             int id = (int)JObject.Parse(reply)["result"]["id"];
-            Assert.True(Pump(() => TreeviewHome.ReceiveReferralList?.result?.Any(r => r.id == id) == true));
+            Assert.True(Ui.Pump(() => TreeviewHome.ReceiveReferralList?.result?.Any(r => r.id == id) == true));
             return id;
         }
 
@@ -95,17 +91,6 @@ namespace Tests
         {
             Type settings = typeof(TreeviewHome).Assembly.GetType("RentaNia.Properties.Settings");
             settings.GetProperty(name).SetValue(settings.GetProperty("Default").GetValue(null), value);
-        }
-
-        static bool Pump(Func<bool> done, int ms = 15000)
-        {
-            DateTime until = DateTime.Now.AddMilliseconds(ms);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return done();
         }
 
         T F<T>(string name) => (T)typeof(TreeviewHome).GetField(name, Any).GetValue(home);
@@ -117,7 +102,7 @@ namespace Tests
         internal void SelectReferral()
         {
             F<RadTreeView>("rdTvIncomming").SelectedNode = Node(referralId);
-            Assert.True(Pump(() => F<Label>("lblPatientFullName").Text == patient + " Doe"));
+            Assert.True(Ui.Pump(() => F<Label>("lblPatientFullName").Text == patient + " Doe"));
         }
 
         // Runs act, which opens a modal window; a timer on this thread hands the window to onModal, which closes it.
@@ -135,7 +120,7 @@ namespace Tests
                 };
                 timer.Start();
                 act();
-                Assert.True(Pump(() => seen));
+                Assert.True(Ui.Pump(() => seen));
             }
         }
 
@@ -216,11 +201,11 @@ namespace Tests
             var box = F<RadTextBox>("rdtxtReferralNote");
             box.Text = "Please call first";
             Click("btnSendReferral_Click");
-            Assert.True(Pump(() => notes().Any(n => n.appcomment == "Please call first")));
+            Assert.True(Ui.Pump(() => notes().Any(n => n.appcomment == "Please call first")));
             Assert.Equal("", box.Text);
             int count = notes().Count;
             Click("btnSendReferral_Click");
-            Assert.True(Pump(() => notes().Count == count + 1));
+            Assert.True(Ui.Pump(() => notes().Count == count + 1));
             Assert.Equal("", notes()[0].appcomment);
         });
 
@@ -231,7 +216,7 @@ namespace Tests
             SelectReferral();
             F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
             var list = F<ListView>("lstAttachments");
-            Assert.True(Pump(() => list.Items.Count == 1));
+            Assert.True(Ui.Pump(() => list.Items.Count == 1));
             list.Items[0].Selected = true;
             WithModal(f => f.Name == "DisplayOutput",
                 f => f.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Delete").PerformClick(),
@@ -254,7 +239,7 @@ namespace Tests
         public void SignOutOpensTheSignInFormAndClosesTheOthers() => Run(() =>
         {
             Click("rdLogout_Click");
-            Assert.True(Pump(() => !Application.OpenForms.OfType<TreeviewHome>().Any()));
+            Assert.True(Ui.Pump(() => !Application.OpenForms.OfType<TreeviewHome>().Any()));
             Assert.Single(Application.OpenForms.OfType<LoginNew>());
         });
 
@@ -270,7 +255,7 @@ namespace Tests
             try
             {
                 Click("VScrollBar_ReferralValueChanged");
-                Assert.True(Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindChat")));
+                Assert.True(Ui.Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindChat")));
                 Assert.Equal(10, (int)hub.Calls.First(c => c.Item1 == "CallBindChat").Item2[3]);
             }
             finally
