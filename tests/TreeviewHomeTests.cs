@@ -3,9 +3,11 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Resources;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -63,9 +65,9 @@ namespace Tests
             }
         }
 
-        // Office A uploads an image as ManageFile does and sends the referral (primary tooth 11, permanent 21) with it
-        // through the data client with its own token; office B's list gets it through the hub push.
-        int Send(string toLocation)
+        // Office A uploads an image as ManageFile does and sends the referral (primary tooth 11 unless told, permanent 21)
+        // with it through the data client with its own token; office B's list gets it through the hub push.
+        int Send(string toLocation, string primaryTooth = "11")
         {
             string tokenA = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token, tokenB = LoginNew.LoginUserBusinessInfo.AccessToken;
             string png = Path.Combine(Path.GetTempPath(), "xray-" + Guid.NewGuid().ToString("N") + ".png");
@@ -80,7 +82,7 @@ namespace Tests
             var none = new List<int>();
             global::DataAccessLayer.DataAccess.DataAccessLayer.basicURL = System.Configuration.ConfigurationManager.AppSettings["newbasicurl"];
             string reply = new global::DataAccessLayer.DataAccess.DataAccessLayer().SendReferal("", "2", "11", toLocation, "101", patient, "Doe", "", "Delta", "", "", "",
-                "1 Main St", "Town", "IL", "62701", "Cigna", "", "PRI-1", "SEC-9", "", "", none, new List<string> { "21" }, new List<string> { "11" }, none, none, none, none, none,
+                "1 Main St", "Town", "IL", "62701", "Cigna", "", "PRI-1", "SEC-9", "", "", none, new List<string> { "21" }, new List<string> { primaryTooth }, none, none, none, none, none,
                 "201", "", "555-0100", "", "2000-01-01", "", "", "", "", "", 1, false, 0, "", "", 1, new List<int> { attachment }, tokenA);
             int id = (int)JObject.Parse(reply)["result"]["id"];
             Assert.True(Ui.Pump(() => TreeviewHome.ReceiveReferralList?.result?.Any(r => r.id == id) == true));
@@ -170,26 +172,43 @@ namespace Tests
             Assert.NotNull(Node(elsewhere));
         });
 
-        // The tooth images are all the same placeholder, so a marked tooth shows as a box whose image is set twice
-        // (reset, then marked) where an unmarked one is set once. For the same reason issue 10 item 3 (K reset to
-        // the marked image) has no visible difference to test.
-        [Fact]
-        public void SelectingTheReferralFillsTheDetailPaneAndToothChart() => Run(() =>
+        // Every image name gets a placeholder of its own width here, so the chart shows which image each box holds.
+        sealed class SizedImages : ResourceManager
         {
-            var sets = new ConcurrentDictionary<string, int>();
-            foreach (string box in new[] { "picbox1", "picbox2", "picboxA", "picboxB", "picboxK" })
+            readonly ConcurrentDictionary<string, int> widths = new ConcurrentDictionary<string, int>();
+            internal int Width(string name) => widths.GetOrAdd(name, n => widths.Count + 1);
+            public override object GetObject(string name, CultureInfo culture) => name == "RRICON" ? SystemIcons.Application : (object)new Bitmap(Width(name), 1);
+        }
+
+        [Fact]
+        public void SelectingAReferralFillsTheDetailPaneAndMarksItsOwnTeethOnly() => Run(() =>
+        {
+            var images = new SizedImages();
+            FieldInfo manager = typeof(TreeviewHome).Assembly.GetType("RentaNia.Properties.Resources").GetField("resourceMan", Any);
+            object old = manager.GetValue(null);
+            manager.SetValue(null, images);
+            try
             {
-                PictureBox picture = F<PictureBox>(box);
-                IntPtr handle = picture.Handle;
-                picture.Invalidated += (s, e) => sets.AddOrUpdate(box, 1, (k, v) => v + 1);
+                Func<string, int> shown = box => F<PictureBox>(box).Image.Width;
+                SelectReferral();
+                Assert.Equal("Office A", F<Label>("lblBussinessFrom").Text);
+                Assert.Equal("Office B", F<Label>("lblBussinessTo").Text);
+                Assert.Equal("SEC-9", F<Label>("lblDentalSecondaryInsuranceGroup").Text); // issue 10 item 4: it showed PRI-1
+                Assert.Equal(images.Width("c1"), shown("picbox1"));
+                Assert.Equal(images.Width("_21"), shown("picbox2"));
+                Assert.Equal(images.Width("CK"), shown("picboxK"));
+                Assert.Equal(images.Width("A1"), shown("picboxA")); // issue 10 item 5: "11" marked A too
+                referralId = Send("21", "2");
+                F<RadDropDownList>("rdDDLReferringLocation").SelectedValue = "21"; // rebuilds the trees
+                F<Label>("lblPatientFullName").Text = "";
+                SelectReferral();
+                Assert.Equal(images.Width("CB"), shown("picboxB"));
+                Assert.Equal(images.Width("K1"), shown("picboxK")); // issue 10 item 3: K was reset to the marked CK
             }
-            SelectReferral();
-            Assert.Equal("Office A", F<Label>("lblBussinessFrom").Text);
-            Assert.Equal("Office B", F<Label>("lblBussinessTo").Text);
-            Assert.Equal("SEC-9", F<Label>("lblDentalSecondaryInsuranceGroup").Text); // issue 10 item 4: it showed PRI-1
-            Assert.Equal(sets["picbox2"] + 1, sets["picbox1"]);
-            Assert.Equal(sets["picboxB"] + 1, sets["picboxK"]);
-            Assert.Equal(sets["picboxB"], sets["picboxA"]); // issue 10 item 5: "11" marked A too
+            finally
+            {
+                manager.SetValue(null, old);
+            }
         });
 
         [Fact]
