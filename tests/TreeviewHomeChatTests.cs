@@ -116,6 +116,23 @@ namespace Tests
             Exchange(p, "Scheduled");
         });
 
+        // Office B's location 21 and office A's location 11 are linked businesses' locations: a node of the Network tab.
+        // The network chat right alone: with the chat right too, ReceiveMessage (first commit) drops business messages.
+        [Fact]
+        public void NetworkTabOpensTheBusinessChatWithALinkedOffice() => Run(false, true, () =>
+        {
+            object p = a.Participant("Business", 0, 21, "");
+            string earlier = Text();
+            a.Invoke("SendMessage", p, earlier);
+            Ui.Pump(() => false, 300);
+            var tree = Ui.F<RadTreeView>(home.home, "tvBusiness");
+            Func<RadTreeNode> node = () => tree.Nodes.SelectMany(n => n.Nodes).SelectMany(n => n.Nodes).FirstOrDefault(n => (n.Value as Result)?.tolocation == 11);
+            Assert.True(Ui.Pump(() => node() != null));
+            tree.SelectedNode = node();
+            Opened(earlier);
+            Exchange(p, "Business");
+        });
+
         // Office A's own hub connection, in its own group, keeping the messages pushed to it.
         sealed class OfficeA : IDisposable
         {

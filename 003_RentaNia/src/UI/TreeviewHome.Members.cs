@@ -278,13 +278,13 @@ namespace RentaNia.UI
         private void SetBadges(TabControl tabs, Dictionary<string, int> counts)
         {
             if (tabs.ImageList == null) tabs.ImageList = new ImageList { ImageSize = new Size(20, 20), ColorDepth = ColorDepth.Depth32Bit };
+            // Every badge goes before the images do: Mono repaints the tabs as each index is set.
+            foreach (TabPage page in tabs.TabPages) page.ImageIndex = -1;
             tabs.ImageList.Images.Clear();
             foreach (KeyValuePair<string, int> c in counts)
             {
                 TabPage page = tabs.TabPages[c.Key];
-                if (page == null) continue;
-                page.ImageIndex = -1;
-                if (c.Value <= 0) continue;
+                if (page == null || c.Value <= 0) continue;
                 tabs.ImageList.Images.Add(MakeNumberNotificationBitmap(20, Color.Red, Color.White, false, new Font("Tahoma", 7, FontStyle.Bold), c.Value > 99 ? "99+" : c.Value.ToString()));
                 page.ImageIndex = tabs.ImageList.Images.Count - 1;
             }
