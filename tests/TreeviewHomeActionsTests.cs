@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.VisualBasic.PowerPacks;
 using Microsoft.Win32;
 using RentaNia;
 using RentaNia.DataAccess;
@@ -54,6 +55,48 @@ namespace Tests
                 Registry.CurrentUser.DeleteSubKeyTree(choice, false);
                 Registry.ClassesRoot.DeleteSubKeyTree("RRTestWebLink", false);
             }
+        });
+
+        [Fact]
+        public void NotificationButtonSwapsTheReferralTabsForTheNotificationListAndBack() => t.Run(() =>
+        {
+            Click("btnNotification_Click");
+            Assert.True(F<DataRepeater>("rdNotificationList").Visible);
+            Assert.False(F<TabControl>("tbReferrals").Visible);
+            Click("btnNotification_Click");
+            Assert.False(F<DataRepeater>("rdNotificationList").Visible);
+            Assert.True(F<TabControl>("tbReferrals").Visible);
+        });
+
+        // The attachment button opens ManageFile for the selected referral; a file uploaded there (chosen as Browse
+        // chooses it) is linked to the referral and shows in the home window once it is active again.
+        [Fact]
+        public void AttachmentButtonUploadsThroughManageFileIntoTheSelectedReferral() => t.Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            t.SelectReferral();
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
+            var list = F<ListView>("lstAttachments");
+            Assert.True(Ui.Pump(() => list.Items.Count == 1));
+            Click("btnAttachment_Click");
+            ManageFile manage = Application.OpenForms.OfType<ManageFile>().Single();
+            typeof(ManageFile).GetField("file", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manage, Ui.Png());
+            Ui.Click(manage, "btnUpload_Click");
+            int id = ManageFile.manageresult.Last().id;
+            manage.Close();
+            Click("TreeviewHome_Activated");
+            Assert.True(Ui.Pump(() => list.Items.Count == 2));
+            Assert.Contains(new DataAcessLayer().BindAttachments("2", "21", t.referralId.ToString()).result, a => a.id == id);
+        });
+
+        [Fact]
+        public void ScreenCaptureButtonOpensOneCropWindowForTheReferral() => t.Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            Click("pcScreenCaptured_Click");
+            Click("pcScreenCaptured_Click");
+            Assert.Single(Application.OpenForms.OfType<Capshot.CropForm>());
+            Assert.Equal("ViewReferal", Capshot.EditForm.returnForm);
         });
 
         [Fact]

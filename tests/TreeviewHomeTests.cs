@@ -228,8 +228,9 @@ namespace Tests
             Assert.Equal("", notes()[0].appcomment);
         });
 
+        // Mono's save dialog is a form of its own: the file name goes into its editable box, then Save.
         [Fact]
-        public void OpeningAnAttachmentAndChoosingDeleteRemovesIt() => Run(() =>
+        public void OpeningAnAttachmentDownloadsItAndDeleteRemovesIt() => Run(() =>
         {
             LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
             SelectReferral();
@@ -237,9 +238,20 @@ namespace Tests
             var list = F<ListView>("lstAttachments");
             Assert.True(Ui.Pump(() => list.Items.Count == 1));
             list.Items[0].Selected = true;
-            WithModal(f => f.Name == "DisplayOutput",
-                f => f.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "Delete").PerformClick(),
-                () => Click("lstAttachments_Click"));
+            string saved = Path.Combine(Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".png");
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            WithModal(f => f.Name == "DisplayOutput", f =>
+            {
+                Func<string, ToolStripItem> item = text => f.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+                WithModal(d => d.GetType().Name == "DialogForm", d =>
+                {
+                    all(d).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = saved;
+                    all(d).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                }, () => item("Download").PerformClick());
+                item("Delete").PerformClick();
+            }, () => Click("lstAttachments_Click"));
+            using (Image image = Image.FromFile(saved)) Assert.Equal(new Size(8, 8), image.Size);
             Assert.Empty(list.Items);
             Assert.Empty(new DataAcessLayer().BindAttachments("2", "21", referralId.ToString()).result);
         });

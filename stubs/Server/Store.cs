@@ -255,7 +255,8 @@ namespace Server
         public static object AttachmentDetail(Attachment at) => new
         {
             at.id, at.referral_id, from_business = at.business_id, at.user_id, at.type, letter = at.letter, at.letterdate, skip = 0, is_new = 1, referral_unq_id = "",
-            thumb = at.thumb, thumbName = at.thumb, letterName = at.name, at.created_at, updated_at = at.created_at, url = Url(at.file), thumb_url = Url(at.thumb)
+            thumb = at.thumb, thumbName = at.thumb, letterName = at.name, at.created_at, updated_at = at.created_at, url = Url(at.file), thumb_url = Url(at.thumb),
+            thumb_url_binary = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Folder, at.thumb)))
         };
 
         public static object Attachments(int referralId)
