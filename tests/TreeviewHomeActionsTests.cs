@@ -39,7 +39,7 @@ namespace Tests
         });
 
         [Fact]
-        public void WebLinkOpensTheOfficePageInTheDefaultBrowser() => t.Run(() =>
+        public void WebLinkAndHelpOpenTheirPagesInTheDefaultBrowser() => t.Run(() =>
         {
             const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
             string browser = Ui.Recorder("weblink-browser");
@@ -49,6 +49,9 @@ namespace Tests
                 using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestWebLink\shell\open\command")) k.SetValue("", "\"" + browser + "\" \"%1\"");
                 Click("rdbtnWebLink_Click");
                 Assert.Equal(ConfigurationManager.AppSettings["officeurl"], Ui.Recorded(browser));
+                File.Delete(browser + ".out");
+                Click("rdHelp_Click");
+                Assert.Equal("home.helpcenter.example/help", Ui.Recorded(browser));
             }
             finally
             {
@@ -97,6 +100,33 @@ namespace Tests
             Click("pcScreenCaptured_Click");
             Assert.Single(Application.OpenForms.OfType<Capshot.CropForm>());
             Assert.Equal("ViewReferal", Capshot.EditForm.returnForm);
+        });
+
+        // The settings menu opens one settings window; the hotkey saved there is the one the hint names.
+        [Fact]
+        public void SettingsWindowSavesTheHotkeyTheHintThenNames() => t.Run(() =>
+        {
+            var saved = RentaNia.Properties.Settings.Default;
+            Keys modifier = saved.Modifers, key = saved.KeySet;
+            try
+            {
+                TreeviewHome.FromNotification = 0;
+                Click("rdSetting_Click");
+                Click("rdSetting_Click");
+                ManageSettings settings = Application.OpenForms.OfType<ManageSettings>().Single();
+                Ui.F<ComboBox>(settings, "cmbModifier").SelectedItem = Keys.Alt;
+                Ui.F<ComboBox>(settings, "cmbKey").SelectedItem = Keys.F2;
+                Ui.Click(settings, "btnSave_Click");
+                Assert.True(settings.IsDisposed);
+                Click("TreeviewHome_Activated");
+                Assert.Equal("Press  Alt + F2 to capture a screen and send referral", F<Label>("lblkeySetting").Text);
+            }
+            finally
+            {
+                saved.Modifers = modifier;
+                saved.KeySet = key;
+                saved.Save();
+            }
         });
 
         [Fact]

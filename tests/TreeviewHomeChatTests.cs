@@ -131,6 +131,11 @@ namespace Tests
             tree.SelectedNode = node();
             Opened(earlier);
             Exchange(p, "Business");
+            TreeviewHomeTests.ChooseFile(Ui.Png(), "Open", () => Ui.Click(home.home, "ReferralImageClick"));
+            Assert.Same(Chat.Author, Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Single().Author);
+            Assert.True(Ui.Pump(() => a.Last.Item2.Length > 100));
+            using (var image = Image.FromStream(new MemoryStream(Convert.FromBase64String(a.Last.Item2)))) Assert.Equal(new Size(40, 30), image.Size);
+            Assert.Equal("Business", (string)a.Last.Item1["ChatType"]);
         });
 
         // Office A's own hub connection, in its own group, keeping the messages pushed to it.
@@ -162,6 +167,8 @@ namespace Tests
             public void Invoke(string method, params object[] args) => Assert.True(Task.Run(() => hub.Invoke(method, args)).Wait(30000));
 
             public JObject Got(string message) => received.FirstOrDefault(r => r.Item2 == message)?.Item1;
+
+            public Tuple<JObject, string> Last => received.Last();
 
             public void Dispose() => connection.Stop();
         }

@@ -126,6 +126,18 @@ namespace Tests
             }
         }
 
+        // Mono's file dialogs are forms of their own: the path goes into the editable name box, then the button is pressed.
+        internal static void ChooseFile(string path, string button, Action act)
+        {
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            WithModal(d => d.GetType().Name == "DialogForm", d =>
+            {
+                all(d).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+                all(d).OfType<Button>().Single(b => b.Text == button).PerformClick();
+            }, act);
+        }
+
         // Mono's MessageBox is a form of its own: its text is read and it is answered.
         static string AnswerMessageBox(DialogResult answer, Action act)
         {
@@ -228,7 +240,6 @@ namespace Tests
             Assert.Equal("", notes()[0].appcomment);
         });
 
-        // Mono's save dialog is a form of its own: the file name goes into its editable box, then Save.
         [Fact]
         public void OpeningAnAttachmentDownloadsItAndDeleteRemovesIt() => Run(() =>
         {
@@ -239,16 +250,10 @@ namespace Tests
             Assert.True(Ui.Pump(() => list.Items.Count == 1));
             list.Items[0].Selected = true;
             string saved = Path.Combine(Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".png");
-            Func<Control, IEnumerable<Control>> all = null;
-            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
             WithModal(f => f.Name == "DisplayOutput", f =>
             {
                 Func<string, ToolStripItem> item = text => f.Controls.OfType<PictureBox>().Single().ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
-                WithModal(d => d.GetType().Name == "DialogForm", d =>
-                {
-                    all(d).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = saved;
-                    all(d).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                }, () => item("Download").PerformClick());
+                ChooseFile(saved, "Save", () => item("Download").PerformClick());
                 item("Delete").PerformClick();
             }, () => Click("lstAttachments_Click"));
             using (Image image = Image.FromFile(saved)) Assert.Equal(new Size(8, 8), image.Size);
