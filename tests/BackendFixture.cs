@@ -39,7 +39,9 @@ namespace Tests
 
         public void Dispose()
         {
+            // Gone before the next test class's process starts its own on the same port.
             if (!server.HasExited) server.Kill();
+            server.WaitForExit();
         }
     }
 
