@@ -285,6 +285,8 @@ namespace RentaNia
               
 
             }
+            if (reader2 != null)
+                reader2.Close();
 
             if (Convert.ToDecimal(Program.newversion.Replace(".", "")) > Convert.ToDecimal(Program.oldversion.Replace(".", "")))
             {

@@ -405,6 +405,7 @@ namespace RentaNia.UI {
                     }
                 }
             }
+            if (xr1 != null) xr1.Close();
 
             // The dots are removed and the remaining digits compared as one number, so "1.2.3"
             // becomes 123 and "1.3.0" becomes 130. The comparison is only meaningful while both
