@@ -76,11 +76,7 @@ namespace Tests
         [Fact]
         public void AttachmentButtonUploadsThroughManageFileIntoTheSelectedReferral() => t.Run(() =>
         {
-            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
-            t.SelectReferral();
-            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
-            var list = F<ListView>("lstAttachments");
-            Assert.True(Ui.Pump(() => list.Items.Count == 1));
+            var list = t.ShowAttachments();
             Click("btnAttachment_Click");
             ManageFile manage = Application.OpenForms.OfType<ManageFile>().Single();
             typeof(ManageFile).GetField("file", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manage, Ui.Png());

@@ -107,6 +107,17 @@ namespace Tests
             Assert.True(Ui.Pump(() => F<Label>("lblPatientFullName").Text == patient + " Doe"));
         }
 
+        // The selected referral's attachments page, listing office A's upload; behind the trial check.
+        internal ListView ShowAttachments()
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0;
+            SelectReferral();
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
+            var list = F<ListView>("lstAttachments");
+            Assert.True(Ui.Pump(() => list.Items.Count == 1));
+            return list;
+        }
+
         // Runs act, which opens a modal window; a timer on this thread hands the window to onModal, which closes it.
         static void WithModal(Func<Form, bool> which, Action<Form> onModal, Action act)
         {
@@ -243,11 +254,7 @@ namespace Tests
         [Fact]
         public void OpeningAnAttachmentDownloadsItAndDeleteRemovesIt() => Run(() =>
         {
-            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
-            SelectReferral();
-            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
-            var list = F<ListView>("lstAttachments");
-            Assert.True(Ui.Pump(() => list.Items.Count == 1));
+            var list = ShowAttachments();
             list.Items[0].Selected = true;
             string saved = Path.Combine(Path.GetTempPath(), "saved-" + Guid.NewGuid().ToString("N") + ".png");
             WithModal(f => f.Name == "DisplayOutput", f =>

@@ -252,11 +252,13 @@ namespace Server
             try { File.Delete(Path.Combine(Folder, at.file)); if (at.thumb != at.file) File.Delete(Path.Combine(Folder, at.thumb)); } catch (IOException) { }
         }
 
+        static string Thumb(Attachment at) => Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Folder, at.thumb)));
+
         public static object AttachmentDetail(Attachment at) => new
         {
             at.id, at.referral_id, from_business = at.business_id, at.user_id, at.type, letter = at.letter, at.letterdate, skip = 0, is_new = 1, referral_unq_id = "",
             thumb = at.thumb, thumbName = at.thumb, letterName = at.name, at.created_at, updated_at = at.created_at, url = Url(at.file), thumb_url = Url(at.thumb),
-            thumb_url_binary = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Folder, at.thumb)))
+            thumb_url_binary = Thumb(at)
         };
 
         public static object Attachments(int referralId)
@@ -267,7 +269,7 @@ namespace Server
                     status = 200, message = "Attachments",
                     result = attachments.Where(x => x.referral_id == referralId).OrderBy(x => x.id).Select(x => new
                     {
-                        x.id, x.referral_id, url = Url(x.file), thumb_url = Url(x.thumb), thumb_url_binary = Convert.ToBase64String(File.ReadAllBytes(Path.Combine(Folder, x.thumb))),
+                        x.id, x.referral_id, url = Url(x.file), thumb_url = Url(x.thumb), thumb_url_binary = Thumb(x),
                         letterName = x.name, x.letterdate, type = x.letter
                     }).ToList()
                 };
