@@ -9,6 +9,7 @@ command -v xvfb-run >/dev/null || missing+=(xvfb xauth)
 [ -e /usr/lib/libgdiplus.so ] || missing+=(libgdiplus)
 command -v gcc >/dev/null || missing+=(gcc)
 command -v curl >/dev/null || missing+=(curl)
+command -v trayer >/dev/null || missing+=(trayer)
 if [ ${#missing[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null

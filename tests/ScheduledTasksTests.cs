@@ -2,13 +2,14 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Diagnostics;
 using Xunit;
 
 namespace Tests
 {
     // 002 registers the two tasks; 001 removes them, deletes the shortcut and starts its argument.
     [Collection("Scheduler")]
-    public class ScheduledTasksTests
+    public class ScheduledTasksTests : IClassFixture<BackendFixture>
     {
         static readonly string Root = BackendFixture.RepoRoot();
         readonly string store = Path.Combine(Path.GetTempPath(), "tasks-" + Guid.NewGuid().ToString("N"));
@@ -38,6 +39,27 @@ namespace Tests
                 Assert.Contains(task, l => l.StartsWith("Trigger=") && l.EndsWith("repeat every 00:05:00"));
                 Assert.Contains(task, l => l.StartsWith("Exec=") && l.Contains(name == "RRAPP" ? "RRApp.exe|hide" : "RRAppBackendService.exe|hide"));
             }
+        }
+
+        // 002 registers C:/zenvitro/RRApp.exe; the stand-in runs it from /zenvitro, as a process that 001 stops by name.
+        [Fact]
+        public void EnabledNotificationStartsRRAppFromTheInstallFolderAndUnIntsallStopsIt()
+        {
+            string install = "/zenvitro";
+            Directory.CreateDirectory(install);
+            foreach (string file in Directory.GetFiles(Path.Combine(Root, "003_RentaNia", "bin", "Debug", "net48")))
+                File.Copy(file, Path.Combine(install, Path.GetFileName(file)), true);
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(install, "RRApp.exe.config"), true);
+
+            try
+            {
+                EnabledNotification.Program.Main(new string[0]);
+                Assert.True(WaitFor(() => Process.GetProcessesByName("RRApp").Any()));
+
+                UnIntsall.Program.Main(new string[0]);
+                Assert.True(WaitFor(() => !Process.GetProcessesByName("RRApp").Any()));
+            }
+            finally { File.Delete(Path.Combine(install, "RRApp.exe")); }
         }
 
         [Fact]

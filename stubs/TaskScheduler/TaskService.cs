@@ -2,7 +2,9 @@
 // the real package throws NotSupportedException. Only the members that 001_UnIntsall and
 // 002_EnabledNotification call. Each registered task is kept as a text file "<name>.task" in the
 // folder named by the environment variable TASKSCHEDULER_DIR (default ~/.local/share/TaskScheduler);
-// Task.Run starts the action's program when that program exists.
+// Task.Run starts the action's program when that program exists. A Windows path is mapped onto this
+// file system (C:/zenvitro/RRApp.exe is /zenvitro/RRApp.exe), and a .exe runs under Mono through a
+// copy of the runtime named after it, so the process has the program's name (001 and 002 stop it).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -132,10 +134,29 @@ namespace Microsoft.Win32.TaskScheduler
         {
             foreach (ExecAction a in Definition.Actions.OfType<ExecAction>())
             {
-                if (File.Exists(a.Path))
-                    Process.Start(new ProcessStartInfo(a.Path, a.Arguments ?? "") { UseShellExecute = false });
+                string path = LocalPath(a.Path);
+                if (!File.Exists(path))
+                    continue;
+                string folder = System.IO.Path.GetDirectoryName(path);
+                var start = new ProcessStartInfo(path, a.Arguments ?? "") { UseShellExecute = false, WorkingDirectory = a.WorkingDirectory == null ? folder : LocalPath(a.WorkingDirectory) };
+                if (path.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) && Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    string runtime = System.IO.Path.Combine(folder, System.IO.Path.GetFileNameWithoutExtension(path));
+                    if (!File.Exists(runtime))
+                        File.Copy(Process.GetCurrentProcess().MainModule.FileName, runtime);
+                    start.Arguments = "\"" + path + "\" " + start.Arguments;
+                    start.FileName = runtime;
+                }
+                Process.Start(start);
             }
             return new RunningTask(this);
+        }
+
+        static string LocalPath(string path)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix || path.Length < 3 || path[1] != ':' || (path[2] != '/' && path[2] != '\\'))
+                return path;
+            return "/" + path.Substring(3).Replace('\\', '/');
         }
     }
 
