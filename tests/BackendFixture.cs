@@ -23,6 +23,8 @@ namespace Tests
 
         public BackendFixture()
         {
+            // A fresh server: the office data that RRApp cached from the last one is gone too.
+            if (Directory.Exists("/zenvitro/DataStorage")) Directory.Delete("/zenvitro/DataStorage", true);
             string exe = Path.Combine(RepoRoot(), "stubs", "Server", "bin", "Debug", "net48", "Server.exe");
             server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             server.OutputDataReceived += (s, e) => { };

@@ -136,6 +136,38 @@ namespace Tests
             Assert.NotNull(StaticRefferalStorage.LinkedBussiness.result);
             NotificationConnectionServer._signalRConnection.Stop();
         }
+        // issue 17: the first start writes the office's data to the local cache, a later start reads it back from there.
+        [Fact]
+        public void FirstConnectionWritesTheLocalCacheAndALaterStartReadsIt()
+        {
+            var login = DataLayerTests.SignIn("a@office-a.test", "a-secret");
+            string folder = Path.Combine("/zenvitro/DataStorage", login.result.businessInfo.unique_code), locations = Path.Combine(folder, "Locations.json");
+            if (Directory.Exists("/zenvitro/DataStorage")) Directory.Delete("/zenvitro/DataStorage", true);
+            try
+            {
+                foreach (string kind in new[] { "first", "later" })
+                {
+                    NotificationConnectionServer.isConnected = false;
+                    StaticRefferalStorage.Locations = null;
+                    var connecting = new NotificationConnectionServer().connectStartAsync("1", login.access_token);
+                    Assert.True(Ui.Pump(() => connecting.IsCompleted));
+                    NotificationConnectionServer._signalRConnection.Stop();
+                    if (kind == "first")
+                    {
+                        Assert.True(File.Exists(Path.Combine(folder, "OutgoingReferral.json")));
+                        Assert.Contains("\"id\":11", File.ReadAllText(locations));
+                        File.WriteAllText(locations, File.ReadAllText(locations).Replace("\"id\":11", "\"id\":77"));
+                    }
+                }
+                Assert.Equal(new[] { 12, 77 }, StaticRefferalStorage.Locations.result.Select(l => l.id).OrderBy(i => i));
+            }
+            finally
+            {
+                Directory.Delete("/zenvitro/DataStorage", true);
+                NotificationConnectionServer.isConnected = false;
+            }
+        }
+
         [Fact]
         public void PushedChatMessageRaisesAToastWithSenderAndTextThatOpensTheReferral()
         {

@@ -9,7 +9,8 @@ using System.Linq;
 namespace RentaNia.Notifications
 {
     /// <summary>
-    /// Per-business JSON cache under C:\zenvitro\DataStorage\&lt;code&gt;. Every method builds its
+    /// Per-business JSON cache under C:\zenvitro\DataStorage\&lt;code&gt; (/zenvitro/DataStorage/&lt;code&gt;
+    /// off Windows, where no drive letter exists). Every method builds its
     /// path from the static _BussinessCode, so that must be set before any Bind or Read call. If
     /// the business folder does not exist, the Bind methods write nothing.
     /// </summary>
@@ -20,6 +21,7 @@ namespace RentaNia.Notifications
         /// later call reads whatever code was set last.
         /// </summary>
         public static string _BussinessCode;
+        static readonly string DataStorage = Path.DirectorySeparatorChar == '\\' ? @"C:\zenvitro\DataStorage" : "/zenvitro/DataStorage";
         /// <summary>
         /// Returns true only when the first subfolder already carries the current code. It returns
         /// false after creating the folder, and false on any exception.
@@ -28,8 +30,8 @@ namespace RentaNia.Notifications
         {
 
             bool result = false;
-            string path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
-            DirectoryInfo main = new DirectoryInfo(@"C:\zenvitro\DataStorage");
+            string path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+            DirectoryInfo main = new DirectoryInfo(DataStorage);
             try
             {
                 if (main.Exists)
@@ -94,8 +96,8 @@ namespace RentaNia.Notifications
         {
             _BussinessCode = BussinessCode;
             bool result = false;
-            string path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
-            DirectoryInfo main = new DirectoryInfo(@"C:\zenvitro\DataStorage");
+            string path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+            DirectoryInfo main = new DirectoryInfo(DataStorage);
             try
             {
                 if (main.Exists)
@@ -151,7 +153,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -214,7 +216,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -270,7 +272,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -329,7 +331,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -403,7 +405,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -427,7 +429,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -451,7 +453,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -477,7 +479,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -528,7 +530,7 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
@@ -582,7 +584,7 @@ namespace RentaNia.Notifications
 
 
                 string data = "";
-                string Path = @"C:\zenvitro\DataStorage\" + _BussinessCode;
+                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
                 DirectoryInfo DInfo = new DirectoryInfo(Path);
                 if (DInfo.Exists)
                 {
