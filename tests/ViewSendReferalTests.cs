@@ -31,6 +31,78 @@ namespace Tests
             return Application.OpenForms.OfType<ViewSendReferal>().Single();
         }
 
+        // issue 18 item 1: a file that is not an image uploads too, with the placeholder thumbnail.
+        [Fact]
+        public void TextFileUploadsAndIsServedBack()
+        {
+            Ui.SignInA();
+            string file = Path.Combine(Path.GetTempPath(), Ui.Name() + ".txt");
+            File.WriteAllText(file, "Referral letter");
+            var upload = ManageFile.UploadAttachment(file, "Letter", "Other", "");
+            Assert.NotNull(upload);
+            Assert.Equal("Referral letter", new WebClient().DownloadString(upload.result.url));
+        }
+
+        // issue 18 item 2: ManageFile opened from the referral's upload button links the upload to that referral.
+        [Fact]
+        public void UploadFromTheReferralsButtonIsLinkedToTheReferral()
+        {
+            using (new Dialogs())
+            {
+                var v = Draft(Ui.Name());
+                Ui.Click(v, "btnAttachment_Click");
+                var manage = Application.OpenForms.OfType<ManageFile>().Single();
+                manage.GetType().GetField("file", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(manage, Ui.Png());
+                Ui.Click(manage, "btnUpload_Click");
+                Assert.Single(new DataAcessLayer().BindAttachments("1", "11", ViewSendReferal.ReferalID).result);
+            }
+        }
+
+        // issue 18 item 3: a referral opened with no attachments lists the ones uploaded afterwards.
+        [Fact]
+        public void EmptyAttachmentListTakesNewUploads()
+        {
+            using (new Dialogs())
+            {
+                var v = Draft(Ui.Name());
+                var list = Ui.F<ListView>(v, "lstAttachments");
+                Assert.Empty(list.Items);
+                Ui.F<RadPageView>(v, "rdPages").SelectedPage = Ui.F<RadPageViewPage>(v, "rdAttachment");
+                Assert.NotNull(ManageFile.UploadAttachment(Ui.Png(), "Scan", "Other", ""));
+                Assert.True(Ui.Pump(() => list.Items.Count == 1));
+            }
+        }
+
+        // issue 18 item 4: after Save Draft has hidden its SendReferal, New Referral shows a usable one.
+        [Fact]
+        public void NewReferralAfterADraftShowsAVisibleForm()
+        {
+            using (new Dialogs())
+            {
+                Draft(Ui.Name());
+                Assert.False(Application.OpenForms.OfType<SendReferal>().Single().Visible);
+                Ui.Click(new RentaNia.UI.TreeviewHome(), "rdbtnAddNewReferral_Click");
+                Assert.True(Application.OpenForms.OfType<SendReferal>().Single().Visible);
+            }
+        }
+
+        // issue 18 item 5: the zip is shown, and the referring doctor and location sit in the value column.
+        [Fact]
+        public void ZipAndReferringDoctorAndLocationAreShownInTheirPlaces()
+        {
+            using (new Dialogs())
+            {
+                var f = Ui.OpenFilled("Ann", Ui.Name());
+                Ui.F<RadTextBox>(f, "rdZip").Text = "62701";
+                Ui.Click(f, "btnDraft_Click");
+                var v = Application.OpenForms.OfType<ViewSendReferal>().Single();
+                Assert.Equal("62701", Ui.F<Label>(v, "lblZip").Text);
+                var table = Ui.F<TableLayoutPanel>(v, "tableLayoutPanel3");
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 1), table.GetPositionFromControl(Ui.F<Control>(v, "lblDoctorFrom")));
+                Assert.Equal(new TableLayoutPanelCellPosition(1, 2), table.GetPositionFromControl(Ui.F<Control>(v, "lblFromLocation")));
+            }
+        }
+
         static List<ReferralNote> Notes(ViewSendReferal v) => (List<ReferralNote>)Ui.F<DataRepeater>(v, "dtReferalNotes").DataSource;
 
         [Fact]

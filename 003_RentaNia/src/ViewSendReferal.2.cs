@@ -301,6 +301,8 @@ namespace RentaNia
             // ManageClick is cleared before the attachment form is built, so the new form does not
             // start with a value left over from an earlier use.
             ManageFile.ManageClick = "";
+            // Uploads from here are linked to this referral, as from the home window.
+            Capshot.EditForm.returnForm = "ViewReferal";
             Cursor.Current = Cursors.WaitCursor;
             // An already open attachment form is hidden, not reused. A fresh one with empty
             // arguments is always shown.
@@ -316,6 +318,7 @@ namespace RentaNia
                 ManageFile frm2 = new ManageFile(null, "", "");
                 frm2.Show();
             }
+            Capshot.EditForm.returnForm = "";
             Cursor.Current = Cursors.Default;
         }
 

@@ -43,9 +43,9 @@ namespace RentaNia
         {
             try
             {
-                if (result != null && result.Count > 0)
+                if (result != null)
                 {
-                    lastID = result.LastOrDefault().id;
+                    if (result.Count > 0) lastID = result.LastOrDefault().id;
                     // ManageFile.manageresult may hold attachments added since the last pass. Only
                     // ids above the highest id already in result are appended, so result stays in
                     // ascending id order and LastOrDefault always gives the highest id. For

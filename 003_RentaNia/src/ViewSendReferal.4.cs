@@ -2235,8 +2235,8 @@ public partial class ViewSendReferal : System.Windows.Forms.Form
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 27.98165F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 72.01835F));
             this.tableLayoutPanel3.Controls.Add(this.label38, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.lblFromLocation, 0, 2);
-            this.tableLayoutPanel3.Controls.Add(this.lblDoctorFrom, 0, 1);
+            this.tableLayoutPanel3.Controls.Add(this.lblFromLocation, 1, 2);
+            this.tableLayoutPanel3.Controls.Add(this.lblDoctorFrom, 1, 1);
             this.tableLayoutPanel3.Controls.Add(this.label21, 0, 1);
             this.tableLayoutPanel3.Controls.Add(this.label20, 0, 0);
             this.tableLayoutPanel3.Controls.Add(this.lblBussinessFrom, 1, 0);

@@ -433,6 +433,7 @@ namespace RentaNia
                     lblVisiteDate.Text = objViewRefferal.result.visitdate.ToString();
                 lblCity.Text = objViewRefferal.result.city;
                 lblState.Text = objViewRefferal.result.state;
+                lblZip.Text = objViewRefferal.result.zip;
                 lblPFname.Text = objViewRefferal.result.primary_insured_first_name;
                 lblPLastname.Text = objViewRefferal.result.primary_insured_last_name;
                 if (objViewRefferal.result.primary_insured_birthdate != null)

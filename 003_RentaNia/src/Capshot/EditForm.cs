@@ -168,6 +168,7 @@ namespace Capshot
             if (returnForm == "AnyWhere")
             {
                 SendReferal open = Application.OpenForms.OfType<SendReferal>().FirstOrDefault();
+                if (open != null && !open.Visible) { open.Close(); open = null; }
                 if (AddnewReferal == 0 || open == null)
                 {
                     AddnewReferal = 1;

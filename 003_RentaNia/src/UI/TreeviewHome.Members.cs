@@ -427,6 +427,8 @@ namespace RentaNia.UI
         private void rdbtnAddNewReferral_Click(object sender, EventArgs e)
         {
             SendReferal form = Application.OpenForms.OfType<SendReferal>().FirstOrDefault();
+            // One hidden by Save Draft or Home is closed: a new referral starts in a fresh form.
+            if (form != null && !form.Visible) { form.Close(); form = null; }
             if (form != null)
                 form.Activate();
             else
