@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.AspNet.SignalR.Client;
 using RentaNia;
+using RentaNia.DataAccess;
 using RentaNia.Models;
 using RentaNia.StaticDataStorage;
 using RentaNia.UI;
@@ -59,7 +60,7 @@ namespace Tests
         static void Await(Task task) { Assert.True(Ui.Pump(() => task.IsCompleted)); task.Wait(); }
 
         // Office A writes in the chat of a new referral to office B; returns what B's group is pushed as AddNotification.
-        internal static object[] ChatFromAToB(ReferralListSingle referral, string text, string token)
+        internal static object[] ChatFromAToB(ReferralListSingle referral, string text, string token, byte[] image = null)
         {
             string url = ConfigurationManager.AppSettings["NotificationUrl"];
             var pushed = new TaskCompletionSource<object[]>();
@@ -73,8 +74,9 @@ namespace Tests
                 Await(bHub.Invoke("JoinGroup", "NotificationGroup2"));
                 var aHub = a.CreateHubProxy("NotificationHub");
                 Await(a.Start());
-                Await(aHub.Invoke("SendMessage", new ParticipantModel { FromBussinessID = 1, ToBussinessID = 2, ReferralID = referral.id, FromlocationID = 11, ToLocationID = 21,
-                    FromBussinessName = "Office A", ToBussinessName = "Office B", ChatType = "Refferal", ReferralType = "sent", PhoneNo = "", AccessToken = token, LoginedBusinessId = "1" }, text));
+                var p = new ParticipantModel { FromBussinessID = 1, ToBussinessID = 2, ReferralID = referral.id, FromlocationID = 11, ToLocationID = 21,
+                    FromBussinessName = "Office A", ToBussinessName = "Office B", ChatType = "Refferal", ReferralType = "sent", PhoneNo = "", AccessToken = token, LoginedBusinessId = "1" };
+                Await(image == null ? aHub.Invoke("SendMessage", p, text) : aHub.Invoke("SendImageMessage", p, image, "scan.png"));
                 Await(pushed.Task);
             }
             return pushed.Task.Result;
@@ -191,6 +193,34 @@ namespace Tests
             Assert.Equal("Office A", ViewSendReferal.frombusinessname);
             Assert.NotNull(Open<TreeviewHome>());
             Assert.False(toast.Visible);
+        }
+
+        // issue 16: the stand-in's chat replies as the client reads them. A's image reaches B's toast; B's answer leaves
+        // A's conversation row with the referral's own sides (not the newest message's), unread until A reads it.
+        [Fact]
+        public void ImageReachesTheToastAndConversationRowsCarryTheReferralsSidesAndReadState()
+        {
+            var referral = DataLayerTests.SendFromAToB();
+            var n = ChatFromAToB(referral, null, LoginNew.LoginUserBusinessInfo.AccessToken, File.ReadAllBytes(Ui.Png()));
+            DataLayerTests.SignIn("b@office-b.test", "b-secret");
+            var toast = new ToastNotifications.Notification { Opacity = 0 };
+            toast.Show();
+            toast.Hide();
+            RentaNia.Models.ChatNotification.photo = null;
+            new Print().ReceiveNotification((string)n[0], (string)n[1], (int)n[2], (int)n[3], (int)n[4], (string)n[5], (string)n[6]);
+            Assert.True(Ui.Pump(() => toast.Visible));
+            Assert.NotNull(toast.pcImagePhoto);
+
+            ViewSendReferal.ReferalID = referral.id.ToString();
+            ViewSendReferal.frombussiness = "1";
+            ViewSendReferal.fromlocation = "11";
+            ViewSendReferal.tolocation = "21";
+            Assert.NotNull(new DataAcessLayer().SendMessage("Tuesday is fine"));
+            DataLayerTests.SignIn("a@office-a.test", "a-secret");
+            Func<ReferralChatHomeList> row = () => new DataAcessLayer().GetReferralChatHome("11", "21").result.Single(r => r.referral.id == referral.id);
+            Assert.Equal(new[] { 1, 11, 2, 21, 0 }, new[] { row().frombusiness, row().fromlocation, row().tobusiness, row().tolocation, row().is_seen });
+            new DataAcessLayer().UpdateChat(referral.id);
+            Assert.Equal(1, row().is_seen);
         }
 
         // issue 10 item 7: the unread counts the server pushes reach the handler that passes them to Print.BindUnreadChatCount.

@@ -225,9 +225,12 @@ namespace Tests
                         }
                         else
                         {
-                            fill(f, new[] { "txtAreaCode", "217", "txtNumber", "+12175551001" });
+                            // issue 16 item 1: the numbers on offer are listed, and the chosen one fills the Number box.
+                            fill(f, new[] { "txtAreaCode", "217" });
                             Ui.Click(f, "btnSearch_Click");
-                            found = Ui.F<Label>(f, "lblNumbers").Text;
+                            var offered = Ui.F<ListBox>(f, "lstNumbers");
+                            offered.SelectedIndex = 1;
+                            found = Ui.F<Label>(f, "lblNumbers").Text + " " + offered.Items.Count + " " + Ui.F<TextBox>(f, "txtNumber").Text;
                             Ui.Click(f, "btnBuy_Click");
                         }
                         f.Close();
@@ -238,7 +241,7 @@ namespace Tests
                 t.home.CallVirtualNumberScreen();
                 Assert.Contains(TreeviewHome.subcriptionAccessResult.message, dialogs.Seen);
                 Assert.Contains("Card registration refused: payment is not available.", dialogs.Seen);
-                Assert.Equal("Available numbers", found);
+                Assert.Equal("Available numbers 10 +12175551002", found);
                 Assert.Contains("Number purchase refused: no active subscription.", dialogs.Seen);
                 Assert.Same(numbers, TreeviewHome.MyNumberResult);
             }

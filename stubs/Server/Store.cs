@@ -300,10 +300,19 @@ namespace Server
             c.id, c.pair_id, user_id = c.frombusiness, c.fromlocation, c.tolocation, is_seen = c.seen ? 1 : 0, notice = 0, c.message, c.media_url, c.created_at, updated_at = c.created_at,
             fromlocation_name = Loc(c.fromlocation)?.name ?? "", tolocation_name = Loc(c.tolocation)?.name ?? "", c.frombusiness, frombusiness_name = BusinessName(c.frombusiness),
             c.tobusiness, tobusiness_name = BusinessName(c.tobusiness), noti_heading = "New message from " + BusinessName(c.frombusiness), noti_user_name = BusinessName(c.frombusiness),
-            base64_media_image = (string)null, referral_id = c.referral_id, patient_name = (string)Referral(c.referral_id)?["patientname"] ?? "",
+            base64_media_image = Base64OfStored(c.media_url), referral_id = c.referral_id, patient_name = (string)Referral(c.referral_id)?["patientname"] ?? "",
             referral_type = Referral(c.referral_id) == null ? "" : (int)Referral(c.referral_id)["frombusiness"] == c.tobusiness ? "sent" : "received",
             patientid = c.referral_id, schedulingNo = c.patientNo, patientNo = c.patientNo
         };
+
+        // The image of an image message, from the file stored under the URL it was sent with.
+        static string Base64OfStored(string url)
+        {
+            string prefix = Program.BaseUrl + "files/";
+            if (url == null || !url.StartsWith(prefix)) return null;
+            string file = Path.Combine(Folder, Uri.UnescapeDataString(url.Substring(prefix.Length)));
+            return File.Exists(file) ? Convert.ToBase64String(File.ReadAllBytes(file)) : null;
+        }
 
         static object Sched(Chat c, int viewer) => new
         {
@@ -409,18 +418,22 @@ namespace Server
                 };
         }
 
-        // Referrals between two locations that have chats of the type, newest chat first.
+        // Referrals between two locations that have chats of the type, newest chat first: from/to are the referral's own,
+        // is_seen is 0 while a chat of it to the business is unread.
         public static object ChatHome(int bid, string type, string fromloc, string toloc)
         {
             lock (Gate)
             {
                 var locs = new[] { Int(fromloc), Int(toloc) };
                 var res = chats.Where(c => c.type == type && (c.frombusiness == bid || c.tobusiness == bid) && locs.Contains(c.fromlocation) && locs.Contains(c.tolocation) && Referral(c.referral_id) != null)
-                    .GroupBy(c => type == "Scheduled" ? c.referral_id + "|" + c.patientNo : c.referral_id.ToString()).Select(g => g.OrderByDescending(c => c.id).First())
-                    .OrderByDescending(c => c.id).Select(c => new
+                    .GroupBy(c => type == "Scheduled" ? c.referral_id + "|" + c.patientNo : c.referral_id.ToString())
+                    .Select(g => new { c = g.OrderByDescending(x => x.id).First(), unread = g.Any(x => x.tobusiness == bid && !x.seen), r = Referral(g.First().referral_id) })
+                    .OrderByDescending(g => g.c.id).Select(g => new
                     {
-                        c.frombusiness, c.fromlocation, c.tobusiness, c.tolocation, frombusiness_name = BusinessName(c.frombusiness), fromlocation_name = Loc(c.fromlocation)?.name ?? "",
-                        tobusiness_name = BusinessName(c.tobusiness), tolocation_name = Loc(c.tolocation)?.name ?? "", c.created_at, c.patientNo, referral = View(Referral(c.referral_id), bid)
+                        frombusiness = (int)g.r["frombusiness"], fromlocation = (int)g.r["frombusinesslocation"], tobusiness = (int)g.r["tobusiness"], tolocation = (int)g.r["tobusinesslocation"],
+                        frombusiness_name = BusinessName((int)g.r["frombusiness"]), fromlocation_name = Loc((int)g.r["frombusinesslocation"])?.name ?? "",
+                        tobusiness_name = BusinessName((int)g.r["tobusiness"]), tolocation_name = Loc((int)g.r["tobusinesslocation"])?.name ?? "",
+                        g.c.created_at, g.c.patientNo, is_seen = g.unread ? 0 : 1, referral = View(g.r, bid)
                     }).ToList();
                 return new { status = 200, message = "Chats", result = res };
             }

@@ -1,7 +1,10 @@
+using System.Collections.Generic;
+
 namespace RentaNia.Models
 {
     /// <summary>
-    /// Replies whose content no caller reads beyond the {status, message} envelope.
+    /// Replies whose content no caller reads beyond the {status, message} envelope (the numbers on
+    /// offer carry their list as well).
     /// </summary>
     public class ResultMessage
     {
@@ -19,6 +22,7 @@ namespace RentaNia.Models
     {
         public int status { get; set; }
         public string message { get; set; }
+        public List<BuyNumberData> result { get; set; }
     }
 
     public class ReferralStatusResponse
