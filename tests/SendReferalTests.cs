@@ -216,6 +216,28 @@ namespace Tests
             }
         }
 
+        // issue 14 items 1 and 2: the open home window's Outgoing tree shows each sent referral, on the first send and on
+        // "send anyway", which also names the new patient for the receiving office's toast.
+        [Fact]
+        public void SentReferralShowsInTheOpenHomeWindowOnBothPaths()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Answer = (text, form) => text.StartsWith("This patient") ? DialogResult.Yes : DialogResult.No;
+                Ui.SignInA();
+                var home = new RentaNia.UI.TreeviewHome();
+                home.Show();
+                string last = Ui.Name();
+                Func<int> listed = () => Ui.F<RadTreeView>(home, "rdTvOutgoing").Nodes.SelectMany(r => r.Nodes).Count(n => (n.Value as ReferralListSingle)?.last_name == last);
+                Ui.Send(Ui.OpenFilled("Ann", last));
+                Assert.True(Ui.Pump(() => listed() == 1));
+                ViewSendReferal.ReferralName = "";
+                Ui.Send(Ui.OpenFilled("Ann", last));
+                Assert.True(Ui.Pump(() => listed() == 2));
+                Assert.Equal("Ann " + last, ViewSendReferal.ReferralName);
+            }
+        }
+
         [Fact]
         public void SendingTheSamePatientAgainAsksFirstAndNoSendsNothing()
         {

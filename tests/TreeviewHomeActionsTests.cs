@@ -137,6 +137,8 @@ namespace Tests
             menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Scheduled").PerformClick();
             Assert.Equal("Scheduled", button.Text);
             Assert.Equal(2, new DataAcessLayer().BindViewRefferal("2", "21", t.referralId.ToString()).result.status);
+            // issue 14 item 3: the pushed change reloads the lists, so the tree holds the new status.
+            Assert.True(Ui.Pump(() => ((RentaNia.Models.ReferralListSingle)t.Node(t.referralId).Value).status == 2));
         });
 
         [Fact]

@@ -43,6 +43,25 @@ namespace Tests
             });
         }
 
+        // issue 14 item 4: the notification list shows office B's unread chats; choosing one goes through ItemSelectedCall.
+        [Fact]
+        public void NotificationListShowsUnreadChatsAndChoosingOneRoutesThroughItemSelectedCall() => Run(false, false, () =>
+        {
+            string text = Text();
+            a.Invoke("SendMessage", a.Participant("Refferal", home.referralId, 21, "sent"), text);
+            Ui.Pump(() => false, 500);
+            ViewSendReferal.ReferalID = "";
+            Ui.Click(home.home, "btnNotification_Click");
+            var list = Ui.F<Microsoft.VisualBasic.PowerPacks.DataRepeater>(home.home, "rdNotificationList");
+            Assert.True(Ui.Pump(() => list.ItemCount > 0));
+            using (var dialogs = new Dialogs())
+            {
+                list.CurrentItemIndex = ((List<TreeviewHome.NotificationRow>)list.DataSource).FindIndex(r => r.message == text);
+                Assert.Equal(home.referralId.ToString(), ViewSendReferal.ReferalID);
+                Assert.NotEmpty(dialogs.Seen);
+            }
+        });
+
         RadChat Chat => Ui.F<RadChat>(home.home, "mainchat");
         ChatMessage[] Shown(string text) => Chat.ChatElement.MessagesViewElement.Items.Where(m => (m as ChatTextMessage)?.Message == text).ToArray();
         static string Text() => "Hello " + Guid.NewGuid().ToString("N");

@@ -99,7 +99,7 @@ namespace Tests
         object Call(string method, params object[] args) => typeof(TreeviewHome).GetMethod(method, Any).Invoke(home, args);
         void Click(string handler) => Call(handler, null, EventArgs.Empty);
 
-        RadTreeNode Node(int id) => F<RadTreeView>("rdTvIncomming").Nodes.SelectMany(root => root.Nodes).FirstOrDefault(n => (n.Value as ReferralListSingle)?.id == id);
+        internal RadTreeNode Node(int id) => F<RadTreeView>("rdTvIncomming").Nodes.SelectMany(root => root.Nodes).FirstOrDefault(n => (n.Value as ReferralListSingle)?.id == id);
 
         internal void SelectReferral()
         {

@@ -37,5 +37,6 @@ namespace RentaNia.Models
     {
         public int status { get; set; }
         public string message { get; set; }
+        public Chats result { get; set; }
     }
 }

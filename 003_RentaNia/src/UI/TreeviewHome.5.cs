@@ -22,6 +22,7 @@ namespace RentaNia.UI {
         public void UpdateUnreadCount()
         {
             this.BindAllConversationLevel1();
+            this.BindNotificationList();
         }
 
         public async void UpdateNotificationCount()

@@ -795,6 +795,7 @@ namespace RentaNia.UI
             {
                 tbReferrals.Visible = false;
                 rdNotificationList.Visible = true;
+                BindNotificationList();
             }
             else
             {

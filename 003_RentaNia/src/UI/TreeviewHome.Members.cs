@@ -124,6 +124,7 @@ namespace RentaNia.UI
         public void BindOugoingTreeviewUI()
         {
             BindReferralTree(rdTvOutgoing, "All Outgoing Referrals", SendReferralList, r => r.frombusinesslocation);
+            RefershTabsCount();
         }
 
         /// <summary>
@@ -387,6 +388,74 @@ namespace RentaNia.UI
                 ViewSendReferal.schuledChatCount = 0;
                 BindAllDetailInformationScheduledChatReferral(scheduledChat);
                 scChat_Click(scChat, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// The notification list: a row per unread chat of the office (fetched again and stored as
+        /// UnreadChatLevel2), each template control bound to the field that ItemSelectedCall reads.
+        /// Rows take the toast's shape: the referral id (the business chat's own id) and the type
+        /// that BindNotificationChat routes by.
+        /// </summary>
+        public void BindNotificationList()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new MethodInvoker(BindNotificationList));
+                return;
+            }
+            UpdateNotificationList();
+            rdNotificationMessage.DataBindings.Clear();
+            StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2 = new DataAcessLayer().UnreadChatLevel2() ?? StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2;
+            Chats unread = StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2?.result;
+            if (unread == null) return;
+            var rows = new List<NotificationRow>();
+            foreach (UnreadReferralChat c in unread.referralchat ?? new List<UnreadReferralChat>())
+                rows.Add(new NotificationRow { id = c.referral_id, chatid = c.id, type = "Refferal", patient_name = c.patient_name, referaltype = c.referral_type }.From(c.frombusiness, c.fromlocation, c.tobusiness, c.tolocation, c.frombusiness_name, c.fromlocation_name, c.tobusiness_name, c.tolocation_name, c.noti_heading, c.message));
+            foreach (UnreadScheduleChat c in unread.schedulechat ?? new List<UnreadScheduleChat>())
+                rows.Add(new NotificationRow { id = c.patientid, chatid = c.id, type = "Schedule", patient_name = c.patient_name, patientNo = c.patientNo, referaltype = c.referral_type }.From(c.frombusiness, c.fromlocation, c.tobusiness, c.tolocation, c.frombusiness_name, c.fromlocation_name, c.tobusiness_name, c.tolocation_name, c.noti_heading, c.message));
+            foreach (UnreadBusinessChat c in unread.businesschat ?? new List<UnreadBusinessChat>())
+                rows.Add(new NotificationRow { id = c.id, chatid = c.id, type = "Bussiness", referaltype = c.referral_type }.From(c.frombusiness, c.fromlocation, c.tobusiness, c.tolocation, c.frombusiness_name, c.fromlocation_name, c.tobusiness_name, c.tolocation_name, c.noti_heading, c.message));
+            var fields = new Dictionary<Control, string>
+            {
+                { rdlblNotificationHeader, "noti_heading" }, { rdNotificationMessage, "message" }, { rdfromlocantionname, "fromlocation_name" }, { rdfrombusiness, "frombusiness" },
+                { rdfrombusinessname, "frombusiness_name" }, { rdReferralId, "id" }, { rdpatientname, "patient_name" }, { rdpatientno, "patientNo" }, { rdtolocation, "tolocation" },
+                { rdtolocationame, "tolocation_name" }, { rdtobusiness, "tobusiness" }, { rdtobusinessname, "tobusiness_name" }, { rdchatType, "type" },
+                { rdreferraltype, "referaltype" }, { rdchatid, "chatid" }, { rdfromlocation, "fromlocation" }
+            };
+            foreach (KeyValuePair<Control, string> f in fields)
+                f.Key.DataBindings.Add("Text", rows, f.Value);
+            rdNotificationList.DataSource = rows;
+        }
+
+        /// <summary>
+        /// One row of the notification list.
+        /// </summary>
+        public class NotificationRow
+        {
+            public int id { get; set; }
+            public int chatid { get; set; }
+            public string type { get; set; }
+            public int frombusiness { get; set; }
+            public int fromlocation { get; set; }
+            public int tobusiness { get; set; }
+            public int tolocation { get; set; }
+            public string frombusiness_name { get; set; }
+            public string fromlocation_name { get; set; }
+            public string tobusiness_name { get; set; }
+            public string tolocation_name { get; set; }
+            public string patient_name { get; set; }
+            public string patientNo { get; set; }
+            public string noti_heading { get; set; }
+            public string referaltype { get; set; }
+            public string message { get; set; }
+
+            internal NotificationRow From(int frombusiness, int fromlocation, int tobusiness, int tolocation, string frombusiness_name, string fromlocation_name, string tobusiness_name, string tolocation_name, string noti_heading, string message)
+            {
+                this.frombusiness = frombusiness; this.fromlocation = fromlocation; this.tobusiness = tobusiness; this.tolocation = tolocation;
+                this.frombusiness_name = frombusiness_name; this.fromlocation_name = fromlocation_name; this.tobusiness_name = tobusiness_name; this.tolocation_name = tolocation_name;
+                this.noti_heading = noti_heading; this.message = message;
+                return this;
             }
         }
 
