@@ -10,7 +10,6 @@ command -v xvfb-run >/dev/null || missing+=(xvfb xauth)
 command -v gcc >/dev/null || missing+=(gcc)
 command -v curl >/dev/null || missing+=(curl)
 command -v trayer >/dev/null || missing+=(trayer)
-command -v xdg-open >/dev/null || missing+=(xdg-utils)
 if [ ${#missing[@]} -gt 0 ]; then
   apt-get update -qq
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${missing[@]}" >/dev/null
