@@ -160,7 +160,7 @@ namespace Tests
                 Assert.Equal(new[] { "Aaron Avery" }, Ui.F<RadDropDownList>(f, "rdDDLReferringDoctor").Items.Select(i => i.Text));
                 Assert.Equal(new[] { "Linked Business", "Office B" }, Ui.F<RadDropDownList>(f, "rdDDLReferToOffice").Items.Select(i => i.Text));
                 Assert.Equal(new[] { "B Main" }, Ui.F<RadDropDownList>(f, "rdToLocation").Items.Select(i => i.Text));
-                Assert.Equal(new[] { "Bob Brown" }, Ui.F<RadDropDownList>(f, "rdToDoctor").Items.Select(i => i.Text));
+                Assert.Equal(new[] { "Bob Brown", "Beth Bishop" }, Ui.F<RadDropDownList>(f, "rdToDoctor").Items.Select(i => i.Text));
                 Assert.Equal(new[] { "Endodontics", "Orthodontics" }, Ui.F<RadDropDownList>(f, "rdDDLReferralCategory").Items.Select(i => i.Text));
                 Assert.Equal(new[] { "Root canal", "Retreatment" }, Ui.F<RadCheckedListBox>(f, "cblstRefferFor").Items.Select(i => i.Text));
                 Assert.Equal(new[] { "Pain", "Swelling" }, Ui.F<RadCheckedDropDownList>(f, "rdPatientConcerns").Items.Select(i => i.Text));
