@@ -7,7 +7,6 @@ using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
 using System;
 using System.Configuration;
-using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -348,11 +347,6 @@ namespace RentaNia
             // The trees, the status filter and the detail pane read the lists, so they are fetched again first.
             StaticRefferalStorage.BindOutgoingReferralFromNotification(await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
             StaticRefferalStorage.BindIncommingReferralFromNotification(await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
-            // Print rebinds the trees only after its own await, which resumes on the context its new form installs
-            // on this thread, where no message loop runs; the open home window rebinds them here.
-            var home = System.Windows.Forms.Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-            if (home != null && FromBusinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
-                home.BeginInvoke(new Action(() => { home.BindNotificationIncommingReferral(); home.BindNotificationOutgoingReferral(); }));
             Print _Print = new Print();
             _Print.CallUpdateReferralStatus(sender, FromBusinessID, ReferralId, ReferralStatus, ReferralStatusId);
 

@@ -1439,7 +1439,8 @@ namespace RentaNia.UI
                     {
                         // The label is set from a pool thread, so the home form's property setter
                         // has to handle marshalling to the UI thread itself.
-                        await Task.Run(() => { form.lblReferalStatusText = ReferralStatus; });
+                        // Not on this thread's context: the new Print form installed one here, with no message loop.
+                        await Task.Run(() => { form.lblReferalStatusText = ReferralStatus; }).ConfigureAwait(false);
                         ViewSendReferal.ReferralStatusId = ReferralStatusId;
                     }
 

@@ -795,7 +795,7 @@ namespace RentaNia.UI
             {
                 tbReferrals.Visible = false;
                 rdNotificationList.Visible = true;
-                BindNotificationList();
+                BindNotificationList(true);
             }
             else
             {

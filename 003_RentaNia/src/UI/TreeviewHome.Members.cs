@@ -124,7 +124,6 @@ namespace RentaNia.UI
         public void BindOugoingTreeviewUI()
         {
             BindReferralTree(rdTvOutgoing, "All Outgoing Referrals", SendReferralList, r => r.frombusinesslocation);
-            RefershTabsCount();
         }
 
         /// <summary>
@@ -392,21 +391,23 @@ namespace RentaNia.UI
         }
 
         /// <summary>
-        /// The notification list: a row per unread chat of the office (fetched again and stored as
-        /// UnreadChatLevel2), each template control bound to the field that ItemSelectedCall reads.
-        /// Rows take the toast's shape: the referral id (the business chat's own id) and the type
-        /// that BindNotificationChat routes by.
+        /// The notification list, while it is shown: a row per unread chat of the office (stored as
+        /// UnreadChatLevel2 by the hub's unread push; fetched again when fetch is set), each template
+        /// control bound to the field that ItemSelectedCall reads. Rows take the toast's shape: the
+        /// referral id (the business chat's own id) and the type that BindNotificationChat routes by.
         /// </summary>
-        public void BindNotificationList()
+        public void BindNotificationList(bool fetch = false)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(BindNotificationList));
+                BeginInvoke(new Action(() => BindNotificationList(fetch)));
                 return;
             }
+            if (!rdNotificationList.Visible) return;
             UpdateNotificationList();
             rdNotificationMessage.DataBindings.Clear();
-            StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2 = new DataAcessLayer().UnreadChatLevel2() ?? StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2;
+            if (fetch)
+                StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2 = new DataAcessLayer().UnreadChatLevel2() ?? StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2;
             Chats unread = StaticDataStorage.StaticRefferalStorage.UnreadChatLevel2?.result;
             if (unread == null) return;
             var rows = new List<NotificationRow>();
