@@ -146,6 +146,28 @@ namespace Tests
         public void Dispose() { timer.Dispose(); Ui.CloseAll(); }
     }
 
+    // The default browser as DefaultBroswer reads it from the registry: a recorder, until disposed.
+    sealed class DefaultBrowser : IDisposable
+    {
+        const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
+        public readonly string Path;
+
+        public DefaultBrowser(string name)
+        {
+            Path = Ui.Recorder(name);
+            using (var k = Registry.CurrentUser.CreateSubKey(choice)) k.SetValue("ProgId", "RRTestBrowser");
+            using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestBrowser\shell\open\command")) k.SetValue("", "\"" + Path + "\" \"%1\"");
+        }
+
+        public string Recorded() => Ui.Recorded(Path);
+
+        public void Dispose()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(choice, false);
+            Registry.ClassesRoot.DeleteSubKeyTree("RRTestBrowser", false);
+        }
+    }
+
     [Collection("Backend")]
     public class SendReferalTests
     {
@@ -342,25 +364,13 @@ namespace Tests
         [Fact]
         public void InviteOfficeOpensTheOfficePageInTheDefaultBrowserAndCloses()
         {
-            const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
-            string browser = Ui.Recorder("browser");
-            try
+            using (var browser = new DefaultBrowser("browser"))
+            using (new Dialogs { Answer = (t, d) => DialogResult.Yes })
             {
-                // The default browser as DefaultBroswer reads it from the registry: the recorder.
-                using (var k = Registry.CurrentUser.CreateSubKey(choice)) k.SetValue("ProgId", "RRTestBrowser");
-                using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestBrowser\shell\open\command")) k.SetValue("", "\"" + browser + "\" \"%1\"");
-                using (new Dialogs { Answer = (t, d) => DialogResult.Yes })
-                {
-                    var f = Ui.OpenFilled("Ann", Ui.Name());
-                    Ui.Click(f, "btnInviteOffice_Click");
-                    Assert.True(f.IsDisposed);
-                    Assert.Equal(ConfigurationManager.AppSettings["officeurl"] + "OFFA1", Ui.Recorded(browser));
-                }
-            }
-            finally
-            {
-                Registry.CurrentUser.DeleteSubKeyTree(choice, false);
-                Registry.ClassesRoot.DeleteSubKeyTree("RRTestBrowser", false);
+                var f = Ui.OpenFilled("Ann", Ui.Name());
+                Ui.Click(f, "btnInviteOffice_Click");
+                Assert.True(f.IsDisposed);
+                Assert.Equal(ConfigurationManager.AppSettings["officeurl"] + "OFFA1", browser.Recorded());
             }
         }
 

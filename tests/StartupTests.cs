@@ -210,6 +210,9 @@ namespace Tests
             new Print().ReceiveNotification((string)n[0], (string)n[1], (int)n[2], (int)n[3], (int)n[4], (string)n[5], (string)n[6]);
             Assert.True(Ui.Pump(() => toast.Visible));
             Assert.NotNull(toast.pcImagePhoto);
+            // issue 23: the picture box is shown from the toast's own thread, which paints it.
+            var picture = Ui.F<PictureBox>(toast, "pcImage");
+            Assert.True(picture.Visible && !picture.InvokeRequired);
 
             ViewSendReferal.ReferalID = referral.id.ToString();
             ViewSendReferal.frombussiness = "1";
@@ -257,6 +260,12 @@ namespace Tests
                 Assert.NotNull(Open<Updates>());
                 Assert.Null(Open<LoginNew>());
                 Assert.Equal("1.0.0", Program.NewVersion);
+                // issue 23: Update now opens the download address in the default browser.
+                using (var browser = new DefaultBrowser("update-browser"))
+                {
+                    Call(Open<Updates>(), "btnUpdate_Click");
+                    Assert.Equal(Program.downloadUrl, browser.Recorded());
+                }
             }
             finally
             {

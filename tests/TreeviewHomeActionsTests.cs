@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -8,7 +7,6 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
-using Microsoft.Win32;
 using RentaNia;
 using RentaNia.DataAccess;
 using RentaNia.UI;
@@ -26,37 +24,30 @@ namespace Tests
         T F<T>(string name) => Ui.F<T>(t.home, name);
         void Click(string handler) => Ui.Click(t.home, handler);
 
-        // Under Mono 6.8 Process.Start of a web address fails (its shell-execute gives up even when xdg-open is there),
-        // so the click ends there, after the stand-in has made the PDF; no browser starts.
+        // issue 23: the PDF's address reaches the default browser, after the stand-in has made the PDF.
         [Fact]
-        public void PdfIsGeneratedByTheStandInAndHandedToTheShell() => t.Run(() =>
+        public void PdfIsGeneratedByTheStandInAndOpenedInTheDefaultBrowser() => t.Run(() =>
         {
             LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
             t.SelectReferral();
-            var thrown = Assert.Throws<TargetInvocationException>(() => Click("pcPDF_Click"));
-            Assert.IsType<Win32Exception>(thrown.InnerException);
+            using (var browser = new DefaultBrowser("pdf-browser"))
+            {
+                Click("pcPDF_Click");
+                Assert.Equal("https://app.example/storage/unverifiedpdf/referral-" + t.referralId + ".pdf", browser.Recorded());
+            }
             Assert.StartsWith("%PDF", new WebClient().DownloadString("http://127.0.0.1:" + BackendFixture.Port + "/files/referral-" + t.referralId + ".pdf"));
         });
 
         [Fact]
         public void WebLinkAndHelpOpenTheirPagesInTheDefaultBrowser() => t.Run(() =>
         {
-            const string choice = @"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice";
-            string browser = Ui.Recorder("weblink-browser");
-            try
+            using (var browser = new DefaultBrowser("weblink-browser"))
             {
-                using (var k = Registry.CurrentUser.CreateSubKey(choice)) k.SetValue("ProgId", "RRTestWebLink");
-                using (var k = Registry.ClassesRoot.CreateSubKey(@"RRTestWebLink\shell\open\command")) k.SetValue("", "\"" + browser + "\" \"%1\"");
                 Click("rdbtnWebLink_Click");
-                Assert.Equal(ConfigurationManager.AppSettings["officeurl"], Ui.Recorded(browser));
-                File.Delete(browser + ".out");
+                Assert.Equal(ConfigurationManager.AppSettings["officeurl"], browser.Recorded());
+                File.Delete(browser.Path + ".out");
                 Click("rdHelp_Click");
-                Assert.Equal("home.helpcenter.example/help", Ui.Recorded(browser));
-            }
-            finally
-            {
-                Registry.CurrentUser.DeleteSubKeyTree(choice, false);
-                Registry.ClassesRoot.DeleteSubKeyTree("RRTestWebLink", false);
+                Assert.Equal("home.helpcenter.example/help", browser.Recorded());
             }
         });
 

@@ -168,21 +168,17 @@ namespace Tests
         }
 
         [Fact]
-        public void PdfHandsTheReferralsPdfFromTheStandInToTheSystem()
+        public void PdfOpensTheReferralsPdfFromTheStandInInTheDefaultBrowser()
         {
             using (new Dialogs())
+            using (var browser = new DefaultBrowser("view-pdf-browser"))
             {
                 string last = Ui.Name();
                 var v = Draft(last);
                 string pdf = ViewSendReferal.PatientPDFURL;
                 Assert.Contains("Patient: Ann " + last, new WebClient().DownloadString(pdf));
-                // Mono's shell has no URL handler: it looks the address up as a relative path on
-                // PATH, so a recorder placed there shows what the handler started.
-                string viewer = Ui.Recorder("pdf/" + pdf.Replace("//", "/"));
-                string root = Path.Combine(Path.GetTempPath(), "rr-recorders", "pdf");
-                Environment.SetEnvironmentVariable("PATH", root + ":" + Environment.GetEnvironmentVariable("PATH"));
                 Ui.Click(v, "pcPDF_Click");
-                Ui.Recorded(viewer);
+                Assert.Equal(pdf, browser.Recorded());
             }
         }
 

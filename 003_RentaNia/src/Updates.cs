@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
+using RentaNia.Models;
 
 namespace RentaNia
 {
@@ -19,7 +20,9 @@ namespace RentaNia
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            Process.Start(Program.downloadUrl);
+            string browser = new DefaultBroswer().GetSystemDefaultBrowser();
+            if (!browser.Contains("ERROR"))
+                Process.Start(browser, Program.downloadUrl);
         }
 
         private void btnRemindLater_Click(object sender, EventArgs e)

@@ -388,11 +388,13 @@ namespace RentaNia
         {
 
             Cursor.Current = Cursors.WaitCursor;
-            // Nothing happens when no PDF address is set. Otherwise the shell opens it with the
-            // default handler.
+            // Nothing happens when no PDF address is set. Otherwise the default browser opens it,
+            // when one was found.
             if (!string.IsNullOrEmpty(PatientPDFURL))
             {
-                Process.Start(PatientPDFURL);
+                string browser = new DefaultBroswer().GetSystemDefaultBrowser();
+                if (!browser.Contains("ERROR"))
+                    Process.Start(browser, PatientPDFURL);
             }
             Cursor.Current = Cursors.Default;
         }

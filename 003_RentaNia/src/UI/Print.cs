@@ -1305,7 +1305,7 @@ namespace RentaNia.UI
                         // The photo is scaled to 150x150 whatever its aspect ratio, so non-square
                         // images are stretched.
                         var temp = new Bitmap(ChatNotification.photo, new Size(150, 150));
-                        form.pcImagePhoto = temp;
+                        form.Invoke(new Action(() => form.pcImagePhoto = temp));
                     }
                 }
             }

@@ -280,9 +280,10 @@ namespace RentaNia.UI
                 {
                     if (RefDetail.patient_pdf != null && RefDetail.patient_pdf.ToString() != "")
                     {
-                        // Process.Start with a web address hands it to the system's default
-                        // browser.
-                        System.Diagnostics.Process.Start("https://app.example/storage/unverifiedpdf/" + RefDetail.patient_pdf?.ToString());
+                        // The default browser opens it, when one was found.
+                        string browser = new RentaNia.Models.DefaultBroswer().GetSystemDefaultBrowser();
+                        if (!browser.Contains("ERROR"))
+                            System.Diagnostics.Process.Start(browser, "https://app.example/storage/unverifiedpdf/" + RefDetail.patient_pdf?.ToString());
                     }
                 }
                 Cursor.Current = Cursors.Default;
