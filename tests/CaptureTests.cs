@@ -87,6 +87,7 @@ namespace Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { form.Close(); form.Dispose(); }
             Application.DoEvents();
+            Ui.EndHubWork();
         }
 
         [Fact]

@@ -48,6 +48,22 @@ namespace Tests
             return done();
         }
 
+        // What a test started on the hub ends with it: the forms' handlers and any connect they began run on until
+        // no connection is starting and no call awaits its answer for 300 ms, then the connection stops.
+        public static void EndHubWork()
+        {
+            int quiet = 0;
+            Pump(() =>
+            {
+                var c = NotificationConnectionServer._signalRConnection;
+                bool busy = c != null && (c.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connecting || c.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Reconnecting
+                    || F<System.Collections.ICollection>(c, "_callbacks").Count > 0);
+                quiet = busy ? 0 : quiet + 1;
+                return quiet > 15;
+            }, 60000);
+            NotificationConnectionServer._signalRConnection?.Stop();
+        }
+
         public static T F<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
@@ -169,8 +185,10 @@ namespace Tests
     }
 
     [Collection("Backend")]
-    public class SendReferalTests
+    public class SendReferalTests : IDisposable
     {
+        public void Dispose() => Ui.EndHubWork();
+
         [Fact]
         public void OpeningAndChoosingFillTheListsFromTheStandIn()
         {

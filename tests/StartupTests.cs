@@ -47,6 +47,7 @@ namespace Tests
             dismiss.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             Application.DoEvents();
+            Ui.EndHubWork();
         }
 
         static void Call(object target, string handler) =>
@@ -136,7 +137,6 @@ namespace Tests
             Assert.Equal(new[] { 11, 12 }, StaticRefferalStorage.Locations.result.Select(l => l.id).OrderBy(i => i));
             Assert.Equal(200, TreeviewHome.SendReferralList.status);
             Assert.NotNull(StaticRefferalStorage.LinkedBussiness.result);
-            NotificationConnectionServer._signalRConnection.Stop();
         }
         // issue 17: the first start writes the office's data to the local cache, a later start reads it back from there.
         [Fact]
@@ -239,7 +239,6 @@ namespace Tests
             ChatFromAToB(referral, "Any news?", new RentaNia.DataAccess.DataAcessLayer().Login("a@office-a.test", "a-secret").access_token);
             Assert.True(Ui.Pump(() => StaticRefferalStorage.UnreadChatLevel1 != null));
             Assert.True(StaticRefferalStorage.UnreadChatLevel1.result.referralcount > 0);
-            NotificationConnectionServer._signalRConnection.Stop();
         }
 
         [Fact]

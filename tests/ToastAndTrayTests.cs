@@ -28,8 +28,7 @@ namespace Tests
             finally
             {
                 Ui.CloseAll();
-                Ui.Pump(() => false, 300);
-                NotificationConnectionServer._signalRConnection?.Stop();
+                Ui.EndHubWork();
                 SynchronizationContext.SetSynchronizationContext(old);
             }
         }

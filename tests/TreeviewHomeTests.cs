@@ -59,8 +59,7 @@ namespace Tests
             finally
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                Ui.Pump(() => false, 300); // pushes still on their way settle, then they stop: they would act on later tests' connections
-                NotificationConnectionServer._signalRConnection.Stop();
+                Ui.EndHubWork(); // pushes still on their way settle, then they stop: they would act on later tests' connections
                 SynchronizationContext.SetSynchronizationContext(old);
             }
         }

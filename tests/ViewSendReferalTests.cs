@@ -17,8 +17,10 @@ using Xunit;
 namespace Tests
 {
     [Collection("Backend")]
-    public class ViewSendReferalTests
+    public class ViewSendReferalTests : IDisposable
     {
+        public void Dispose() => Ui.EndHubWork();
+
         // Saves a draft from SendReferal with teeth 21 and K (11) ticked and, if given, a file
         // uploaded through ManageFile; returns the ViewSendReferal the draft opened.
         static ViewSendReferal Draft(string last, string file = null)
