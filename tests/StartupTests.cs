@@ -44,10 +44,10 @@ namespace Tests
 
         public void Dispose()
         {
-            dismiss.Dispose();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
             Application.DoEvents();
-            Ui.EndHubWork();
+            Ui.EndHubWork(); // a message box that the work still raises is closed on sight
+            dismiss.Dispose();
         }
 
         static void Call(object target, string handler) =>
