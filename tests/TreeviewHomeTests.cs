@@ -241,8 +241,11 @@ namespace Tests
             Func<List<ReferralNote>> notes = () => F<DataRepeater>("dtReferalNotes").DataSource as List<ReferralNote> ?? new List<ReferralNote>();
             var box = F<RadTextBox>("rdtxtReferralNote");
             box.Text = "Please call first";
+            // The private option clicked on and off again: the note stays public.
+            for (int i = 0; i < 2; i++) typeof(Control).GetMethod("OnClick", Any).Invoke(F<Control>("rbtnPrivateNote"), new object[] { EventArgs.Empty });
             Click("btnSendReferral_Click");
             Assert.True(Ui.Pump(() => notes().Any(n => n.appcomment == "Please call first")));
+            Assert.Equal("0", Convert.ToString(notes().Single(n => n.appcomment == "Please call first").is_private));
             Assert.Equal("", box.Text);
             int count = notes().Count;
             Click("btnSendReferral_Click");
@@ -265,6 +268,11 @@ namespace Tests
             using (Image image = Image.FromFile(saved)) Assert.Equal(new Size(8, 8), image.Size);
             Assert.Empty(list.Items);
             Assert.Empty(new DataAcessLayer().BindAttachments("2", "21", referralId.ToString()).result);
+            // Shown again, the page does not bring the deleted attachment back.
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdNotes");
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdAttachment");
+            Ui.Pump(() => list.Items.Count > 0, 2000);
+            Assert.Empty(list.Items);
         });
 
         [Fact]

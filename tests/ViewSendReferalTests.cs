@@ -134,14 +134,25 @@ namespace Tests
                 var v = Draft(Ui.Name());
                 var note = Ui.F<RadTextBox>(v, "rdtxtReferralNote");
                 note.Text = "Call before noon";
+                // The private option clicked on and off again: the note stays public.
+                var onClick = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                for (int i = 0; i < 2; i++) onClick.Invoke(Ui.F<Control>(v, "rbtnPrivateNote"), new object[] { EventArgs.Empty });
                 Ui.Click(v, "btnSendReferral_Click");
                 Assert.Equal("", note.Text);
                 Assert.Equal(" by : Ann Archer", Notes(v).Single(n => n.comment == "Call before noon").refferby);
+                Assert.Equal("0", Convert.ToString(Notes(v).Single().is_private));
 
                 int seen = dialogs.Seen.Count;
                 Ui.Click(v, "btnSendReferral_Click");
                 Assert.Equal(seen, dialogs.Seen.Count);
                 Assert.Contains(Notes(v), n => n.comment == "Call before noon");
+
+                // A later window, on a referral without notes, shows its first note in the list.
+                v.Close();
+                var w = Draft(Ui.Name());
+                Ui.F<RadTextBox>(w, "rdtxtReferralNote").Text = "Second window";
+                Ui.Click(w, "btnSendReferral_Click");
+                Assert.Contains(" by : Ann Archer", Ui.F<DataRepeater>(w, "dtReferalNotes").Controls[0].Controls.Cast<Control>().Select(c => c.Text));
             }
         }
 
@@ -166,6 +177,9 @@ namespace Tests
                 Ui.Pump(() => list.Items.Count == 0);
                 Assert.Empty(list.Items);
                 Assert.Empty(new DataAcessLayer().BindAttachments("1", "11", ViewSendReferal.ReferalID).result);
+                // Upload File's list of uploads no longer offers it.
+                Ui.Click(v, "btnAttachment_Click");
+                Assert.Empty(Ui.F<ListView>(Application.OpenForms.OfType<ManageFile>().Single(), "lstFiles").Items);
             }
         }
 

@@ -342,9 +342,8 @@ namespace RentaNia
             ViewSendReferal.LastIndex = 0;
             ViewSendReferal.lastID = 0;
             result = null;
-            // This form may still appear in OpenForms while it is closing. In that case returnForm
-            // is not set.
-            ViewSendReferal fmChild = Application.OpenForms.OfType<ViewSendReferal>().FirstOrDefault();
+            // This form is still in OpenForms while it is closing, so the lookup leaves it out.
+            ViewSendReferal fmChild = Application.OpenForms.OfType<ViewSendReferal>().FirstOrDefault(f => f != this);
             EditReferal fmChildEditReferal = Application.OpenForms.OfType<EditReferal>().FirstOrDefault();
             if (fmChild == null && fmChildEditReferal == null)
             {
@@ -371,7 +370,7 @@ namespace RentaNia
             BindReferal();
             // Setting firsttime to 1 after the reload marks that the notes have already been
             // loaded once.
-            ViewSendReferal.firsttime = 1;
+            firsttime = 1;
             Cursor.Current = Cursors.Default;
         }
 

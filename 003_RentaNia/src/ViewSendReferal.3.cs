@@ -164,7 +164,7 @@ namespace RentaNia
             {
                 // The list is sorted by id so the highest-id and index-alignment rules used in
                 // BindAttachments hold from the first load.
-                result = attachmentsList.result.OrderBy(id => id.id).ToList();
+                result = attachmentsList?.result?.OrderBy(id => id.id).ToList() ?? new List<Attachments>();
             }
            
 
@@ -352,6 +352,8 @@ namespace RentaNia
                 DataAcessLayer DAL = new DataAcessLayer();                
                 DAL.DeleteReferalAttachment(AttachDeleteId);
                 var toRemove = ManageFile.manageresult.Where(item => item.id == Convert.ToInt32(AttachDeleteId)).FirstOrDefault();
+                ManageFile.manageresult.Remove(toRemove);
+                result.RemoveAll(item => item.id == Convert.ToInt32(AttachDeleteId));
                 // After the delete, all display state is reset. lastID and LastIndex go to 0 and
                 // the list empties, so the next poll takes the empty-list branch and rebuilds
                 // every thumbnail from index 0.
@@ -654,8 +656,13 @@ namespace RentaNia
                         {
                             if (ScheduledList.result.Count > 0)
                             {
-                                scChat.NotificationCount = ScheduledList.unreadcount;
-                                scChat.NotificationColor = Color.Red;
+                                // The badges are controls, so they are set on the UI thread
+                                // through Invoke, as BindAttachments does.
+                                scChat.Invoke(new MethodInvoker(delegate ()
+                                {
+                                    scChat.NotificationCount = ScheduledList.unreadcount;
+                                    scChat.NotificationColor = Color.Red;
+                                }));
                             }
                         }
                     }
@@ -668,8 +675,11 @@ namespace RentaNia
                         {
                             if (ChatList.result.Count > 0)
                             {
-                                nchat.NotificationCount = ChatList.unreadcount;
-                                nchat.NotificationColor = Color.Red;
+                                nchat.Invoke(new MethodInvoker(delegate ()
+                                {
+                                    nchat.NotificationCount = ChatList.unreadcount;
+                                    nchat.NotificationColor = Color.Red;
+                                }));
                             }
                         }
                     }

@@ -88,7 +88,7 @@ public partial class ViewSendReferal : System.Windows.Forms.Form
             this.btnCaptureBasicInfo = new System.Windows.Forms.Button();
             this.label9 = new System.Windows.Forms.Label();
             this.rdNotes = new Telerik.WinControls.UI.RadPageViewPage();
-            this.rbtnPrivateNote = new System.Windows.Forms.RadioButton();
+            this.rbtnPrivateNote = new System.Windows.Forms.CheckBox();
             this.btnReminder = new System.Windows.Forms.Button();
             this.dtReferalNotes = new Microsoft.VisualBasic.PowerPacks.DataRepeater();
             this.rdlblInformation1 = new Telerik.WinControls.UI.RadLabel();

@@ -25,7 +25,7 @@ namespace RentaNia
         public static bool isReferrer;
         public static int LastIndex;
         public static int lastID;
-        public static int firsttime;
+        public int firsttime;
         private static string DownloadURL = "";
         private List<string> AllAttachedID = null;
         #endregion

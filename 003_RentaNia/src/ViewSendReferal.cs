@@ -198,7 +198,7 @@ namespace RentaNia
         private Telerik.WinControls.UI.RadLabel rdlblInformation;
         private Telerik.WinControls.UI.RadLabel rdlblComment;
         private System.Windows.Forms.Button btnReminder;
-        private System.Windows.Forms.RadioButton rbtnPrivateNote;
+        private System.Windows.Forms.CheckBox rbtnPrivateNote;
         private Telerik.WinControls.UI.RadLabel rdlblTime;
         private System.Windows.Forms.Panel panel5;
         private System.Windows.Forms.Panel panel14;
@@ -297,6 +297,8 @@ namespace RentaNia
             // form loads. The two assignments below then replace them with the ids stored on the
             // referral itself.
             ViewReferral objViewRefferal = objclass.BindViewRefferal(frombussiness,fromlocation,ReferalID);
+            // A referral that could not be read leaves the form blank.
+            if (objViewRefferal == null || objViewRefferal.result == null) return;
 
             // The shared edit info is filled in while the form loads, so an edit screen opened
             // from here starts with this referral's practices, locations and names.
@@ -364,21 +366,21 @@ namespace RentaNia
                     // The heading reads as "<patient> by <sending practice> On <short date>". For
                     // example: "Ann Lee by Smile Dental On 3/4/2020", where the date format
                     // follows the current culture.
-                    lblPatientName.Text = objViewRefferal.result.patientname + " by " + objBusinessFrom.result.name + " On " + insertDate.ToShortDateString();
+                    lblPatientName.Text = objViewRefferal.result.patientname + " by " + objBusinessFrom?.result?.name + " On " + insertDate.ToShortDateString();
                     lblPatientFullName.Text = objViewRefferal.result.patientname.ToString();
                     PatientName = objViewRefferal.result.patientname.ToString();
 
                 }
                 else
                 {
-                    lblPatientName.Text = objViewRefferal.result.first_name + " " + objViewRefferal.result.last_name + " by " + objBusinessFrom.result.name + " On " + insertDate.ToShortDateString();
+                    lblPatientName.Text = objViewRefferal.result.first_name + " " + objViewRefferal.result.last_name + " by " + objBusinessFrom?.result?.name + " On " + insertDate.ToShortDateString();
                     lblPatientFullName.Text = objViewRefferal.result.first_name + " " + objViewRefferal.result.last_name;
                     PatientName = objViewRefferal.result.first_name + " " + objViewRefferal.result.last_name;
                 }
 
                 // The sending practice's name is copied to the edit info only when the lookup
                 // returned a result. Otherwise the edit info keeps its previous value.
-                if (objBusinessFrom.result != null)
+                if (objBusinessFrom != null && objBusinessFrom.result != null)
                 {
                     frombusinessname = objBusinessFrom.result.name;
                     lblBussinessFrom.Text = frombusinessname;
@@ -421,8 +423,8 @@ namespace RentaNia
                 // Dashes are removed from the phone number both for display and for patientNo. For
                 // example, "555-123-4567" becomes "5551234567". Other separators such as spaces or
                 // brackets are kept.
-                lblPatientPrimaryNumber.Text = objViewRefferal.result.patientphone.Replace("-", "");
-                patientNo = objViewRefferal.result.patientphone.Replace("-", "");
+                lblPatientPrimaryNumber.Text = objViewRefferal.result.patientphone?.Replace("-", "");
+                patientNo = objViewRefferal.result.patientphone?.Replace("-", "");
                 lblFullAddress.Text = objViewRefferal.result.address;
                 lblParentName.Text = objViewRefferal.result.patientparent;
                 // The dates are shown using their default ToString form, so the display depends on
@@ -525,7 +527,7 @@ namespace RentaNia
                     objclass = new DataAcessLayer();
                     ReferralNoteList objReminder = objclass.BindReferralNoteList(ReferalID);
                     List<ReferralNote> lstReminder = new List<ReferralNote>();
-                    if (objReminder.result != null && objReminder.result.Count > 0)
+                    if (objReminder != null && objReminder.result != null && objReminder.result.Count > 0)
                     {
                         // Notes are sorted by id in descending order, so the newest note is shown
                         // first. This assumes ids increase as notes are created. For example, ids
@@ -537,13 +539,12 @@ namespace RentaNia
                             ReferralNote objAppoint = new ReferralNote();
                             objAppoint = item;
                             // One doctor lookup is made per note, so a referral with twenty notes
-                            // makes twenty extra calls while the form loads. The author text is
-                            // read from result without a null check, so every note's user_id must
-                            // resolve to a doctor.
+                            // makes twenty extra calls while the form loads. An author who does not
+                            // resolve to a doctor leaves the name blank.
                             DoctorDetails objReferralby = objclass.BindDoctor(item.user_id.ToString());
                             // The leading " by : " is part of the stored value, so the label shows
                             // text such as " by : Jane Roe" with no further formatting.
-                            objAppoint.refferby = " by : " + objReferralby.result.first_name + " " + objReferralby.result.last_name;
+                            objAppoint.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
                             lstReminder.Add(objAppoint);
                         }
                     }
@@ -598,7 +599,7 @@ namespace RentaNia
                         ReferralNote objAppoint = new ReferralNote();
                         objAppoint = item;
                         DoctorDetails objReferralby = objclass.BindDoctor(item.user_id.ToString());
-                        objAppoint.refferby = " by : " + objReferralby.result.first_name + " " + objReferralby.result.last_name;
+                        objAppoint.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
                         lstReminder.Add(objAppoint);
                     }
                 }

@@ -283,7 +283,8 @@ namespace RentaNia.UI
             LastIndex = 0;
             lastID = 0;
             result = null;
-            var fViewSendReferal = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+            // This window is still in OpenForms while it is closing, so the lookup leaves it out.
+            var fViewSendReferal = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault(f => f != this);
             var fEditSendReferal = Application.OpenForms.OfType<EditReferal>().FirstOrDefault();
             // When neither this window nor an edit window is still open, a later screen capture
             // returns to the send-referral view.
@@ -356,6 +357,8 @@ namespace RentaNia.UI
                 // After the delete, the list view, image list and counters are cleared so the next
                 // bind rebuilds every thumbnail.
                 Attachments forDelete = ManageFile.manageresult.Where(item => item.id == Convert.ToInt32(AttachDeleteId)).FirstOrDefault();
+                ManageFile.manageresult.Remove(forDelete);
+                result.RemoveAll(item => item.id == Convert.ToInt32(AttachDeleteId));
                 lstAttachments.Items.Clear();
                 imglist.Images.Clear();
                 LastIndex = 0;

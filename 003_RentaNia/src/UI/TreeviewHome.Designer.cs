@@ -151,7 +151,7 @@ namespace RentaNia.UI
             this.rdlblTime1 = new Telerik.WinControls.UI.RadLabel();
             this.radLabel1 = new Telerik.WinControls.UI.RadLabel();
             this.rdtxtReferralNote = new Telerik.WinControls.UI.RadTextBox();
-            this.rbtnPrivateNote = new System.Windows.Forms.RadioButton();
+            this.rbtnPrivateNote = new System.Windows.Forms.CheckBox();
             this.btnSendReferral = new System.Windows.Forms.Button();
             this.rdAttachment = new Telerik.WinControls.UI.RadPageViewPage();
             this.btnAttachment = new System.Windows.Forms.Button();
@@ -2077,7 +2077,7 @@ namespace RentaNia.UI
         private Telerik.WinControls.UI.RadLabel rdlblTime1;
         private Telerik.WinControls.UI.RadLabel radLabel1;
         private Telerik.WinControls.UI.RadTextBox rdtxtReferralNote;
-        private System.Windows.Forms.RadioButton rbtnPrivateNote;
+        private System.Windows.Forms.CheckBox rbtnPrivateNote;
         private System.Windows.Forms.Button btnSendReferral;
         private Telerik.WinControls.UI.RadPageViewPage rdAttachment;
         private System.Windows.Forms.Button btnAttachment;
