@@ -318,6 +318,37 @@ namespace Tests
             }
         }
 
+        // Issue 32: a draft the server refuses (a token it no longer knows) brings the form back instead of leaving it hidden.
+        [Fact]
+        public void RefusedDraftBringsTheFormBack()
+        {
+            using (var dialogs = new Dialogs())
+            {
+                var f = Ui.OpenFilled("Ann", Ui.Name());
+                string token = LoginNew.LoginUserBusinessInfo.AccessToken;
+                LoginNew.LoginUserBusinessInfo.AccessToken = "expired";
+                try { Ui.Click(f, "btnDraft_Click"); }
+                finally { LoginNew.LoginUserBusinessInfo.AccessToken = token; }
+                Assert.True(f.Visible);
+                Assert.Equal(new[] { "Server Timeout..!!" }, dialogs.Seen);
+                Assert.Empty(Application.OpenForms.OfType<ViewSendReferal>());
+            }
+        }
+
+        // Issue 30: a dropped hub connection is made again before the form asks for its lists.
+        [Fact]
+        public void ListsFillAfterTheHubConnectionDropped()
+        {
+            using (new Dialogs())
+            {
+                Ui.SignInA();
+                NotificationConnectionServer._signalRConnection.Stop();
+                var f = new SendReferal();
+                f.Show();
+                Assert.True(Ui.Pump(() => new[] { "rdDDLReferralCategory", "rdDDLReferToOffice", "rdDDLReferringDoctor" }.All(l => Ui.F<RadDropDownList>(f, l).Items.Count > 0)));
+            }
+        }
+
         // Issue 10 item 9: the draft saved the lists' selection instead of their checks.
         [Fact]
         public void DraftKeepsTheCheckedConcernsSymptomsFindingsAndConditions()

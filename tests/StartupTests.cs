@@ -241,6 +241,42 @@ namespace Tests
             Assert.True(StaticRefferalStorage.UnreadChatLevel1.result.referralcount > 0);
         }
 
+        // Issue 31: a Retry that fails again closes the wait screen and says why, instead of throwing out of Load. Each
+        // attempt finds no cached data, so it asks the server, which refuses the token.
+        [Fact]
+        public void RetryThatFailsAgainClosesTheWaitScreenAndSaysWhy()
+        {
+            var login = DataLayerTests.SignIn("b@office-b.test", "b-secret");
+            string cache = Path.Combine("/zenvitro/DataStorage", login.result.businessInfo.unique_code);
+            LoginNew.LoginUserBusinessInfo.AccessToken = "expired";
+            dismiss.Stop();
+            // The failed attempt's connection is ended before the next one starts, as the test ends the last one.
+            using (var dialogs = new Dialogs { Answer = (t, f) => { NotificationConnectionServer._signalRConnection.Stop(); if (Directory.Exists(cache)) Directory.Delete(cache, true); return DialogResult.Retry; } })
+            {
+                if (Directory.Exists(cache)) Directory.Delete(cache, true);
+                new Print().Show();
+                Assert.True(Ui.Pump(() => dialogs.Seen.Count == 2, 60000));
+                Assert.Equal(new[] { "Unauthenticated.", "Unauthenticated." }, dialogs.Seen);
+                Assert.Null(Open<RentaNia.LoadScreen.WaitScreen>());
+            }
+            dismiss.Start();
+        }
+
+        // Issue 31: an attachment push while the hub connection is down still fills the attachment toast.
+        [Fact]
+        public void AttachmentPushWhileTheHubIsDownStillFillsTheToast()
+        {
+            DataLayerTests.SignIn("b@office-b.test", "b-secret");
+            ViewSendReferal.ReferalID = "5";
+            ChatNotification.noti_heading = "";
+            // The hub call is made on a connection that is not connected, then the live proxy is back for the other handlers.
+            var live = NotificationConnectionServer._hubProxy;
+            NotificationConnectionServer._hubProxy = new HubConnection(ConfigurationManager.AppSettings["NotificationUrl"]).CreateHubProxy("NotificationHub");
+            new Print().UpdateAttachments("1", "2", "2", "Office A", "Office B", "Ann Archer", "5");
+            NotificationConnectionServer._hubProxy = live;
+            Assert.True(Ui.Pump(() => ChatNotification.noti_heading == "Office A received new attachment from Office B"));
+        }
+
         [Fact]
         public void UpdateCheckOpensSignInForTheSameVersionAndUpdatesForANewerOne()
         {

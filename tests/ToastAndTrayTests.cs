@@ -69,7 +69,8 @@ namespace Tests
             {
                 var got = new TaskCompletionSource<Tuple<string, ParticipantModel, string>>();
                 var aHub = a.CreateHubProxy("NotificationHub");
-                aHub.On<string, ParticipantModel, string, string>("ReceiveMessage", (from, p, text, chat) => got.TrySetResult(Tuple.Create(from, p, text)));
+                var said = new System.Collections.Concurrent.ConcurrentQueue<string>();
+                aHub.On<string, ParticipantModel, string, string>("ReceiveMessage", (from, p, text, chat) => { said.Enqueue(text); got.TrySetResult(Tuple.Create(from, p, text)); });
                 Assert.True(a.Start().Wait(15000));
                 Assert.True(aHub.Invoke("JoinGroup", "NotificationGroup1").Wait(15000));
                 TreeviewHome.subcriptionAccessResult = Rights(true);
@@ -80,6 +81,22 @@ namespace Tests
                 Assert.Equal("2", got.Task.Result.Item1);
                 Assert.Equal(referral.id, got.Task.Result.Item2.ReferralID);
                 Assert.Equal("Tuesday is fine", got.Task.Result.Item3);
+
+                // Issue 30: a scheduling reply without a virtual number sends nothing, not the last reply's participant.
+                using (var dialogs = new Dialogs { Answer = (t, f) => DialogResult.Cancel })
+                {
+                    TreeviewHome.MyNumberResult = new BuyNumberResult { message = "No number yet", result = new System.Collections.Generic.List<BuyNumberData>() };
+                    ChatNotification.type = "Schedule";
+                    toast.rdtxtMessage.Text = "Wednesday then?";
+                    Ui.Click(toast, "btnReply_Click");
+                    Assert.True(Ui.Pump(() => toast.rdtxtMessage.Text == ""));
+                    Assert.Single(dialogs.Seen);
+                    ChatNotification.type = "Refferal";
+                    toast.rdtxtMessage.Text = "Thursday then?";
+                    Ui.Click(toast, "btnReply_Click");
+                    Assert.True(Ui.Pump(() => said.Contains("Thursday then?")));
+                    Assert.Equal(new[] { "Tuesday is fine", "Thursday then?" }, said);
+                }
             }
         });
 
@@ -94,6 +111,14 @@ namespace Tests
             {
                 Ui.Click(toast, "btnReply_Click");
                 Assert.Equal(new[] { "No active subscription" }, dialogs.Seen);
+                Assert.False(toast.Visible);
+                Assert.Equal("", toast.rdtxtMessage.Text);
+
+                // Issue 31: before the subscription state has loaded, Reply still hides the toast and drops the text.
+                TreeviewHome.subcriptionAccessResult = null;
+                toast.Show();
+                toast.rdtxtMessage.Text = "Wednesday then?";
+                Ui.Click(toast, "btnReply_Click");
                 Assert.False(toast.Visible);
                 Assert.Equal("", toast.rdtxtMessage.Text);
             }

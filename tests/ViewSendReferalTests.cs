@@ -105,6 +105,21 @@ namespace Tests
             }
         }
 
+        // Issue 32: a panel capture is saved in the current folder, not beside it under a joined name.
+        [Fact]
+        public void PanelCaptureIsSavedInTheCurrentFolder()
+        {
+            using (new Dialogs())
+            {
+                var v = Draft(Ui.Name());
+                string kept = Directory.GetCurrentDirectory(), here = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Ui.Name())).FullName;
+                Directory.SetCurrentDirectory(here);
+                try { Ui.Click(v, "pcCaptureBasicInfo_Click"); }
+                finally { Directory.SetCurrentDirectory(kept); }
+                Assert.Single(Directory.GetFiles(here, "basicinfo*.png"));
+            }
+        }
+
         static List<ReferralNote> Notes(ViewSendReferal v) => (List<ReferralNote>)Ui.F<DataRepeater>(v, "dtReferalNotes").DataSource;
 
         [Fact]

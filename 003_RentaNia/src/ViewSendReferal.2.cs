@@ -304,12 +304,12 @@ namespace RentaNia
             // Uploads from here are linked to this referral, as from the home window.
             Capshot.EditForm.returnForm = "ViewReferal";
             Cursor.Current = Cursors.WaitCursor;
-            // An already open attachment form is hidden, not reused. A fresh one with empty
+            // An already open attachment form is closed, not reused. A fresh one with empty
             // arguments is always shown.
             ManageFile fmChild = Application.OpenForms.OfType<ManageFile>().FirstOrDefault();
             if (fmChild != null)
             {
-                fmChild.Hide();
+                fmChild.Close();
                 ManageFile frm2 = new ManageFile(null, "", "");
                 frm2.Show();
             }

@@ -411,9 +411,9 @@ namespace RentaNia
                 tableLayoutPanel1.DrawToBitmap(bmp, tableLayoutPanel1.ClientRectangle);
                 string path = Directory.GetCurrentDirectory();
                 Guid guid = Guid.NewGuid();
-                bmp.Save(path + "basicinfo" + guid.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Save(Path.Combine(path, "basicinfo" + guid.ToString() + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 bmp.Dispose();
-                Bitmap bitmap2 = new Bitmap(path + "basicinfo" + guid.ToString() + ".png");
+                Bitmap bitmap2 = new Bitmap(Path.Combine(path, "basicinfo" + guid.ToString() + ".png"));
                 // returnForm tells the edit form which window the capture came from.
                 Capshot.EditForm.returnForm = "ViewReferal";
                 new Capshot.EditForm(bitmap2).Show();
@@ -427,9 +427,9 @@ namespace RentaNia
                 tableLayoutPanel2.DrawToBitmap(bmp, tableLayoutPanel2.ClientRectangle);
                 string path = Directory.GetCurrentDirectory();
                 Guid guid = Guid.NewGuid();
-                bmp.Save(path + "insuranceinfo" + guid.ToString() + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                bmp.Save(Path.Combine(path, "insuranceinfo" + guid.ToString() + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 bmp.Dispose();
-                Bitmap bitmap2 = new Bitmap(path + "insuranceinfo" + guid.ToString() + ".png");
+                Bitmap bitmap2 = new Bitmap(Path.Combine(path, "insuranceinfo" + guid.ToString() + ".png"));
                 Capshot.EditForm.returnForm = "ViewReferal";
                 new Capshot.EditForm(bitmap2).Show();
             }
@@ -704,7 +704,7 @@ namespace RentaNia
         private void bgAttachment_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker bg = sender as BackgroundWorker;
-            // The stopwatch is started once, outside the loop.
+            // The stopwatch is restarted after each pause, so each pass is timed on its own.
             var watch = Stopwatch.StartNew();
             while (!bg.CancellationPending)
             {
@@ -713,6 +713,7 @@ namespace RentaNia
                 int s = 20 - (int)watch.ElapsedMilliseconds;
                 if (s < 1) s = 1;
                 Thread.Sleep(s);
+                watch.Restart();
             }
         }
         private void tbNotifications_Tick(object sender, EventArgs e)

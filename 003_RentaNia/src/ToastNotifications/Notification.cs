@@ -498,8 +498,8 @@ namespace ToastNotifications
                 if (Models.ChatNotification.type == "Refferal")
                 {
                     
-                    // When ReferalID is empty, no new ParticipantModel is built here and obj keeps
-                    // its previous value.
+                    // When ReferalID is empty, no ParticipantModel is built here and nothing is
+                    // sent.
                     if (ViewSendReferal.ReferalID != "")
                     {
                         obj = new ParticipantModel();
@@ -596,16 +596,18 @@ namespace ToastNotifications
                     obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     ChatGroupJoin(BussinessChat.tobussiness, BussinessChat.frombussiness);
                 }
-                // When the connection is not in the Connected state nothing is sent. The shared
-                // state below is still cleared and the typed text is still discarded.
-                if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
+                // When no participant was built for this reply (a scheduled chat without a
+                // virtual number) or the connection is not in the Connected state nothing is sent.
+                // The shared state below is still cleared and the typed text is still discarded.
+                if (obj != null && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, rdtxtMessage.Text);
                 }
 
                 // Clears the shared chat state so the next toast or reply does not reuse these
-                // businesses, locations or referral.
+                // businesses, locations, referral or participant.
                 ChatNotification.chatid = 0;
+                obj = null;
                 BussinessChat.tobussiness = "";
                 BussinessChat.tolocation = "";
                 BussinessChat.toLocationName = "";
@@ -630,7 +632,7 @@ namespace ToastNotifications
             {
                 // Hidden before the message box so this topmost window does not sit over it.
                 Hide();
-                DialogResult result = MsgBox.Show(TreeviewHome.subcriptionAccessResult.message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
+                DialogResult result = MsgBox.Show(TreeviewHome.subcriptionAccessResult?.message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                 rdtxtMessage.Text = "";
                 return;
             }

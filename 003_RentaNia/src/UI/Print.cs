@@ -224,22 +224,34 @@ namespace RentaNia.UI
                 DialogResult dialogResult = MsgBox.Show(ex.Message, "Information",
                     MsgBox.Buttons.RetryCancel, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
 
-                // Retry repeats the same steps once, inside the catch. Cancel exits the whole
-                // application, because the helper is no use without the hub connection.
+                // Retry repeats the same steps once, inside the catch; if they fail again, the wait
+                // screen is closed and the reason shown, and the tray's View starts over. Cancel
+                // exits the whole application, because the helper is no use without the hub
+                // connection.
                 if (dialogResult == DialogResult.Retry)
                 {
-                    WaitScreen waitscreen = new WaitScreen();
-                    waitscreen.Show();
+                    try
+                    {
+                        WaitScreen waitscreen = new WaitScreen();
+                        waitscreen.Show();
 
-                    GroupName = "NotificationGroup" + LoginNew.LoginUserBusinessInfo.BussinessID;
+                        GroupName = "NotificationGroup" + LoginNew.LoginUserBusinessInfo.BussinessID;
 
-                    await Task.Yield();
-                    var NotificationServer = new NotificationConnectionServer();
-                    await NotificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
-                        LoginNew.LoginUserBusinessInfo.AccessToken);
+                        await Task.Yield();
+                        var NotificationServer = new NotificationConnectionServer();
+                        await NotificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
+                            LoginNew.LoginUserBusinessInfo.AccessToken);
 
-                    NoUpdateCall();
-                    waitscreen.Close();
+                        NoUpdateCall();
+                        waitscreen.Close();
+                    }
+                    catch (Exception retryex)
+                    {
+                        WaitScreen waitscreenf2 = Application.OpenForms.OfType<WaitScreen>().FirstOrDefault();
+                        if (waitscreenf2 != null) waitscreenf2.Close();
+
+                        MsgBox.Show(retryex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
+                    }
                 }
                 else if (dialogResult == DialogResult.Cancel)
                 {
@@ -768,8 +780,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -855,8 +868,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -934,8 +948,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -980,8 +995,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -1028,8 +1044,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -1072,8 +1089,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -1153,8 +1171,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -1197,8 +1216,9 @@ namespace RentaNia.UI
                                     string.Empty));
                             Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
+                            using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = Image.FromStream(memoryStream);
+                                img = new Bitmap(streamed);
                                 chatList.photo = img;
                             }
                         }
@@ -1531,20 +1551,27 @@ namespace RentaNia.UI
                 {
                     // The hub call passes the group name, the open referral's business, location
                     // and id, and the token. The string it returns is passed unchanged to the home
-                    // form's binder.
-                    var temporary = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindAttachments",
-                        GroupName,
-                        ViewSendReferal.frombussiness, ViewSendReferal.fromlocation, ViewSendReferal.ReferalID,
-                        LoginNew.LoginUserBusinessInfo.AccessToken);
-                    var attachments = temporary;
-
-                    var form = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-                    if (form != null)
+                    // form's binder. A failed call (connection dropped, server error) leaves the
+                    // list as it is; the toast below is still filled.
+                    try
                     {
-                        if (form.InvokeRequired)
+                        var temporary = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindAttachments",
+                            GroupName,
+                            ViewSendReferal.frombussiness, ViewSendReferal.fromlocation, ViewSendReferal.ReferalID,
+                            LoginNew.LoginUserBusinessInfo.AccessToken);
+                        var attachments = temporary;
+
+                        var form = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+                        if (form != null)
                         {
-                            form.BeginInvoke(new Action(() => form.CallBindAttachmentsViaWeb(attachments)));
+                            if (form.InvokeRequired)
+                            {
+                                form.BeginInvoke(new Action(() => form.CallBindAttachmentsViaWeb(attachments)));
+                            }
                         }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
 
