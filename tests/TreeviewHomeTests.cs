@@ -253,6 +253,47 @@ namespace Tests
             Assert.Equal("", notes()[0].appcomment);
         });
 
+        // issue 32 finds 43, 51, 41: the notes' load screen closes when the hub is not connected; a note the hub refuses
+        // (the session's token has expired) stays in the box, and the notes' load screen closes after the refused reload.
+        [Fact]
+        public void RefusedNoteStaysInTheBoxAndTheNotesLoadScreenClosesWhateverTheHub() => Run(() =>
+        {
+            LoginNew.LoginUserBusinessInfo.TrialEnded = 0; // behind the trial check
+            SelectReferral();
+            var wait = F<RadWaitingBar>("rdChatWait");
+            Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks));
+            NotificationConnectionServer._signalRConnection.Stop();
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdNotes");
+            Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected));
+            var hub = new RecordingHub(NotificationConnectionServer._hubProxy);
+            NotificationConnectionServer._hubProxy = hub;
+            string token = LoginNew.LoginUserBusinessInfo.AccessToken;
+            LoginNew.LoginUserBusinessInfo.AccessToken = "expired";
+            try
+            {
+                var box = F<RadTextBox>("rdtxtReferralNote");
+                box.Text = "Please call first";
+                Click("btnSendReferral_Click");
+                Assert.True(Ui.Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindReferralNotes" && c.Item3.IsCompleted)));
+                Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks));
+                Assert.Equal("Please call first", box.Text);
+            }
+            finally
+            {
+                NotificationConnectionServer._hubProxy = hub.Inner;
+                LoginNew.LoginUserBusinessInfo.AccessToken = token;
+            }
+        });
+
+        // issue 31 find 29: a referral whose status the status list does not hold (here 99) still fills the detail pane.
+        [Fact]
+        public void ReferralWithAStatusMissingFromTheListStillFillsTheDetailPane() => Run(() =>
+        {
+            ((ReferralListSingle)Node(referralId).Value).status = 99;
+            SelectReferral();
+            Assert.Equal("", F<RadButton>("btnStatus").Text);
+        });
+
         [Fact]
         public void OpeningAnAttachmentDownloadsItAndDeleteRemovesIt() => Run(() =>
         {

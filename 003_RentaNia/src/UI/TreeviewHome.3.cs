@@ -12,6 +12,9 @@ namespace RentaNia.UI
     public partial class TreeviewHome : Telerik.WinControls.UI.RadForm
     {
 
+        // Every chat item's formatting pass shares this font rather than building four per pass.
+        private static readonly System.Drawing.Font chatItemFont = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+
         /// <summary>
         /// Runs for each chat item as it is formatted and sets every style each time, so no earlier
         /// message's look carries over.
@@ -26,15 +29,15 @@ namespace RentaNia.UI
                 // The -3 top margin draws bubbles 3 px closer together, and the 40 right margin
                 // keeps them clear of the right edge.
                 e.ItemElement.Margin = new System.Windows.Forms.Padding(0, -3, 40, 0);
-                e.ItemElement.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+                e.ItemElement.Font = chatItemFont;
                 e.ItemElement.DrawFill = false;
                 lightVisualElement1.ShadowDepth = 3;
                 // A depth is set but the colour is transparent, so no shadow is visible while this
                 // colour stays.
                 lightVisualElement1.ShadowColor = System.Drawing.Color.Transparent;
                 e.ItemElement.GradientStyle = Telerik.WinControls.GradientStyles.Solid;
-                lightVisualElement1.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
-                chatMessageNameElement.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+                lightVisualElement1.Font = chatItemFont;
+                chatMessageNameElement.Font = chatItemFont;
 
                 if (!e.ItemElement.IsOwnMessage)
                 {
@@ -64,7 +67,7 @@ namespace RentaNia.UI
                 }
           
 
-                System.Drawing.Font nameFont = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
+                System.Drawing.Font nameFont = chatItemFont;
 
                 Telerik.WinControls.UI.ChatMessageAvatarElement avatarElement = e.ItemElement.AvatarPictureElement;
                 Telerik.WinControls.UI.ChatMessageStatusElement chatMessageStatusElement = e.ItemElement.StatusLabelElement;

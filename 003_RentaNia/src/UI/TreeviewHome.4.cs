@@ -22,9 +22,9 @@ namespace RentaNia.UI
         /// <summary>
         /// Entry point for an incoming chat notification. The message is shown in the open chat
         /// only when the subscription rights allow it. The participant's ChatType then decides
-        /// which lists are reloaded from the hub. The method is async void, so a hub or conversion
-        /// failure is never observed by the caller. It surfaces on the UI synchronization context
-        /// instead.
+        /// which lists are reloaded from the hub. The method is async void, so a conversion failure
+        /// before the reload is never observed by the caller. It surfaces on the UI synchronization
+        /// context instead. A failure during the reload is dropped.
         /// </summary>
         public async void ReceiveMessage(string BusinessID, ParticipantModel participant, string Message, string ChatID)
         {
@@ -639,97 +639,102 @@ namespace RentaNia.UI
                 }
 
             }
-            // The hub refresh runs only while connected. A dropped connection leaves the lists
-            // stale until the next notification.
+            // The hub refresh runs only while connected. A dropped connection, or a hub call that
+            // fails, leaves the lists stale until the next notification.
             if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
             {
-
-                // ChatType is matched case-sensitively, and the spelling "Refferal" must match
-                // what the server sends. Any other value, including null, is handled as a
-                // business/location chat.
-                if (participant.ChatType == "Scheduled")
+                try
                 {
-
-                    // The key for the open referral chat is ReferralID and both location ids,
-                    // sorted ascending. This makes it independent of direction. For example,
-                    // referral 42 from location 7 to 3 gives [3, 7, 42], and so does the reverse
-                    // direction. The sort mixes the referral id in with the location ids.
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(participant.ReferralID));
-                    chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                    chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                    chatch = chatch.OrderBy(i => i).ToList();
-                    // CurrentPairId must hold at least three entries here, or indexing throws. The
-                    // open chat is re-fetched only when it is the conversation this message
-                    // belongs to.
-                    if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
+                    // ChatType is matched case-sensitively, and the spelling "Refferal" must match
+                    // what the server sends. Any other value, including null, is handled as a
+                    // business/location chat.
+                    if (participant.ChatType == "Scheduled")
                     {
-                        // The fetched text is assigned to a local and not used in this method. The
-                        // open chat is therefore not rebound from it here.
-                        var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+
+                        // The key for the open referral chat is ReferralID and both location ids,
+                        // sorted ascending. This makes it independent of direction. For example,
+                        // referral 42 from location 7 to 3 gives [3, 7, 42], and so does the reverse
+                        // direction. The sort mixes the referral id in with the location ids.
+                        List<int> chatch = new List<int>();
+                        chatch.Add(Convert.ToInt32(participant.ReferralID));
+                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
+                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
+                        chatch = chatch.OrderBy(i => i).ToList();
+                        // CurrentPairId must hold at least three entries here, or indexing throws. The
+                        // open chat is re-fetched only when it is the conversation this message
+                        // belongs to.
+                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
+                        {
+                            // The fetched text is assigned to a local and not used in this method. The
+                            // open chat is therefore not rebound from it here.
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
 
 
+                        }
+                        // Both referral lists are reloaded from offset "0" up to the configured Limit.
+                        // The first page is replaced, whichever chat the message was in. The sent list
+                        // is fetched and bound before the received list.
+                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+
+                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+
+                        string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+
+                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                        // Tab counts are refreshed only after both lists are bound, so they reflect
+                        // the new data.
+                        RefershTabsCount();
                     }
-                    // Both referral lists are reloaded from offset "0" up to the configured Limit.
-                    // The first page is replaced, whichever chat the message was in. The sent list
-                    // is fetched and bound before the received list.
-                    string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+                    else if (participant.ChatType == "Refferal")
+                    {
 
-                    StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+                        // This builds the same three-part sorted key as the scheduled case. The only
+                        // difference is the hub method, CallBindChat, which takes no business id.
+                        List<int> chatch = new List<int>();
+                        chatch.Add(Convert.ToInt32(participant.ReferralID));
+                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
+                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
+                        chatch = chatch.OrderBy(i => i).ToList();
+                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
+                        {
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
 
-                    string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
 
-                    StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
-                    // Tab counts are refreshed only after both lists are bound, so they reflect
-                    // the new data.
-                    RefershTabsCount();
+                        }
+                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+
+                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+
+                        string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+
+                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                        RefershTabsCount();
+                    }
+                    else
+                    {
+
+                        // Business chats key on the two location ids only. For example, locations 9
+                        // and 4 give [4, 9]. The match compares just two entries of CurrentPairId.
+                        List<int> chatch = new List<int>();
+                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
+                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
+                        chatch = chatch.OrderBy(i => i).ToList();
+                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1])
+                        {
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
+
+
+                        }
+
+                        // For non-referral chats the location list is reloaded instead of the referral
+                        // lists.
+                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindLocation", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken);
+                        StaticDataStorage.StaticRefferalStorage.BindLocationsFromNotification(result);
+                        RefershTabsCount();
+                    }
                 }
-                else if (participant.ChatType == "Refferal")
+                catch (Exception)
                 {
-
-                    // This builds the same three-part sorted key as the scheduled case. The only
-                    // difference is the hub method, CallBindChat, which takes no business id.
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(participant.ReferralID));
-                    chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                    chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                    chatch = chatch.OrderBy(i => i).ToList();
-                    if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
-                    {
-                        var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
-
-
-                    }
-                    string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
-
-                    StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
-
-                    string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
-
-                    StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
-                    RefershTabsCount();
-                }
-                else
-                {
-
-                    // Business chats key on the two location ids only. For example, locations 9
-                    // and 4 give [4, 9]. The match compares just two entries of CurrentPairId.
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                    chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                    chatch = chatch.OrderBy(i => i).ToList();
-                    if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1])
-                    {
-                        var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
-
-
-                    }
-
-                    // For non-referral chats the location list is reloaded instead of the referral
-                    // lists.
-                    string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindLocation", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken);
-                    StaticDataStorage.StaticRefferalStorage.BindLocationsFromNotification(result);
-                    RefershTabsCount();
                 }
             }
 

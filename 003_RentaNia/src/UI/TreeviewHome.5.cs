@@ -557,6 +557,9 @@ namespace RentaNia.UI {
                     try
                     {
                         await NotificationConnectionServer._hubProxy.Invoke("CallAddNotes", NotificationConnectionServer.GroupName, this.rdtxtReferralNote.Text, ViewSendReferal.ReferalID, rbtnPrivateNote.Checked, LoginNew.LoginUserBusinessInfo.AccessToken);
+                        // The note box is cleared only once the note is added, so the text typed
+                        // by the user stays when the hub call failed or was skipped.
+                        this.rdtxtReferralNote.Text = "";
                     }
                     catch (Exception)
                     {
@@ -564,9 +567,7 @@ namespace RentaNia.UI {
                     }                    
                 }
 
-                // The note box is cleared and the notes are rebound even when the hub call failed
-                // or was skipped, so the text typed by the user is lost in that case.
-                this.rdtxtReferralNote.Text = "";
+                // The notes are rebound even when the hub call failed or was skipped.
                 BindReferalNotes();
                 // firsttime is set to 1 after rebinding the notes.
                 firsttime = 1;

@@ -383,10 +383,8 @@ namespace RentaNia.UI
                 {
                     if (rdddlReferralStatus.Items != null && rdddlReferralStatus.Items.Count > 0)
                     {
-                        // Unlike the scheduled variant, this assumes a matching status item
-                        // exists. If none matches, FirstOrDefault returns null and reading Text
-                        // throws.
-                        var Status =  rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.status.ToString()).FirstOrDefault().Text;
+                        // If no status item matches, the status text is cleared.
+                        var Status =  rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.status.ToString()).FirstOrDefault()?.Text;
 
                         lblReferalStatusText = Status;
                         if (lblReferalStatusText != "" && lblReferalStatusText != null)
@@ -639,11 +637,9 @@ namespace RentaNia.UI
                       new object[] { NotificationConnectionServer.GroupName, ViewSendReferal.ReferalID, LoginNew.LoginUserBusinessInfo.AccessToken });
 
 
-                    // CloseLoadScreen runs only after a successful invoke and bind. Any exception
-                    // is swallowed, and in that case, or when the connection is not connected, the
-                    // load screen opened above is not closed here.
+                    // Any exception is swallowed, so a failed invoke or bind shows no notes. The
+                    // load screen opened above is closed below in every case.
                     CallBindReferralNotesList(result);
-                    CloseLoadScreen();
 
                 }
                 catch (Exception)
@@ -651,6 +647,7 @@ namespace RentaNia.UI
                 }
             }
 
+            CloseLoadScreen();
             Cursor.Current = Cursors.Default;
         }
         private void BindReferalNotesUI(ReferralNoteList ReferalNotes)

@@ -380,15 +380,14 @@ namespace RentaNia.UI
 
         /// <summary>
         /// Wraps the label's current text in double quotes each time the binding context changes.
-        /// For example, abc becomes "abc".
+        /// For example, abc becomes "abc", and stays "abc" on the next change.
         /// </summary>
         private void radLabel1_BindingContextChanged(object sender, EventArgs e)
         {
             // As above, the sender must be a RadLabel or the next line throws.
             RadLabel rddoubleLabel = sender as RadLabel;
-            // The quotes are added to whatever text is present at that moment, including text that
-            // was already quoted. A second event turns "abc" into ""abc"".
-            rddoubleLabel.Text = "\"" + rddoubleLabel.Text + "\"";
+            // Quotes already around the text are taken off first, so a second event keeps "abc".
+            rddoubleLabel.Text = "\"" + rddoubleLabel.Text.Trim('"') + "\"";
         }
     }
 }

@@ -370,7 +370,7 @@ namespace RentaNia.UI
                 {
                     // Open DisplayOutput windows are closed so none keeps showing the attachment
                     // that was deleted.
-                    foreach (Form frm in collection)
+                    foreach (Form frm in collection.Cast<Form>().ToList())
                     {
                         if (frm.Name == "DisplayOutput")
                         {

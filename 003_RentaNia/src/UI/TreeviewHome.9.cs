@@ -368,6 +368,7 @@ namespace RentaNia.UI
             int margin = 3;
             Rectangle _tabBound = new Rectangle(e.Bounds.X, e.Bounds.Y + margin, e.Bounds.Width, e.Bounds.Height - margin);
             e.Graphics.DrawString(_tabName, obj.Font, _textBrush, _tabBound, _stringFlags);
+            _stringFlags.Dispose();
             // A tab with no image index gets only its text.
             if (obj.TabPages[e.Index].ImageIndex < 0)
             {
@@ -380,6 +381,9 @@ namespace RentaNia.UI
             e.Graphics.DrawImage(img, x, y);
         }
 
+        // The four trees' formatting passes share this font rather than building one per pass.
+        private static readonly Font boldNodeFont = new Font("Tahoma", 10, FontStyle.Bold);
+
         private void rdTvConversations_NodeFormatting(object sender, TreeNodeFormattingEventArgs e)
         {
             if (e.Node.Tag != null)
@@ -389,10 +393,10 @@ namespace RentaNia.UI
                 // tag, or with no tag fall back to the inherited font.
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    // A new Font is built on every formatting pass. Telerik reuses node elements
-                    // while scrolling, so each branch must set or reset the font, or a recycled
-                    // element keeps the previous node's bold.
-                    Font fnt = new Font("Tahoma", 10, FontStyle.Bold);
+                    // The one bold font is set on every formatting pass. Telerik reuses node
+                    // elements while scrolling, so each branch must set or reset the font, or a
+                    // recycled element keeps the previous node's bold.
+                    Font fnt = boldNodeFont;
                     e.NodeElement.ContentElement.Font = fnt;
                 }
                 else
@@ -419,7 +423,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = new Font("Tahoma", 10, FontStyle.Bold);
+                    Font fnt = boldNodeFont;
                     e.NodeElement.ContentElement.Font = fnt;
                 }
                 else
@@ -443,7 +447,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = new Font("Tahoma", 10, FontStyle.Bold);
+                    Font fnt = boldNodeFont;
                     e.NodeElement.ContentElement.Font = fnt;
                 }
                 else
@@ -468,7 +472,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = new Font("Tahoma", 10, FontStyle.Bold);
+                    Font fnt = boldNodeFont;
                     e.NodeElement.ContentElement.Font = fnt;
                 }
                 else
