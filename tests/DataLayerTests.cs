@@ -80,6 +80,8 @@ namespace Tests
 
             var upload = new DataAcessLayer().UploadAttachment(file, "xray", "Letter");
             Assert.Equal(200, upload.status);
+            // issue 30: the thumbnail part comes before the closing delimiter, so the server keeps it.
+            Assert.Equal(File.ReadAllBytes(DataAcessLayer.thumbnailurl), Convert.FromBase64String(upload.result.thumb_url_binary));
             ViewSendReferal.ReferalID = id;
             ManageFile.AttachmentIds.Clear();
             ManageFile.AttachmentIds.Add(upload.result.id);

@@ -58,6 +58,16 @@ namespace Tests
 
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault();
 
+        // Sets one of App.config's appSettings where Mono's configuration system keeps them; returns the old value.
+        static string AppSetting(string key, string value)
+        {
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var settings = ((Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
+            string old = settings[key].Value;
+            settings[key].Value = value;
+            return old;
+        }
+
         static void Await(Task task) { Assert.True(Ui.Pump(() => task.IsCompleted)); task.Wait(); }
 
         // Office A writes in the chat of a new referral to office B; returns what B's group is pushed as AddNotification.
@@ -168,6 +178,73 @@ namespace Tests
                 Directory.Delete("/zenvitro/DataStorage", true);
                 NotificationConnectionServer.isConnected = false;
             }
+        }
+
+        // issue 30: with the hub out of reach, connecting ends with the failure (Print_Load's catch shows it, CheckConnection
+        // tests the state after it) instead of retrying forever.
+        [Fact]
+        public void ConnectingToAnUnreachableHubEndsWithTheFailure()
+        {
+            var login = DataLayerTests.SignIn("a@office-a.test", "a-secret");
+            string hub = AppSetting("NotificationUrl", "http://127.0.0.1:9/signalr");
+            try
+            {
+                var connecting = new NotificationConnectionServer().connectStartAsync("1", login.access_token);
+                Assert.True(Ui.Pump(() => connecting.IsCompleted));
+                Assert.True(connecting.IsFaulted);
+                // The home window's reconnect before hub work finds the connection down and leaves it so.
+                var checking = SendReferal.CheckConnection("NotificationGroup1");
+                Assert.True(Ui.Pump(() => checking.IsCompleted));
+                Ui.EndHubWork();
+            }
+            finally
+            {
+                AppSetting("NotificationUrl", hub);
+            }
+        }
+
+        // issues 30, 31: the service's start makes its office's folder in place of another office's, connects although an
+        // earlier connect left isConnected set, and merges the linked offices into a cache holding pending ones, or linked
+        // ones without a pending list.
+        [Fact]
+        public void ServiceStartMakesItsFolderAndMergesTheLinkedOfficesIntoTheCache()
+        {
+            var login = DataLayerTests.SignIn("a@office-a.test", "a-secret");
+            string code = login.result.businessInfo.unique_code, file = Path.Combine("/zenvitro/DataStorage", code, "LinkedBusiness.json");
+            if (Directory.Exists("/zenvitro/DataStorage")) Directory.Delete("/zenvitro/DataStorage", true);
+            Directory.CreateDirectory("/zenvitro/DataStorage/OFFB2");
+            File.WriteAllText("/zenvitro/DataStorage/OFFB2/Locations.json", "{}");
+            try
+            {
+                new RentaNia.Notifications.LocalStorageData().BusinessFolderForService(code);
+                Assert.Equal(new[] { code }, new DirectoryInfo("/zenvitro/DataStorage").GetDirectories().Select(d => d.Name));
+                foreach (string cached in new[] { "{\"result\":{\"linked\":[{\"id\":9,\"name\":\"Office Z\"}],\"pending\":[{\"id\":8,\"name\":\"Office Y\"}]}}", "{\"result\":{\"linked\":[{\"id\":9,\"name\":\"Office Z\"}]}}" })
+                {
+                    File.WriteAllText(file, cached);
+                    NotificationConnectionServer.isConnected = true;
+                    var connecting = new NotificationConnectionServer().connectStartServiceAsync("1", login.access_token, code, "10");
+                    Assert.True(Ui.Pump(() => connecting.IsCompleted));
+                    NotificationConnectionServer._signalRConnection.Stop();
+                    var linked = Newtonsoft.Json.JsonConvert.DeserializeObject<LinkedBussiness>(File.ReadAllText(file)).result.linked;
+                    Assert.Equal(new[] { 2, 9 }, linked.Select(l => l.id).OrderBy(i => i));
+                }
+            }
+            finally
+            {
+                Directory.Delete("/zenvitro/DataStorage", true);
+                NotificationConnectionServer.isConnected = false;
+            }
+        }
+
+        // issue 32: referral pushes handled after the connection dropped end quietly, not with an unobserved error.
+        [Fact]
+        public void ReferralPushesAfterTheConnectionDroppedEndQuietly()
+        {
+            Ui.SignInA();
+            NotificationConnectionServer._signalRConnection.Stop();
+            var server = new NotificationConnectionServer();
+            server.UpdateReferralsList("1", "", "1", "Office B", "Office A", "Pat", "1");
+            server.GetType().GetMethod("BindReferralDetailViaWeb", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(server, new object[] { "1", "2", "sent" });
         }
 
         [Fact]
@@ -305,6 +382,35 @@ namespace Tests
             finally
             {
                 File.WriteAllText(local, kept);
+            }
+        }
+
+        // issues 30, 31: the start offers sign-in when the update file has no version, and when the update server and the
+        // backend are out of reach for a saved user.
+        [Fact]
+        public void StartOffersSignInWithoutAVersionOrAServerToReach()
+        {
+            string noVersion = Path.Combine(Path.GetTempPath(), Ui.Name() + ".xml");
+            File.WriteAllText(noVersion, "<DentrixAPP><url>x</url></DentrixAPP>");
+            string update = AppSetting("liveupdateurl", noVersion), backend = ConfigurationManager.AppSettings["newbasicurl"];
+            try
+            {
+                Program.newversion = null; // as at the program's start
+                new TaskTrayApplicationContext();
+                Assert.NotNull(Open<LoginNew>());
+                Open<LoginNew>().Close();
+
+                AppSetting("liveupdateurl", "http://127.0.0.1:9/update.xml");
+                AppSetting("newbasicurl", "http://127.0.0.1:9/");
+                RentaNia.Properties.Settings.Default.UserName = "a@office-a.test";
+                RentaNia.Properties.Settings.Default.Password = "a-secret";
+                new TaskTrayApplicationContext();
+                Assert.NotNull(Open<LoginNew>());
+            }
+            finally
+            {
+                AppSetting("liveupdateurl", update);
+                AppSetting("newbasicurl", backend);
             }
         }
     }

@@ -165,7 +165,8 @@ namespace Tests
                 string local = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update.xml"), kept = File.ReadAllText(local);
                 try
                 {
-                    File.WriteAllText(local, kept.Replace("<version>1.0.0</version>", "<version>0.9.0</version>"));
+                    // issue 31: compared part by part, 1.0.0 is newer than 0.9.10.
+                    File.WriteAllText(local, kept.Replace("<version>1.0.0</version>", "<version>0.9.10</version>"));
                     Click("rdCheckUpdates_Click");
                     Assert.True(t.home.IsDisposed);
                     Assert.Single(Application.OpenForms.OfType<Updates>());

@@ -34,13 +34,10 @@ namespace RentaNia
 
             string Limit = Properties.Settings.Default.Limit;
 
-            // The loop exits only once Start has succeeded at least once; a failed Start leaves
-            // isConnected false and retries at once, with no delay or attempt limit, so an
-            // unreachable hub keeps this method looping.
+            // The loop exits once Start has succeeded; a failed Start, SetParticipants or
+            // JoinGroup ends this method with its exception, which the caller handles.
             while (isConnected == false)
             {
-                // Handlers are registered again on every pass, so a retry after a partial failure
-                // can leave the same event bound more than once.
                 await AllDataFromNotificationServer();
                 // isConnected becomes true as soon as Start returns, but data is loaded only when
                 // the connection is still Connected here, so a drop straight after Start ends the
@@ -78,6 +75,7 @@ namespace RentaNia
             AccessToken = _AccessToken;
             _signalRConnection = new HubConnection(chaturl);
             _hubProxy = _signalRConnection.CreateHubProxy("NotificationHub");
+            isConnected = false;
 
             while (isConnected == false)
             {
@@ -94,8 +92,7 @@ namespace RentaNia
         }
 
         /// <summary>
-        /// Every exception is swallowed, so a failed Start, SetParticipants or JoinGroup is seen by
-        /// callers only through isConnected and the connection State.
+        /// A failed Start, SetParticipants or JoinGroup is passed on to the caller.
         /// </summary>
         private async Task AllDataFromNotificationServer()
         {
@@ -104,11 +101,11 @@ namespace RentaNia
                 // Yield lets the caller continue before Start is awaited.
                 await Task.Yield();
                 await _signalRConnection.Start();
-                // Set before SetParticipants and JoinGroup, so a failure in either still counts as
-                // connected and stops the retry loop.
+                // Set before SetParticipants and JoinGroup; a failure in either still reaches the
+                // caller through the catch below.
                 isConnected = true;
                 // BussinessID must hold an integer; Convert.ToInt32 throws on other text, which
-                // the catch below hides.
+                // the catch below passes on.
                 await _hubProxy.Invoke("SetParticipants", Convert.ToInt32(BussinessID));
 
                 _hubProxy.On<string, string>("BindSubscriptionDetails", (currentId, response) =>
@@ -182,7 +179,7 @@ namespace RentaNia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         /// <summary>
@@ -345,8 +342,15 @@ namespace RentaNia
         public async void CallUpdateReferralStatus(string sender, string FromBusinessID, string ReferralId, string ReferralStatus, string ReferralStatusId)
         {
             // The trees, the status filter and the detail pane read the lists, so they are fetched again first.
-            StaticRefferalStorage.BindOutgoingReferralFromNotification(await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
-            StaticRefferalStorage.BindIncommingReferralFromNotification(await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
+            try
+            {
+                StaticRefferalStorage.BindOutgoingReferralFromNotification(await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
+                StaticRefferalStorage.BindIncommingReferralFromNotification(await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
+            }
+            catch (Exception ex)
+            {
+
+            }
             Print _Print = new Print();
             _Print.CallUpdateReferralStatus(sender, FromBusinessID, ReferralId, ReferralStatus, ReferralStatusId);
 
@@ -361,8 +365,15 @@ namespace RentaNia
         public async void UpdateReferralsList(string FromBusinessID, string response, string FromBusinessId,string FromBusinessName, string ToBusinessName,string ReferralName,string ReferralId)
         {
             // Asks the server to push referral lists again before the interface is told of the
-            // change; this is async void, so an exception here is not seen by the hub callback.
-            await _hubProxy.Invoke("CallUpdateReferralsWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+            // change; this is async void, so a failed invoke (a dropped connection) is caught here.
+            try
+            {
+                await _hubProxy.Invoke("CallUpdateReferralsWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+            }
+            catch (Exception ex)
+            {
+
+            }
             Print _Print = new Print();
             _Print.UpdateReferralsList(FromBusinessID, response, FromBusinessId, FromBusinessName, ToBusinessName, ReferralName, ReferralId);
         }
@@ -411,23 +422,30 @@ namespace RentaNia
         /// </summary>
         private async void BindReferralDetailViaWeb(string FromBusinessID, string ToBussinessID, string ReferralType)
         {
-            if (FromBusinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
+            try
             {
-                string Response;
-                Response = await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Properties.Settings.Default.Limit, "0");
-                LocalStorageData _Data = new LocalStorageData();
-                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
-                _Data.BindOutgoingReferral(Response);
-                StaticRefferalStorage.BindOutgoingReferralFromNotification(Response);
+                if (FromBusinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
+                {
+                    string Response;
+                    Response = await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Properties.Settings.Default.Limit, "0");
+                    LocalStorageData _Data = new LocalStorageData();
+                    LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
+                    _Data.BindOutgoingReferral(Response);
+                    StaticRefferalStorage.BindOutgoingReferralFromNotification(Response);
+                }
+                if (ToBussinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
+                {
+                    string Response;
+                    Response = await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Properties.Settings.Default.Limit, "0");
+                    LocalStorageData _Data = new LocalStorageData();
+                    LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
+                    _Data.BindIncommingReferral(Response);
+                    StaticRefferalStorage.BindIncommingReferralFromNotification(Response);
+                }
             }
-            if (ToBussinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
+            catch (Exception ex)
             {
-                string Response;
-                Response = await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Properties.Settings.Default.Limit, "0");
-                LocalStorageData _Data = new LocalStorageData();
-                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
-                _Data.BindIncommingReferral(Response);
-                StaticRefferalStorage.BindIncommingReferralFromNotification(Response);
+
             }
         }
 

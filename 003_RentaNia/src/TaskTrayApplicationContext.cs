@@ -148,6 +148,11 @@ namespace RentaNia
                             }
 
                         }
+                        else
+                        {
+                            Application.OpenForms.OfType<LoginNew>().FirstOrDefault()?.Close();
+                            new LoginNew().Show();
+                        }
                        
                     }
                     else
@@ -167,6 +172,11 @@ namespace RentaNia
                         }  
 
                     }
+                }
+                else
+                {
+                    Application.OpenForms.OfType<LoginNew>().FirstOrDefault()?.Close();
+                    new LoginNew().Show();
                 }
             }
             else
@@ -243,7 +253,15 @@ namespace RentaNia
             XmlTextReader reader2 = null;
             reader2 = new XmlTextReader(path);
             reader2.DtdProcessing = DtdProcessing.Prohibit;
-            reader2.MoveToContent();
+            try
+            {
+                reader2.MoveToContent();
+            }
+            catch (Exception)
+            {
+                // Offline or the update server out of reach: no new version is read and sign-in
+                // goes on.
+            }
             string elementname2 = "";
 
             if ((reader2.NodeType == XmlNodeType.Element) && (reader2.Name == "DentrixAPP"))
@@ -288,7 +306,7 @@ namespace RentaNia
             if (reader2 != null)
                 reader2.Close();
 
-            if (Convert.ToDecimal(Program.newversion.Replace(".", "")) > Convert.ToDecimal(Program.oldversion.Replace(".", "")))
+            if (Program.newversion != null && new Version(Program.newversion) > new Version(Program.oldversion))
             {
                
                 if (Convert.ToDateTime(Properties.Settings.Default.UpdateReminder) < DateTime.Now)

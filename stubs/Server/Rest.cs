@@ -91,7 +91,7 @@ namespace Server
             return r == null ? new { status = false, code = 404, message = "Referral not found" } : Store.PdfReply(r, office);
         }
 
-        // The client's hand-made multipart body: the boundary is all the text after "boundary=" (it holds spaces), parts may follow the closing delimiter.
+        // The client's hand-made multipart body: the boundary is all the text after "boundary=" (it holds spaces); as a real parser, it stops at the closing delimiter.
         static object Upload(Person u, string contentType, byte[] data)
         {
             if (u == null) return Store.Fail(401, "Unauthenticated.");
@@ -102,6 +102,7 @@ namespace Server
             var files = new Dictionary<string, KeyValuePair<string, byte[]>>();
             foreach (var part in Latin1.GetString(data).Split(new[] { "\r\n--" + boundary }, StringSplitOptions.None))
             {
+                if (part.StartsWith("--")) break;
                 int head = part.IndexOf("\r\n\r\n");
                 if (head < 0 || part.IndexOf("Content-Disposition", StringComparison.OrdinalIgnoreCase) < 0) continue;
                 string headers = part.Substring(0, head), content = part.Substring(head + 4);

@@ -300,12 +300,13 @@ namespace RentaNia.DataAccess
                 string lostrLink = ConfigurationManager.AppSettings["newbasicurl"].Trim() + "business/uploadAttachment";
                 HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(lostrLink);
                 // The boundary is the current time as text. The same string must be used in the
-                // Content-Type header and in every separator below.
+                // Content-Type header (quoted there, as it holds spaces, slashes and colons) and in
+                // every separator below.
                 string boundary = DateTime.Now.ToString();
                 httpWReq.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + LoginNew.LoginUserBusinessInfo.AccessToken);
 
                 httpWReq.Method = "POST";
-                httpWReq.ContentType = "multipart/form-data; boundary=" + boundary;
+                httpWReq.ContentType = "multipart/form-data; boundary=\"" + boundary + "\"";
                 // KeepAlive is off, so each upload opens its own connection.
                 httpWReq.KeepAlive = false;
 
@@ -333,7 +334,7 @@ namespace RentaNia.DataAccess
                 // and file "a.png" give "xray.png". The MIME type is looked up from that
                 // extension.
                 writer.Write(string.Format("Content-Disposition: form-data;name=\"{0}\";filename=\"{1}\"\r\nContent-Type: {2}\r\n\r\n",
-                          "attachment", Title + Path.GetExtension(file), MimeTypeMap.GetMimeType("." + System.IO.Path.GetExtension(file))));
+                          "attachment", Title + Path.GetExtension(file), MimeTypeMap.GetMimeType(System.IO.Path.GetExtension(file))));
                 // Flush before writing raw bytes to postData. Otherwise the buffered header text
                 // would land after the file contents.
                 writer.Flush();
@@ -351,9 +352,9 @@ namespace RentaNia.DataAccess
                 fileStream.Close();
 
                 //file Stream End
-                writer.Write("\r\n--" + boundary + "--\r\n");
-                // Flushed so the closing separator sits before the thumbnail part, which is
-                // appended next.
+                writer.Write("\r\n--" + boundary + "\r\n");
+                // Flushed so this separator sits before the thumbnail part, which is appended
+                // next; the closing separator follows the thumbnail.
                 writer.Flush();
                 //thumbnail
                 int thumbnailsize = 512;
@@ -363,9 +364,8 @@ namespace RentaNia.DataAccess
                 // Capshot.ActionForm.GetAutoFormat(). Both statics below point to this file for
                 // later use.
                 String thumbnailPath = Path.Combine(Application.StartupPath, Capshot.ActionForm.GetAutoFormat() + ".jpg");
-                // With no format argument, Bitmap.Save writes PNG data even though the name ends
-                // in .jpg.
-                thumbnail.Save(thumbnailPath);
+                // Saved as JPEG, as its name and the thumb part's Content-Type say.
+                thumbnail.Save(thumbnailPath, System.Drawing.Imaging.ImageFormat.Jpeg);
                 ManageFile.thumbnailurl = thumbnailPath;
                 thumbnailurl = thumbnailPath;
 

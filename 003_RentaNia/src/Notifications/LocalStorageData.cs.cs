@@ -90,7 +90,7 @@ namespace RentaNia.Notifications
 
         /// <summary>
         /// Stores the code and then checks the folder. When the first subfolder has a different
-        /// name, this branch deletes the subfolders and creates no new folder.
+        /// name, this branch deletes the subfolders with their files and creates the new one.
         /// </summary>
         public bool BusinessFolderForService(string BussinessCode)
         {
@@ -115,10 +115,10 @@ namespace RentaNia.Notifications
                         {
                             foreach (DirectoryInfo dir in dirs)
                             {
-                                // Delete() without true is not recursive.
-                                dir.Delete();
+                                dir.Delete(true);
 
                             }
+                            Directory.CreateDirectory(path);
                         }
 
                     }
@@ -322,8 +322,8 @@ namespace RentaNia.Notifications
         }
 
         /// <summary>
-        /// Only one list is merged per call. Pending is checked first; when the cache has pending
-        /// entries, linked keeps its cached contents and the reply's linked entries are not added.
+        /// Pending is checked first; when the cache has pending entries, both lists are merged with
+        /// the reply's. Otherwise linked is merged and the pending list is the reply's.
         /// </summary>
         public void BindLinkedBusiness(string result)
         {
@@ -346,10 +346,10 @@ namespace RentaNia.Notifications
                     };
 
                     var LinkedBussiness = JsonConvert.DeserializeObject<LinkedBussiness>(status, settings);
-                    if (LinkedBussiness != null && LinkedBussiness.result != null && LinkedBussiness.result.pending.Count > 0)
+                    if (LinkedBussiness != null && LinkedBussiness.result != null && LinkedBussiness.result.pending != null && LinkedBussiness.result.pending.Count > 0)
                     {
                         var linkedbus = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
-                        if (linkedbus.result.pending.Count > 0)
+                        if (linkedbus.result.pending != null && linkedbus.result.pending.Count > 0)
                         {
                             LinkedBussiness.result.pending.AddRange(linkedbus.result.pending);
                         }
@@ -359,6 +359,7 @@ namespace RentaNia.Notifications
                         List<Pending> resultnewList1 = resultnewList.Distinct().ToList();
 
                         LinkedBussiness.result.pending = resultnewList1;
+                        LinkedBussiness.result.linked = (LinkedBussiness.result.linked ?? new List<Linked>()).Concat(linkedbus.result.linked ?? new List<Linked>()).GroupBy(x => x.id).Select(x => x.Last()).ToList();
                         string ssss = JsonConvert.SerializeObject(LinkedBussiness);
                         File.WriteAllText(FileName, ssss);
                     }
@@ -367,7 +368,7 @@ namespace RentaNia.Notifications
 
 
                         var linkedbus = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
-                        if (linkedbus.result.linked.Count > 0)
+                        if (linkedbus.result.linked != null && linkedbus.result.linked.Count > 0)
                         {
                             LinkedBussiness.result.linked.AddRange(linkedbus.result.linked);
                         }
@@ -375,6 +376,7 @@ namespace RentaNia.Notifications
                         List<Linked> resultnewList1 = resultnewList.Distinct().ToList();
 
                         LinkedBussiness.result.linked = resultnewList1;
+                        LinkedBussiness.result.pending = linkedbus.result.pending;
                         string ssss = JsonConvert.SerializeObject(LinkedBussiness);
                         File.WriteAllText(FileName, ssss);
 

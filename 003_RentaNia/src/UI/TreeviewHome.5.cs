@@ -370,7 +370,14 @@ namespace RentaNia.UI {
             System.Xml.XmlTextReader xr1 = null;
             xr1 = new System.Xml.XmlTextReader(updateurl);
             xr1.XmlResolver = null;
-            xr1.MoveToContent();
+            try
+            {
+                xr1.MoveToContent();
+            }
+            catch (Exception)
+            {
+                // Offline or the update server out of reach: no new version is read.
+            }
             string elementName1 = "";
             if ((xr1.NodeType == System.Xml.XmlNodeType.Element) && (xr1.Name == "DentrixAPP"))
             {
@@ -408,10 +415,8 @@ namespace RentaNia.UI {
             }
             if (xr1 != null) xr1.Close();
 
-            // The dots are removed and the remaining digits compared as one number, so "1.2.3"
-            // becomes 123 and "1.3.0" becomes 130. The comparison is only meaningful while both
-            // versions have the same number of parts and each part has a single digit.
-            if (Convert.ToDecimal(Program.newversion.Replace(".", "")) > Convert.ToDecimal(Program.oldversion.Replace(".", "")))
+            // The versions are compared part by part, so "1.2.10" is newer than "1.2.9".
+            if (Program.newversion != null && new Version(Program.newversion) > new Version(Program.oldversion))
             {
                 // This form closes before the update window opens, so the update runs without the
                 // main view open.
