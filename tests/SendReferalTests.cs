@@ -49,7 +49,7 @@ namespace Tests
         }
 
         // What a test started on the hub ends with it: the forms' handlers and any connect they began run on until
-        // no connection is starting and no call awaits its answer for 300 ms, then the connection stops.
+        // no connection is starting and no call on a live connection awaits its answer for 300 ms, then the connection stops.
         public static void EndHubWork()
         {
             int quiet = 0;
@@ -57,7 +57,7 @@ namespace Tests
             {
                 var c = NotificationConnectionServer._signalRConnection;
                 bool busy = c != null && (c.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connecting || c.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Reconnecting
-                    || F<System.Collections.ICollection>(c, "_callbacks").Count > 0);
+                    || c.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected && F<System.Collections.ICollection>(c, "_callbacks").Count > 0);
                 quiet = busy ? 0 : quiet + 1;
                 return quiet > 15;
             }, 60000);
