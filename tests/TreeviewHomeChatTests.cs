@@ -39,8 +39,18 @@ namespace Tests
                 LoginNew.LoginUserBusinessInfo.Subscribed = 1;
                 TreeviewHome.subcriptionAccessResult = new SubscriptionAccess { message = "", result = new SubscriptionRights { chat = chat, networkchat = networkChat }, allowedReferralsIds = new List<int>() };
                 NotificationConnectionServer._hubProxy = hub = new TreeviewHomeTests.RecordingHub(NotificationConnectionServer._hubProxy);
-                using (a = new OfficeA()) test();
+                Zone("America/Los_Angeles");
+                try { using (a = new OfficeA()) test(); } finally { Zone(null); }
             });
+        }
+
+        // The machine is in Los Angeles, whose standard zone name (PST) is no zone id: the chat histories looked the zone up by it
+        // (issues 30-32). Mono reads TZ when its zone caches are empty; TimeZone keeps a cache of its own.
+        static void Zone(string tz)
+        {
+            Environment.SetEnvironmentVariable("TZ", tz);
+            TimeZoneInfo.ClearCachedData();
+            typeof(TimeZone).GetField("currentTimeZone", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         // issue 14 item 4: the notification list shows office B's unread chats; choosing one goes through ItemSelectedCall.
@@ -110,7 +120,9 @@ namespace Tests
             object p = a.Participant("Refferal", home.referralId, 21, "sent");
             string earlier = Text();
             a.Invoke("SendMessage", p, earlier);
+            a.Invoke("SendMessage", p, "");
             Open("nchat_Click", earlier);
+            Assert.Single(Shown(earlier)); // issue 30: the empty message showed the one before it again
             Assert.Equal(home.referralId, (int)Exchange(p, "Refferal")["ReferralID"]);
             using (var png = new MemoryStream())
             {
@@ -121,6 +133,10 @@ namespace Tests
             var card = Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Single();
             Assert.Equal("Office A", card.Author.Name);
             Assert.Equal(new Size(12, 7), ((ChatImageCardDataItem)card.Card).Image.Size);
+            // Opened again, the history shows office A's image as office A's (issue 31: as office B's).
+            Ui.Click(home.home, "nchat_Click");
+            Assert.True(Ui.Pump(() => Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Any(c => c != card)));
+            Assert.Equal("Office A", Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Single().Author.Name);
         });
 
         // The scheduling chat opens through its own button, which needs a number besides the chat right, and loads its own history.
@@ -133,6 +149,38 @@ namespace Tests
             a.Invoke("SendMessage", p, earlier);
             Open("scChat_Click", earlier);
             Exchange(p, "Scheduled");
+            // Opened again, one handler follows the scroll (issue 31: each opening added one, each loading a page of its own).
+            int loads = hub.Calls.Count(c => c.Item1 == "CallBindScduledChat");
+            Ui.Click(home.home, "scChat_Click");
+            Assert.True(Ui.Pump(() => hub.Calls.Count(c => c.Item1 == "CallBindScduledChat") > loads));
+            Assert.Single(Ui.F<EventHandler>(Chat.ChatElement.MessagesViewElement.VScrollBar, "ValueChanged").GetInvocationList(), d => d.Method.Name == "VScrollBar_ScheduledValueChanged");
+            // Bound with the authors it is given, the history shows under them (issue 31: under the form's earlier ones).
+            var office = new Author(null, "Office A");
+            home.home.BindScheduledChat(office, new Author(null, "Patient"));
+            Assert.True(Ui.Pump(() => Shown(earlier).Any(m => m.Author == office)));
+        });
+
+        // The hub turns down the scheduling chat's history and every message: the load screen closes and each failed send is
+        // reported (issue 32: the load screen stayed up and failed messages looked sent).
+        [Fact]
+        public void WhenTheHubTurnsCallsDownTheLoadScreenClosesAndFailedSendsAreReported() => Run(true, false, () =>
+        {
+            TreeviewHome.MyNumberResult = new BuyNumberResult { status = 200, result = new List<BuyNumberData> { new BuyNumberData() } };
+            NotificationConnectionServer._hubProxy = hub = new TreeviewHomeTests.RecordingHub(new Refusing(hub, "CallBindScduledChat", "SendMessage"));
+            var wait = Ui.F<Control>(home.home, "rdChatWait");
+            home.SelectReferral();
+            using (var dialogs = new Dialogs())
+            {
+                Ui.Click(home.home, "scChat_Click");
+                Assert.True(Ui.Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindScduledChat") && !wait.Visible));
+                Type(Text());
+                Assert.True(Ui.Pump(() => dialogs.Seen.Contains("Refused")));
+                int seen = dialogs.Seen.Count;
+                Ui.Click(home.home, "nchat_Click");
+                Assert.True(Ui.Pump(() => hub.Calls.Any(c => c.Item1 == "CallBindChat")));
+                Type(Text());
+                Assert.True(Ui.Pump(() => dialogs.Seen.Skip(seen).Contains("Refused")));
+            }
         });
 
         // Office B's location 21 and office A's location 11 are linked businesses' locations: a node of the Network tab.
@@ -150,12 +198,38 @@ namespace Tests
             tree.SelectedNode = node();
             Opened(earlier);
             Exchange(p, "Business");
-            TreeviewHomeTests.ChooseFile(Ui.Png(), "Open", () => Ui.Click(home.home, "ReferralImageClick"));
+            // The image dialog lists the folder's PNG files (issue 32: its filter joined *.bmp and *.png into one pattern).
+            string png = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Ui.Name())).FullName, "x.png");
+            File.Copy(Ui.Png(), png);
+            bool listed = false;
+            TreeviewHomeTests.WithModal(d => d.GetType().Name == "DialogForm", d =>
+            {
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                var name = all(d).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                name.Text = Path.GetDirectoryName(png);
+                all(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                listed = Ui.Pump(() => all(d).OfType<ListView>().Single().Items.Cast<ListViewItem>().Any(i => i.Text == "x.png"));
+                name.Text = png;
+                all(d).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }, () => Ui.Click(home.home, "ReferralImageClick"));
+            // The next dialog opens in the last folder: one holding an image can hang Mono's dialog as it leaves it mid-thumbnail.
+            Directory.Delete(Path.GetDirectoryName(png), true);
+            Assert.True(listed);
             Assert.Same(Chat.Author, Chat.ChatElement.MessagesViewElement.Items.OfType<ChatCardMessage>().Single().Author);
             Assert.True(Ui.Pump(() => a.Last.Item2.Length > 100));
             using (var image = Image.FromStream(new MemoryStream(Convert.FromBase64String(a.Last.Item2)))) Assert.Equal(new Size(40, 30), image.Size);
             Assert.Equal("Business", (string)a.Last.Item1["ChatType"]);
         });
+
+        // A hub that turns the named calls down, as a server does that refuses them.
+        sealed class Refusing : TreeviewHomeTests.RecordingHub, IHubProxy
+        {
+            readonly string[] refused;
+            public Refusing(IHubProxy inner, params string[] refused) : base(inner) { this.refused = refused; }
+            public new Task Invoke(string method, params object[] args) => refused.Contains(method) ? Task.FromException(new InvalidOperationException("Refused")) : Inner.Invoke(method, args);
+            public new Task<T> Invoke<T>(string method, params object[] args) => refused.Contains(method) ? Task.FromException<T>(new InvalidOperationException("Refused")) : Inner.Invoke<T>(method, args);
+        }
 
         // Office A's own hub connection, in its own group, keeping the messages pushed to it.
         sealed class OfficeA : IDisposable

@@ -118,7 +118,7 @@ namespace Tests
         }
 
         // Runs act, which opens a modal window; a timer on this thread hands the window to onModal, which closes it.
-        static void WithModal(Func<Form, bool> which, Action<Form> onModal, Action act)
+        internal static void WithModal(Func<Form, bool> which, Action<Form> onModal, Action act)
         {
             bool seen = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })

@@ -28,6 +28,7 @@ namespace Telerik.WinControls.UI
     public partial class LightVisualElement : RadItem
     {
         public static readonly RadProperty ImageProperty = new RadProperty("Image");
+        public static readonly RadProperty DrawFillProperty = new RadProperty("DrawFill"), DrawImageProperty = new RadProperty("DrawImage");
         Image image;
         public LightVisualElement(params RadElement[] children) : base(children) { }
         public Image Image { get => image; set { image = value; Changed?.Invoke(); } }
@@ -41,7 +42,10 @@ namespace Telerik.WinControls.UI
         public Color ShadowColor { get; set; }
         public override void ResetValue(RadProperty property, ValueResetFlags flags)
         {
-            if (property == ImageProperty) Image = null; else base.ResetValue(property, flags);
+            if (property == ImageProperty) Image = null;
+            else if (property == DrawFillProperty) DrawFill = false;
+            else if (property == DrawImageProperty) DrawImage = true;
+            else base.ResetValue(property, flags);
         }
     }
 

@@ -44,13 +44,13 @@ namespace RentaNia.UI
                 {
                     var dlg = new OpenFileDialog();
                     dlg.Title = "Open Image";
-                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp,*.png";
+                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp;*.png";
 
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
                         fileUrl = dlg.FileName;
                         // The picture is shown locally before the hub call, so it appears even if
-                        // sending fails. Exceptions from Invoke are swallowed.
+                        // sending fails. A failed send is reported to the user.
                         var img = System.Drawing.Image.FromFile(dlg.FileName);
                         Helper objhelp = new Helper();
                         var image = objhelp.ImageToByteArray(img);
@@ -64,9 +64,9 @@ namespace RentaNia.UI
                             {
                                 await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
                             }
-                            catch (System.Exception)
+                            catch (System.Exception ex)
                             {
-
+                                RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                             }
                         }
 
@@ -90,7 +90,7 @@ namespace RentaNia.UI
                 {
                     var dlg = new OpenFileDialog();
                     dlg.Title = "Open Image";
-                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp,*.png";
+                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp;*.png";
 
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
@@ -108,9 +108,9 @@ namespace RentaNia.UI
                             {
                                 await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
                             }
-                            catch (System.Exception)
+                            catch (System.Exception ex)
                             {
-
+                                RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                             }
                         }
 
@@ -133,7 +133,7 @@ namespace RentaNia.UI
                 {
                     var dlg = new OpenFileDialog();
                     dlg.Title = "Open Image";
-                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp,*.png";
+                    dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp;*.png";
 
                     if (dlg.ShowDialog() == DialogResult.OK)
                     {
@@ -151,9 +151,9 @@ namespace RentaNia.UI
                             {
                                 await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
                             }
-                            catch (System.Exception)
+                            catch (System.Exception ex)
                             {
-
+                                RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                             }
                         }
 
@@ -190,7 +190,7 @@ namespace RentaNia.UI
             string fileUrl = "";
             var dlg = new OpenFileDialog();
             dlg.Title = "Open Image";
-            dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp,*.png";
+            dlg.Filter = "Image Files(*.jpg; *.jpeg; *.gif; *.bmp;*.png)|*.jpg; *.jpeg; *.gif; *.bmp;*.png";
 
             if (dlg.ShowDialog() == DialogResult.OK)
             {
@@ -208,9 +208,9 @@ namespace RentaNia.UI
                     {
                         await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
-
+                        RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                     }
                 }
 
@@ -253,9 +253,9 @@ namespace RentaNia.UI
                     {
                         await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
-
+                        RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                     }
                 }
                 Cursor.Current = Cursors.Default;
@@ -274,9 +274,9 @@ namespace RentaNia.UI
                     {
                         await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
-
+                        RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                     }
                 }
                 Cursor.Current = Cursors.Default;
@@ -296,9 +296,9 @@ namespace RentaNia.UI
                     {
                         await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
                     }
-                    catch (System.Exception)
+                    catch (System.Exception ex)
                     {
-
+                        RentaNia.Helpers.MsgBox.Show(ex.Message, "Information", RentaNia.Helpers.MsgBox.Buttons.OK, Helpers.MsgBox.Icon.Info, Helpers.MsgBox.AnimateStyle.FadeIn);
                     }
                 }
                 Cursor.Current = Cursors.Default;
@@ -515,8 +515,7 @@ namespace RentaNia.UI
                             ChatCardMessage mediaMessage = null;
                             foreach (PairedChat chat in ChatHistory)
                             {
-                                string localZone = TimeZone.CurrentTimeZone.StandardName;
-                                DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.FindSystemTimeZoneById(localZone));
+                                DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.Local);
                                 List<string> chatch = new List<string>();
                                 chatch = chat.pair_id.Split('|').ToList();
                                 // Only rows whose pair_id matches the sorted location pair set
@@ -538,11 +537,11 @@ namespace RentaNia.UI
                                         // version overwrites the first.
                                         if (Convert.ToInt32(BussinessChat.fromlocation) == chat.fromlocation)
                                         {                                         
-                                            // A text bubble needs non-empty text and a null
+                                            // A text bubble needs non-empty text and a null or empty
                                             // media_url. Any other row becomes an image card, and
                                             // the card keeps media_url next to a fixed 32x32 icon
                                             // instead of the picture itself.
-                                            if (chat.message != "" && chat.media_url == null)
+                                            if (chat.message != "" && (chat.media_url == null || chat.media_url == ""))
                                             {
                                                 message = new ChatTextMessage(chat.message, mainchat.Author,chatTime);
                                             }
@@ -569,7 +568,7 @@ namespace RentaNia.UI
                                         }
                                         if (Convert.ToInt32(BussinessChat.fromlocation) == chat.tolocation)
                                         {
-                                            if (chat.message != "" && chat.media_url == null)
+                                            if (chat.message != "" && (chat.media_url == null || chat.media_url == ""))
                                             { 
                                                 message = new ChatTextMessage(chat.message, ToOffice, chatTime);
                                             }
@@ -593,10 +592,8 @@ namespace RentaNia.UI
                                         // row's bubble.
                                         if (message != null || mediaMessage != null)
                                         {
-                                            // This check treats an empty media_url as text too,
-                                            // while the checks above send empty media_url to the
-                                            // image branch. Such a row goes to the else path here
-                                            // and adds whatever mediaMessage holds.
+                                            // This check treats an empty media_url as text, as
+                                            // the checks above do.
                                             if (chat.message != "" && (chat.media_url == null || chat.media_url == ""))
                                             {
                                                 message.Message = message.Message;

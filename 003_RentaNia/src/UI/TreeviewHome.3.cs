@@ -83,8 +83,8 @@ namespace RentaNia.UI
                     // Chat item elements can be reused for other messages, so values set locally
                     // for another sender's message are cleared here rather than left on the
                     // element.
-                    avatarElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.ImageProperty, Telerik.WinControls.ValueResetFlags.Local);
-                    chatMessageStatusElement.ResetValue(Telerik.WinControls.RadElement.VisibilityProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    avatarElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.DrawImageProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    lightVisualElement1.ResetValue(Telerik.WinControls.UI.LightVisualElement.DrawFillProperty, Telerik.WinControls.ValueResetFlags.Local);
 
                 }
             

@@ -148,6 +148,8 @@ namespace RentaNia.UI
             }
             catch (Exception e)
             {
+                CloseNotification();
+                CloseLoadScreen();
             }
         }
         #endregion Referaal Timer Bind
@@ -169,7 +171,7 @@ namespace RentaNia.UI
         {
             // An empty reply, a reply with a non-200 status, or a reply with no results leaves the
             // chat unchanged.
-            if (Response == null || Response.result.Count <= 0 || Response.status != 200 || Response.result == null)
+            if (Response == null || Response.result == null || Response.result.Count <= 0 || Response.status != 200)
             {
                 return;
             }
@@ -191,6 +193,8 @@ namespace RentaNia.UI
             ChatCardMessage mediaMessage = null;
             foreach (PairedChat chat in ChatHistory)
             {
+                message = null;
+                mediaMessage = null;
                 DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at),
                     TimeZoneInfo.Local);
                 List<string> pairParts = chat.pair_id.Split('|').ToList();
@@ -236,7 +240,7 @@ namespace RentaNia.UI
                         else
                             mediaMessage = new ChatCardMessage(
                                 new ChatImageCardDataItem(Resinedimage, "", "", "", actions, chat.media_url),
-                                mainchat.Author, chatTime);
+                                ToOffice, chatTime);
                     }
                 }
 
@@ -258,19 +262,18 @@ namespace RentaNia.UI
                         else
                             mediaMessage = new ChatCardMessage(
                                 new ChatImageCardDataItem(Resinedimage, "", "", "", actions, chat.media_url),
-                                mainchat.Author, chatTime);
+                                ToOffice, chatTime);
                     }
                 }
 
-                // message and mediaMessage are declared outside the loop and are not reset for
-                // each row. Once either has been set, a later row that matches no location still
-                // reaches the add step below.
+                // message and mediaMessage are reset for each row, so a row that matches no location
+                // is skipped here.
                 if (message == null && mediaMessage == null)
                 {
                     continue;
                 }
 
-                if ((chat.message != "" || chat.message != null) && chat.media_url == null)
+                if ((chat.message != "" && chat.message != null) && chat.media_url == null)
                 {
                     message.Message = message.Message;
                     mainchat.AddMessage(message);
@@ -380,8 +383,9 @@ namespace RentaNia.UI
 
             this.mainchat.ChatElement.MessagesViewElement.ShowMessagesOnOneSide = false;
             mainchat.AutoAddUserMessages = false;
-            // This subscription is added without first removing an existing one.
-            // TimerReferralBindChat, called below, then detaches and reattaches it once.
+            // An existing subscription is removed first. TimerReferralBindChat, called below, then
+            // detaches and reattaches it once, so one handler stays attached.
+            mainchat.ChatElement.MessagesViewElement.VScrollBar.ValueChanged -= VScrollBar_ReferralValueChanged;
             mainchat.ChatElement.MessagesViewElement.VScrollBar.ValueChanged +=
                 new EventHandler(VScrollBar_ReferralValueChanged);
 

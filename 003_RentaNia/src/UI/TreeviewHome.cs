@@ -31,6 +31,8 @@ namespace RentaNia.UI
         /// </summary>
         public async void BindScheduledChat(Author ToOffice, Author patient)
         {
+            this.ToOffice = ToOffice;
+            this.patient = patient;
             nchat.Visible = true;
             scChat.Visible = false;
             id = 0;
@@ -115,6 +117,7 @@ namespace RentaNia.UI
 
             this.mainchat.ChatElement.MessagesViewElement.ShowMessagesOnOneSide = false;
             this.mainchat.AutoAddUserMessages = false;
+            this.mainchat.ChatElement.MessagesViewElement.VScrollBar.ValueChanged -= new EventHandler(this.VScrollBar_ScheduledValueChanged);
             this.mainchat.ChatElement.MessagesViewElement.VScrollBar.ValueChanged += new EventHandler(this.VScrollBar_ScheduledValueChanged);
             Image myim = DrawText(ViewSendReferal.frombusinessname.Substring(0, 1).ToUpper(), f, ColorTranslator.FromHtml("#0078d4"), ColorTranslator.FromHtml("#e5e4e8"));
             // The local author is whichever office of the referral is logged in. Messages from it
@@ -275,7 +278,8 @@ namespace RentaNia.UI
             }
             catch (Exception ex)
             {
-
+                CloseNotification();
+                CloseLoadScreen();
             }
         }
 
@@ -307,10 +311,9 @@ namespace RentaNia.UI
                             Telerik.WinControls.UI.ChatTextMessage message = null;
                             foreach (ChatResult chat in ChatHistory)
                             {
-                                String localZone = TimeZone.CurrentTimeZone.StandardName;
-                                // created_at is taken as UTC and shown in the machine's standard
-                                // time zone, looked up by its standard name.
-                                DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.FindSystemTimeZoneById(localZone));
+                                message = null;
+                                // created_at is taken as UTC and shown in the machine's time zone.
+                                DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.Local);
                                 // id tracks the highest id bound so far. It advances even for rows
                                 // that fail the pair check, so those rows are never looked at
                                 // again.
@@ -442,7 +445,7 @@ namespace RentaNia.UI
                 Cursor.Current = Cursors.WaitCursor;
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 // AutoAddUserMessages is off, so the message is added to the view here before it
-                // goes to the hub. It stays visible even if the send fails.
+                // goes to the hub. It stays visible even if the send fails; the user is then told.
                 mainchat.AddMessage(textMessage);
 
                 this.CheckConnection(NotificationConnectionServer.GroupName);
@@ -457,6 +460,7 @@ namespace RentaNia.UI
                     }
                     catch (Exception ex)
                     {
+                        MsgBox.Show(ex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                     }
                 }
                 Cursor.Current = Cursors.Default;
@@ -600,8 +604,7 @@ namespace RentaNia.UI
                                                 return;
                                             }
                                             Telerik.WinControls.UI.ChatTextMessage message = null;
-                                            String localZone = TimeZone.CurrentTimeZone.StandardName;
-                                            DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.FindSystemTimeZoneById(localZone));
+                                            DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.Local);
                                             id = chat.id;
 
                                             if (LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness)
@@ -617,11 +620,10 @@ namespace RentaNia.UI
                                             }
                                             if (LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.tobussiness)
                                             {
-                                                // On the receiving side, a row addressed to this
-                                                // business under a different name is shown as its
-                                                // own message. A row with a matching name is shown
-                                                // as the other office's.
-                                                if (chat.tobusiness == Convert.ToInt32(ViewSendReferal.tobussiness) && chat.tobusiness_name != ViewSendReferal.tobusinessname && chat.frompatient == 0)
+                                                // On the receiving side, a row sent by this
+                                                // business is shown as its own message. A row
+                                                // addressed to it is shown as the other office's.
+                                                if (chat.frombusiness == Convert.ToInt32(ViewSendReferal.tobussiness) && chat.frombusiness_name == ViewSendReferal.tobusinessname && chat.frompatient == 0)
                                                 {
                                                     message = new Telerik.WinControls.UI.ChatTextMessage(chat.message, mainchat.Author, chatTime);
                                                 }
