@@ -59,7 +59,7 @@ namespace Tests
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().FirstOrDefault();
 
         // Sets one of App.config's appSettings where Mono's configuration system keeps them; returns the old value.
-        static string AppSetting(string key, string value)
+        internal static string AppSetting(string key, string value)
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var settings = ((Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system)).AppSettings.Settings;
@@ -270,6 +270,8 @@ namespace Tests
             Assert.Equal("Office A", ViewSendReferal.frombusinessname);
             Assert.NotNull(Open<TreeviewHome>());
             Assert.False(toast.Visible);
+            // The home window's load, which waits for a dropped hub connection to be made again, ends before the test closes it.
+            Assert.True(Ui.Pump(() => Ui.F<Telerik.WinControls.UI.RadTreeView>(Open<TreeviewHome>(), "tvBusiness").Nodes.Count > 0));
         }
 
         // issue 16: the stand-in's chat replies as the client reads them. A's image reaches B's toast; B's answer leaves

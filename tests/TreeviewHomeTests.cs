@@ -251,9 +251,16 @@ namespace Tests
             Click("btnSendReferral_Click");
             Assert.True(Ui.Pump(() => notes().Count == count + 1));
             Assert.Equal("", notes()[0].appcomment);
+            // The hub connection dropped, the notes page shown again lists the notes once it is back (issue 30 find 4's
+            // fault here: the state was tested before the reconnect ended, so nothing was loaded).
+            NotificationConnectionServer._signalRConnection.Stop();
+            F<DataRepeater>("dtReferalNotes").DataSource = null;
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdDental");
+            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdNotes");
+            Assert.True(Ui.Pump(() => notes().Count == count + 1));
         });
 
-        // issue 32 finds 43, 51, 41: the notes' load screen closes when the hub is not connected; a note the hub refuses
+        // issue 32 finds 43, 51, 41: the notes' load screen closes when the hub cannot be reached; a note the hub refuses
         // (the session's token has expired) stays in the box, and the notes' load screen closes after the refused reload.
         [Fact]
         public void RefusedNoteStaysInTheBoxAndTheNotesLoadScreenClosesWhateverTheHub() => Run(() =>
@@ -263,8 +270,19 @@ namespace Tests
             var wait = F<RadWaitingBar>("rdChatWait");
             Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks));
             NotificationConnectionServer._signalRConnection.Stop();
-            F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdNotes");
-            Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected));
+            string hubUrl = StartupTests.AppSetting("NotificationUrl", "http://127.0.0.1:9/"); // the reconnect fails
+            try
+            {
+                F<RadPageView>("rdPages").SelectedPage = F<RadPageViewPage>("rdNotes");
+                Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Marquee));
+                Assert.True(Ui.Pump(() => wait.Style == ProgressBarStyle.Blocks));
+            }
+            finally
+            {
+                StartupTests.AppSetting("NotificationUrl", hubUrl);
+            }
+            var back = SendReferal.CheckConnection(NotificationConnectionServer.GroupName);
+            Assert.True(Ui.Pump(() => back.IsCompleted && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected));
             var hub = new RecordingHub(NotificationConnectionServer._hubProxy);
             NotificationConnectionServer._hubProxy = hub;
             string token = LoginNew.LoginUserBusinessInfo.AccessToken;

@@ -57,7 +57,7 @@ namespace RentaNia.UI
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
                         ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
                         mainchat.AddMessage(mediaMessage);
-                        CheckConnection(NotificationConnectionServer.GroupName);
+                        await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
@@ -101,7 +101,7 @@ namespace RentaNia.UI
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
                         ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
                         mainchat.AddMessage(mediaMessage);
-                        CheckConnection(NotificationConnectionServer.GroupName);
+                        await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
@@ -144,7 +144,7 @@ namespace RentaNia.UI
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
                         ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
                         mainchat.AddMessage(mediaMessage);
-                        CheckConnection(NotificationConnectionServer.GroupName);
+                        await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
@@ -201,7 +201,7 @@ namespace RentaNia.UI
                 ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
                 ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
                 mainchat.AddMessage(mediaMessage);
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
@@ -246,7 +246,7 @@ namespace RentaNia.UI
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
                 obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
@@ -267,7 +267,7 @@ namespace RentaNia.UI
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
                 obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
@@ -289,7 +289,7 @@ namespace RentaNia.UI
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
                 obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
@@ -428,7 +428,7 @@ namespace RentaNia.UI
                 CurrentPairId = chatch;
 
                 #region New Code
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
@@ -457,7 +457,7 @@ namespace RentaNia.UI
                     }
                     scrollbar.PerformLast();
                 }
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try

@@ -35,7 +35,7 @@ namespace RentaNia.UI
             Cursor.Current = Cursors.WaitCursor;
             // The connection is checked before anything is shown. The hub calls at the end only
             // run if the connection state is Connected at that point.
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             Helper objhelp = new Helper();
             // One local timestamp is taken up front and shared by whichever message is built. It
             // is the time the notification arrived, not the time it was sent.

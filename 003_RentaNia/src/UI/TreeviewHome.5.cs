@@ -136,16 +136,16 @@ namespace RentaNia.UI {
                     byte[] image = objhelp.ImageToByteArray(img);
                     // CheckConnection is called first so that the state test below sees a
                     // connection that may just have been re-established.
-                    CheckConnection(NotificationConnectionServer.GroupName);
+                    await CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                     {
                         try
                         {
                             await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, ActionForm.fileUrl);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            
+                            MsgBox.Show(ex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                         }
                     }
                     // Clearing the path and the flag after the send, whether it succeeded or not,
@@ -171,16 +171,16 @@ namespace RentaNia.UI {
                     Cursor.Current = Cursors.WaitCursor;
                     Helper objhelp = new Helper();
                     byte[] image = objhelp.ImageToByteArray(img);
-                    CheckConnection(NotificationConnectionServer.GroupName);
+                    await CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                     {
                         try
                         {
                             await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, ActionForm.fileUrl);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-                            
+                            MsgBox.Show(ex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                         }
                     }
                 }
@@ -195,7 +195,7 @@ namespace RentaNia.UI {
 
         public async void BindMessaage()
         {
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
             {
                 try
@@ -556,7 +556,7 @@ namespace RentaNia.UI {
             else
             {
                 Cursor.Current = Cursors.WaitCursor;
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                 {
                     try

@@ -168,12 +168,12 @@ namespace RentaNia.UI
                 ManageFile.CallAttachment = true;
                 Capshot.EditForm.returnForm = "ViewReferal";
                 Cursor.Current = Cursors.WaitCursor;
-                // Any ManageFile that is already open is only hidden, not closed, and a new
-                // instance is always created, so hidden instances can build up.
+                // Any ManageFile that is already open is closed, and a new instance is always
+                // created.
                 ManageFile OpenForm = Application.OpenForms.OfType<ManageFile>().FirstOrDefault();
                 if (OpenForm != null)
                 {
-                    OpenForm.Hide();
+                    OpenForm.Close();
                     ManageFile frm = new ManageFile(null, "", "");
                     frm.Show();
                 }
@@ -626,7 +626,7 @@ namespace RentaNia.UI
             await Task.Yield();
 
             Cursor.Current = Cursors.WaitCursor;
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
             {
                 try

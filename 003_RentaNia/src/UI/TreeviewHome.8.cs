@@ -121,7 +121,7 @@ namespace RentaNia.UI
                 // referral; the JSON reply is parsed and bound by CallBindAttachments.
                 if (result == null || result.Count == 0)
                 {
-                    CheckConnection(NotificationConnectionServer.GroupName);
+                    await CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                     {
                         try
@@ -143,7 +143,7 @@ namespace RentaNia.UI
         {
             try
             {
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                 {
                     try

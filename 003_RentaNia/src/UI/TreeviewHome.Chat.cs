@@ -86,7 +86,7 @@ namespace RentaNia.UI
 
                 // CheckConnection runs before the state test. If it does not leave the connection
                 // Connected, both hub calls are skipped and the chat view stays empty.
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     using (new WaitCursor())
@@ -305,7 +305,7 @@ namespace RentaNia.UI
                 ViewSendReferal.ReferralPairId = chatch;
                 CurrentPairId = chatch;
 
-                CheckConnection(NotificationConnectionServer.GroupName);
+                await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try

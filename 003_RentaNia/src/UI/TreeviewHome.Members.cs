@@ -85,7 +85,7 @@ namespace RentaNia.UI
                 foreach (ReferralStatus s in statuses.result)
                     rdddlReferralStatus.Items.Add(new RadListDataItem(s.name, s.id.ToString()));
             rdddlReferralStatus.SelectedValue = defaultSelectedStatusId;
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection != null && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
                 try
@@ -163,7 +163,7 @@ namespace RentaNia.UI
         {
             DataAcessLayer objData = new DataAcessLayer();
             Locations locations = null;
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection != null && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
                 try
@@ -558,7 +558,7 @@ namespace RentaNia.UI
         #endregion
 
         #region Chat helpers
-        private void CheckConnection(string GroupName) => SendReferal.CheckConnection(GroupName);
+        private System.Threading.Tasks.Task CheckConnection(string GroupName) => SendReferal.CheckConnection(GroupName);
 
         private void ChatGroupJoin(string tobusiness, string frombusiness) => ToastNotifications.Notification.ChatGroupJoin(tobusiness, frombusiness);
 
@@ -605,15 +605,16 @@ namespace RentaNia.UI
             ChatTextMessage textMessage = e.Message as ChatTextMessage;
             mainchat.AddMessage(textMessage);
             obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
                 try
                 {
                     await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MsgBox.Show(ex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                 }
             }
         }
@@ -631,7 +632,7 @@ namespace RentaNia.UI
             if (mainchat.ChatElement.MessagesViewElement.VScrollBar.Value != 0 || CurrentPairId == null) return;
             isScrollUp = true;
             newoffset += 10;
-            CheckConnection(NotificationConnectionServer.GroupName);
+            await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection.State != ConnectionState.Connected) return;
             try
             {

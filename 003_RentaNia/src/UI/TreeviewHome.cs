@@ -215,7 +215,7 @@ namespace RentaNia.UI
                     
                     // Reconnects to the hub group if needed. Every hub call below is skipped
                     // unless the connection ends up Connected.
-                    this.CheckConnection(NotificationConnectionServer.GroupName);
+                    await this.CheckConnection(NotificationConnectionServer.GroupName);
 
                     if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                     {
@@ -400,7 +400,7 @@ namespace RentaNia.UI
                     chatch = chatch.OrderBy(i => i).ToList();
                     ViewSendReferal.ScheduledPairId = chatch;
                     CurrentPairId = chatch;
-                    this.CheckConnection(NotificationConnectionServer.GroupName);
+                    await this.CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                     {
                         try
@@ -448,7 +448,7 @@ namespace RentaNia.UI
                 // goes to the hub. It stays visible even if the send fails; the user is then told.
                 mainchat.AddMessage(textMessage);
 
-                this.CheckConnection(NotificationConnectionServer.GroupName);
+                await this.CheckConnection(NotificationConnectionServer.GroupName);
 
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
@@ -572,7 +572,7 @@ namespace RentaNia.UI
                 // Marks the referral view as the referrer side for the rest of the screen.
                 ViewSendReferal.isReferrer = true;
 
-                this.CheckConnection(NotificationConnectionServer.GroupName);
+                await this.CheckConnection(NotificationConnectionServer.GroupName);
                 Cursor.Current = Cursors.WaitCursor;
                 await Task.Yield();
 
