@@ -70,7 +70,6 @@ namespace RentaNia.UI
                 System.Drawing.Font nameFont = chatItemFont;
 
                 Telerik.WinControls.UI.ChatMessageAvatarElement avatarElement = e.ItemElement.AvatarPictureElement;
-                Telerik.WinControls.UI.ChatMessageStatusElement chatMessageStatusElement = e.ItemElement.StatusLabelElement;
                 // The avatar is drawn and the bubble filled only for other people's messages.
                 if (!e.ItemElement.IsOwnMessage)
                 {
