@@ -9,15 +9,15 @@ namespace EnabledNotification
     {
         public static void Main(string[] args)
         {
-            Process[] process = Process.GetProcessesByName("RRAppBackendService");             
-            foreach (Process process2 in process)
+            Process[] backendServiceProcesses = Process.GetProcessesByName("RRAppBackendService");             
+            foreach (Process backendServiceProcess in backendServiceProcesses)
             {
-                process2.Kill();
+                backendServiceProcess.Kill();
             }
-            Process[] process3 = Process.GetProcessesByName("RRApp");
-            foreach (Process process4 in process3)
+            Process[] rrappProcesses = Process.GetProcessesByName("RRApp");
+            foreach (Process rrappProcess in rrappProcesses)
             {
-                process4.Kill();
+                rrappProcess.Kill();
             }
             Console.WriteLine("Please wait... , Don't close this window forcefully..!! ");            
             using (TaskService ts = new TaskService())             
@@ -26,10 +26,10 @@ namespace EnabledNotification
                 String path = @"C:/zenvitro/";
                 TaskDefinition td = ts.NewTask();
                 td.RegistrationInfo.Description = "Add the automatic notification sections ";  
-                DailyTrigger dt = new DailyTrigger((Int16)1);                
+                DailyTrigger dt = new DailyTrigger(1);                
                 dt.Repetition.Interval = TimeSpan.FromMinutes(5); 
                 dt.StartBoundary = DateTime.Now.AddMinutes(1);
-                dt.DaysInterval = (Int16)1;
+                dt.DaysInterval = 1;
                 td.Principal.UserId = username;                 
 
                 td.Settings.RunOnlyIfNetworkAvailable = true;
@@ -47,10 +47,10 @@ namespace EnabledNotification
                 String path = @"C:/zenvitro/";
                 TaskDefinition td = ts.NewTask();
                 td.RegistrationInfo.Description = "Add the automatic update Data Services sections ";
-                DailyTrigger dt = new DailyTrigger((Int16)1);
+                DailyTrigger dt = new DailyTrigger(1);
                 dt.Repetition.Interval = TimeSpan.FromMinutes(5); 
                 dt.StartBoundary = DateTime.Now.AddMinutes(1);                
-                dt.DaysInterval = (Int16)1;
+                dt.DaysInterval = 1;
                 td.Principal.UserId = username; 
 
                 td.Settings.RunOnlyIfNetworkAvailable = true;
