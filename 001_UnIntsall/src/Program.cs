@@ -86,7 +86,7 @@ namespace UnIntsall
 
                 Console.WriteLine(result);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
