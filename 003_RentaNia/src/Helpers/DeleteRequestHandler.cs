@@ -1,5 +1,4 @@
 using System;
-using RentaNia.Properties;
 
 namespace RentaNia.Helpers
 {
