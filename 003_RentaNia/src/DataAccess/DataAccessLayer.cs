@@ -43,12 +43,12 @@ namespace DataAccessLayer.DataAccess
             {
                 if (ex.Response == null)
                     throw;
-                string text;
+                string errorBody;
                 using (var reader = new StreamReader(ex.Response.GetResponseStream()))
-                    text = reader.ReadToEnd();
-                if (text.Length == 0)
+                    errorBody = reader.ReadToEnd();
+                if (errorBody.Length == 0)
                     throw;
-                return text;
+                return errorBody;
             }
         }
 

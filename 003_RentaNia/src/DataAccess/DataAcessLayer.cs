@@ -54,8 +54,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var LoginResultInfo = JsonConvert.DeserializeObject<LoginJsonResult>(LoginResponse, jsonSerializerOptions);
-                return LoginResultInfo;
+                return JsonConvert.DeserializeObject<LoginJsonResult>(LoginResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -76,14 +75,13 @@ namespace RentaNia.DataAccess
                 dataAccessLayer = new DataAccessLayer.DataAccess.DataAccessLayer();
                 // Needs LoginNew.LoginUserBusinessInfo to be filled by a prior sign-in. Otherwise
                 // the NullReferenceException is caught and null is returned.
-                string LoginResponse = dataAccessLayer.GetCurrentPatients(LoginNew.LoginUserBusinessInfo.BussinessCode, LoginNew.LoginUserBusinessInfo.BussinessID);
+                string patientsResponse = dataAccessLayer.GetCurrentPatients(LoginNew.LoginUserBusinessInfo.BussinessCode, LoginNew.LoginUserBusinessInfo.BussinessID);
                 var jsonSerializerOptions = new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var LoginResultInfo = JsonConvert.DeserializeObject<CurrentPatientList>(LoginResponse, jsonSerializerOptions);
-                return LoginResultInfo;
+                return JsonConvert.DeserializeObject<CurrentPatientList>(patientsResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -109,8 +107,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -135,8 +132,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -154,15 +150,14 @@ namespace RentaNia.DataAccess
                 DataAccessLayer.DataAccess.DataAccessLayer.basicURL = basicURL;
                 dataAccessLayer = new DataAccessLayer.DataAccess.DataAccessLayer();
                 // The access token, not a location, is what goes to BindLinkedBussiness here.
-                string LocationId = LoginNew.LoginUserBusinessInfo.AccessToken.Trim();
-                string DataResponse = dataAccessLayer.BindLinkedBussiness(LocationId);
+                string accessToken = LoginNew.LoginUserBusinessInfo.AccessToken.Trim();
+                string DataResponse = dataAccessLayer.BindLinkedBussiness(accessToken);
                 var jsonSerializerOptions = new JsonSerializerSettings
                 {
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<LinkedBussiness>(DataResponse, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<LinkedBussiness>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -185,8 +180,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<Locations>(DataResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<Locations>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -209,8 +203,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<Doctors>(DataResponse, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<Doctors>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -233,8 +226,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<CategoryList>(DataResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<CategoryList>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -261,8 +253,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<SubCategory>(DataResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<SubCategory>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -297,8 +288,8 @@ namespace RentaNia.DataAccess
 
                 // Reads the config key directly instead of using the basicURL field; both come
                 // from the same setting.
-                string lostrLink = ConfigurationManager.AppSettings["newbasicurl"].Trim() + "business/uploadAttachment";
-                HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(lostrLink);
+                string uploadUrl = ConfigurationManager.AppSettings["newbasicurl"].Trim() + "business/uploadAttachment";
+                HttpWebRequest httpWReq = (HttpWebRequest)WebRequest.Create(uploadUrl);
                 // The boundary is the current time as text. The same string must be used in the
                 // Content-Type header (quoted there, as it holds spaces, slashes and colons) and in
                 // every separator below.
@@ -448,8 +439,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<PairedChatList>(DataResponse, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<PairedChatList>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -472,8 +462,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<PairedChatList>(DataResponse, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<PairedChatList>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -525,8 +514,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -574,8 +562,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<MessageResult>(DataResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<MessageResult>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -601,8 +588,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -626,8 +612,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<MessageResult>(DataResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<MessageResult>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -651,8 +636,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<ChatList>(DataResponse, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<ChatList>(DataResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -716,8 +700,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<MessageResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -762,8 +745,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ViewReferral>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ViewReferral>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -787,8 +769,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<DoctorDetails>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<DoctorDetails>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -812,8 +793,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<BussinessDetailByID>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<BussinessDetailByID>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -858,8 +838,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<LocationDetail>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<LocationDetail>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -882,8 +861,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ReferralNoteList>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ReferralNoteList>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -906,8 +884,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AttachmentsList>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AttachmentsList>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -930,8 +907,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<SubCategory>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<SubCategory>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -968,8 +944,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<SendReferallResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<SendReferallResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -996,8 +971,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ExsistingReferal>(Response.Trim(), jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ExsistingReferal>(Response.Trim(), jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1020,8 +994,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AttachmentDetail>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AttachmentDetail>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1172,8 +1145,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<BusinessChatListHome>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<BusinessChatListHome>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1196,8 +1168,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ReferralChatHomeResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ReferralChatHomeResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1220,8 +1191,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ScheduledChatHomeResult>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ScheduledChatHomeResult>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1244,8 +1214,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AllUnreadChatLevel1>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AllUnreadChatLevel1>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1269,8 +1238,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AllUnreadChatLevel2>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AllUnreadChatLevel2>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1293,8 +1261,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AllReferralStatus>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AllReferralStatus>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1317,8 +1284,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ReferralStatusResponse>(Response, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ReferralStatusResponse>(Response, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1346,8 +1312,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AttachmentsList>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AttachmentsList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1367,8 +1332,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ReferralNoteList>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ReferralNoteList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1388,8 +1352,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<PairedChatList>(responseFromServer, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<PairedChatList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1409,8 +1372,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<PairedChatList>(responseFromServer, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<PairedChatList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1430,8 +1392,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<ChatList>(responseFromServer, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<ChatList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1451,8 +1412,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<BusinessChatListHome>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<BusinessChatListHome>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1472,8 +1432,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ReferralChatHomeResult>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ReferralChatHomeResult>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1493,8 +1452,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ScheduledChatHomeResult>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ScheduledChatHomeResult>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1514,8 +1472,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<AllReferralStatus>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<AllReferralStatus>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1535,8 +1492,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<Locations>(responseFromServer, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<Locations>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1556,8 +1512,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var DataResultInfo = JsonConvert.DeserializeObject<Doctors>(responseFromServer, jsonSerializerOptions);
-                return DataResultInfo;
+                return JsonConvert.DeserializeObject<Doctors>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1577,8 +1532,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<CategoryList>(responseFromServer, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<CategoryList>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1601,8 +1555,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<SubCategory>(responseFromServer, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<SubCategory>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1624,8 +1577,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<LinkedBussiness>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<LinkedBussiness>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1648,8 +1600,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ResultInfo = JsonConvert.DeserializeObject<ViewReferral>(responseFromServer, jsonSerializerOptions);
-                return ResultInfo;
+                return JsonConvert.DeserializeObject<ViewReferral>(responseFromServer, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1670,7 +1621,6 @@ namespace RentaNia.DataAccess
         {
             try
             {
-                string result = "";
                 // Uses basicURL directly and the token passed in, not the logged-in user's token.
                 HttpWebRequest WReq = (HttpWebRequest)WebRequest.Create(basicURL + "genrate/pdf");
                 WReq.Method = "POST";
@@ -1689,8 +1639,7 @@ namespace RentaNia.DataAccess
                 HttpWebResponse webResponse = (HttpWebResponse)WReq.GetResponse();
                 datastream = webResponse.GetResponseStream();
                 StreamReader reader = new StreamReader(datastream);
-                result = reader.ReadToEnd();
-                return result;
+                return reader.ReadToEnd();
             }
             catch (Exception ex)
             {
@@ -1718,8 +1667,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {
@@ -1749,8 +1697,7 @@ namespace RentaNia.DataAccess
                     NullValueHandling = NullValueHandling.Ignore,
                     MissingMemberHandling = MissingMemberHandling.Ignore
                 };
-                var ReferralResultInfo = JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
-                return ReferralResultInfo;
+                return JsonConvert.DeserializeObject<ReferralLists>(ReferralResponse, jsonSerializerOptions);
             }
             catch (Exception ex)
             {

@@ -34,8 +34,8 @@ namespace RentaNia.Models
                        
                         // Takes the first double-quoted span of the open command, which is the
                         // executable path; an unquoted command yields no match.
-                        Regex _regex = new Regex("(?<=\").*?(?=\")");
-                       Match m = _regex.Match(pathToExe);
+                        Regex regex = new Regex("(?<=\").*?(?=\")");
+                       Match m = regex.Match(pathToExe);
                        return  m.Success ? m.Value : "";
                     }
                 }
