@@ -153,15 +153,15 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "OutgoingReferral.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "OutgoingReferral.json");
 
                     // ReadStaticData gets the full path here. Path.Combine returns a rooted second
                     // argument unchanged, so the same file is read.
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
@@ -177,10 +177,10 @@ namespace RentaNia.Notifications
                     // and nothing is written.
                     if (referralLists != null && referralLists.result.Count > 0)
                     {
-                        var incommingreferralLists = JsonConvert.DeserializeObject<ReferralLists>(status, settings);
-                        if (incommingreferralLists != null && incommingreferralLists.result != null && incommingreferralLists.result.Count > 0)
+                        var cachedReferralLists = JsonConvert.DeserializeObject<ReferralLists>(cachedJson, settings);
+                        if (cachedReferralLists != null && cachedReferralLists.result != null && cachedReferralLists.result.Count > 0)
                         {
-                            referralLists.result.AddRange(incommingreferralLists.result);
+                            referralLists.result.AddRange(cachedReferralLists.result);
 
                         }
 
@@ -191,12 +191,11 @@ namespace RentaNia.Notifications
                         referralLists.result = resultnewList.Distinct().ToList();
 
 
-                        string ssss = JsonConvert.SerializeObject(referralLists);
-                        File.WriteAllText(FileName, ssss);
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(referralLists));
                     }
                     else
                     {
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
                     }
                 }
             }
@@ -216,13 +215,13 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "IncommingReferral.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "IncommingReferral.json");
 
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
@@ -235,10 +234,10 @@ namespace RentaNia.Notifications
 
                     if (referralLists != null && referralLists.result.Count > 0)
                     {
-                        var incommingreferralLists = JsonConvert.DeserializeObject<ReferralLists>(status, settings);
-                        if (incommingreferralLists != null && incommingreferralLists.result != null && incommingreferralLists.result.Count > 0)
+                        var cachedReferralLists = JsonConvert.DeserializeObject<ReferralLists>(cachedJson, settings);
+                        if (cachedReferralLists != null && cachedReferralLists.result != null && cachedReferralLists.result.Count > 0)
                         {
-                            referralLists.result.AddRange(incommingreferralLists.result);
+                            referralLists.result.AddRange(cachedReferralLists.result);
 
                         }
 
@@ -247,12 +246,11 @@ namespace RentaNia.Notifications
                         referralLists.result = resultnewList.Distinct().ToList();
 
 
-                        string ssss = JsonConvert.SerializeObject(referralLists);
-                        File.WriteAllText(FileName, ssss);
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(referralLists));
                     }
                     else
                     {
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
                     }
                 }
             }
@@ -272,44 +270,41 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "Category.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "Category.json");
 
 
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
                         MissingMemberHandling = MissingMemberHandling.Ignore
                     };
 
-                    var CategoryList = JsonConvert.DeserializeObject<CategoryList>(status, settings);
-                    if (CategoryList != null && CategoryList.result != null && CategoryList.result.Count > 0)
+                    var cachedCategoryList = JsonConvert.DeserializeObject<CategoryList>(cachedJson, settings);
+                    if (cachedCategoryList != null && cachedCategoryList.result != null && cachedCategoryList.result.Count > 0)
                     {
                         // The cache comes first and the reply is appended. A null reply or a
                         // missing result throws, and the catch leaves the file untouched.
-                        var catlist = JsonConvert.DeserializeObject<CategoryList>(result, settings);
-                        if (catlist.result.Count > 0)
+                        var replyCategoryList = JsonConvert.DeserializeObject<CategoryList>(result, settings);
+                        if (replyCategoryList.result.Count > 0)
                         {
-                            CategoryList.result.AddRange(catlist.result);
+                            cachedCategoryList.result.AddRange(replyCategoryList.result);
                         }
                         // Last() keeps the later entry per id, so the reply replaces cached
                         // categories. Example: cache ids 1,2 and reply ids 2,4 give 1, 2 (from the
                         // reply) and 4.
-                        List<Category> resultnewList = CategoryList.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        List<Category> resultnewList1 = resultnewList.Distinct().ToList();
-                        CategoryList.result = resultnewList1;
+                        List<Category> resultnewList = cachedCategoryList.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        cachedCategoryList.result = resultnewList.Distinct().ToList();
 
-                        string ssss = JsonConvert.SerializeObject(CategoryList);
-
-                        File.WriteAllText(FileName, ssss);
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(cachedCategoryList));
                     }
                     else
                     {
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
                     }
 
 
@@ -331,54 +326,48 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "LinkedBusiness.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "LinkedBusiness.json");
 
 
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
                         MissingMemberHandling = MissingMemberHandling.Ignore
                     };
 
-                    var LinkedBussiness = JsonConvert.DeserializeObject<LinkedBussiness>(status, settings);
-                    if (LinkedBussiness != null && LinkedBussiness.result != null && LinkedBussiness.result.pending != null && LinkedBussiness.result.pending.Count > 0)
+                    var cachedLinkedBussiness = JsonConvert.DeserializeObject<LinkedBussiness>(cachedJson, settings);
+                    if (cachedLinkedBussiness != null && cachedLinkedBussiness.result != null && cachedLinkedBussiness.result.pending != null && cachedLinkedBussiness.result.pending.Count > 0)
                     {
-                        var linkedbus = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
-                        if (linkedbus.result.pending != null && linkedbus.result.pending.Count > 0)
+                        var replyLinkedBussiness = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
+                        if (replyLinkedBussiness.result.pending != null && replyLinkedBussiness.result.pending.Count > 0)
                         {
-                            LinkedBussiness.result.pending.AddRange(linkedbus.result.pending);
+                            cachedLinkedBussiness.result.pending.AddRange(replyLinkedBussiness.result.pending);
                         }
                         // Last() lets the reply's pending entry replace the cached one with the
                         // same id.
-                        List<Pending> resultnewList = LinkedBussiness.result.pending.GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        List<Pending> resultnewList1 = resultnewList.Distinct().ToList();
-
-                        LinkedBussiness.result.pending = resultnewList1;
-                        LinkedBussiness.result.linked = (LinkedBussiness.result.linked ?? new List<Linked>()).Concat(linkedbus.result.linked ?? new List<Linked>()).GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        string ssss = JsonConvert.SerializeObject(LinkedBussiness);
-                        File.WriteAllText(FileName, ssss);
+                        List<Pending> resultnewList = cachedLinkedBussiness.result.pending.GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        cachedLinkedBussiness.result.pending = resultnewList.Distinct().ToList();
+                        cachedLinkedBussiness.result.linked = (cachedLinkedBussiness.result.linked ?? new List<Linked>()).Concat(replyLinkedBussiness.result.linked ?? new List<Linked>()).GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(cachedLinkedBussiness));
                     }
-                    else if (LinkedBussiness != null && LinkedBussiness.result != null && LinkedBussiness.result.linked != null && LinkedBussiness.result.linked.Count > 0)
+                    else if (cachedLinkedBussiness != null && cachedLinkedBussiness.result != null && cachedLinkedBussiness.result.linked != null && cachedLinkedBussiness.result.linked.Count > 0)
                     {
 
 
-                        var linkedbus = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
-                        if (linkedbus.result.linked != null && linkedbus.result.linked.Count > 0)
+                        var replyLinkedBussiness = JsonConvert.DeserializeObject<LinkedBussiness>(result, settings);
+                        if (replyLinkedBussiness.result.linked != null && replyLinkedBussiness.result.linked.Count > 0)
                         {
-                            LinkedBussiness.result.linked.AddRange(linkedbus.result.linked);
+                            cachedLinkedBussiness.result.linked.AddRange(replyLinkedBussiness.result.linked);
                         }
-                        List<Linked> resultnewList = LinkedBussiness.result.linked.GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        List<Linked> resultnewList1 = resultnewList.Distinct().ToList();
-
-                        LinkedBussiness.result.linked = resultnewList1;
-                        LinkedBussiness.result.pending = linkedbus.result.pending;
-                        string ssss = JsonConvert.SerializeObject(LinkedBussiness);
-                        File.WriteAllText(FileName, ssss);
+                        List<Linked> resultnewList = cachedLinkedBussiness.result.linked.GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        cachedLinkedBussiness.result.linked = resultnewList.Distinct().ToList();
+                        cachedLinkedBussiness.result.pending = replyLinkedBussiness.result.pending;
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(cachedLinkedBussiness));
 
 
 
@@ -386,7 +375,7 @@ namespace RentaNia.Notifications
                     else
                     {
                         // With neither cached list filled, the raw reply replaces the file.
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
                     }
 
 
@@ -431,12 +420,12 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "GetMyNumberDetail.json");
-                    File.WriteAllText(FileName, result);
+                    string filePath = System.IO.Path.Combine(folderPath, "GetMyNumberDetail.json");
+                    File.WriteAllText(filePath, result);
 
 
                 }
@@ -455,12 +444,12 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "UnreadChatCount.json");
-                    File.WriteAllText(FileName, result);
+                    string filePath = System.IO.Path.Combine(folderPath, "UnreadChatCount.json");
+                    File.WriteAllText(filePath, result);
 
 
                 }
@@ -481,36 +470,33 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "AllReferralStatus.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "AllReferralStatus.json");
 
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
                         MissingMemberHandling = MissingMemberHandling.Ignore
                     };
-                    var AllReferralStatus = JsonConvert.DeserializeObject<AllReferralStatus>(status, settings);
-                    if (AllReferralStatus != null && AllReferralStatus.result != null && AllReferralStatus.result.Count > 0)
+                    var cachedStatuses = JsonConvert.DeserializeObject<AllReferralStatus>(cachedJson, settings);
+                    if (cachedStatuses != null && cachedStatuses.result != null && cachedStatuses.result.Count > 0)
                     {
-                        var referralstatus = JsonConvert.DeserializeObject<AllReferralStatus>(result, settings);
-                        if (referralstatus.result.Count > 0)
+                        var replyStatuses = JsonConvert.DeserializeObject<AllReferralStatus>(result, settings);
+                        if (replyStatuses.result.Count > 0)
                         {
-                            AllReferralStatus.result.AddRange(referralstatus.result);
+                            cachedStatuses.result.AddRange(replyStatuses.result);
                         }
-                        List<ReferralStatus> resultnewList = AllReferralStatus.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        List<ReferralStatus> resultnewList1 = resultnewList.Distinct().ToList();
-
-                        AllReferralStatus.result = resultnewList1;
-                        string ssss = JsonConvert.SerializeObject(AllReferralStatus);
-                        File.WriteAllText(FileName, ssss);
+                        List<ReferralStatus> resultnewList = cachedStatuses.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        cachedStatuses.result = resultnewList.Distinct().ToList();
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(cachedStatuses));
                     }
                     else
                     {
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
 
                     }
 
@@ -532,37 +518,34 @@ namespace RentaNia.Notifications
             {
 
 
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
-                    string FileName = System.IO.Path.Combine(Path, "Locations.json");
+                    string filePath = System.IO.Path.Combine(folderPath, "Locations.json");
 
-                    string status = ReadStaticData(FileName);
+                    string cachedJson = ReadStaticData(filePath);
                     JsonSerializerSettings settings = new JsonSerializerSettings()
                     {
                         NullValueHandling = NullValueHandling.Ignore,
                         MissingMemberHandling = MissingMemberHandling.Ignore
                     };
 
-                    var Locations = JsonConvert.DeserializeObject<Locations>(status, settings);
-                    if (Locations != null && Locations.result != null && Locations.result.Count > 0)
+                    var cachedLocations = JsonConvert.DeserializeObject<Locations>(cachedJson, settings);
+                    if (cachedLocations != null && cachedLocations.result != null && cachedLocations.result.Count > 0)
                     {
-                        var referralstatus = JsonConvert.DeserializeObject<Locations>(result, settings);
-                        if (referralstatus.result.Count > 0)
+                        var replyLocations = JsonConvert.DeserializeObject<Locations>(result, settings);
+                        if (replyLocations.result.Count > 0)
                         {
-                            Locations.result.AddRange(referralstatus.result);
+                            cachedLocations.result.AddRange(replyLocations.result);
                         }
-                        List<LocationResult> resultnewList = Locations.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
-                        List<LocationResult> resultnewList1 = resultnewList.Distinct().ToList();
-
-                        Locations.result = resultnewList1;
-                        string ssss = JsonConvert.SerializeObject(Locations);
-                        File.WriteAllText(FileName, ssss);
+                        List<LocationResult> resultnewList = cachedLocations.result.GroupBy(x => x.id).Select(x => x.Last()).ToList();
+                        cachedLocations.result = resultnewList.Distinct().ToList();
+                        File.WriteAllText(filePath, JsonConvert.SerializeObject(cachedLocations));
                     }
                     else
                     {
-                        File.WriteAllText(FileName, result);
+                        File.WriteAllText(filePath, result);
 
                     }
 
@@ -586,15 +569,15 @@ namespace RentaNia.Notifications
 
 
                 string data = "";
-                string Path = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
-                DirectoryInfo DInfo = new DirectoryInfo(Path);
+                string folderPath = DataStorage + System.IO.Path.DirectorySeparatorChar + _BussinessCode;
+                DirectoryInfo DInfo = new DirectoryInfo(folderPath);
                 if (DInfo.Exists)
                 {
                     // FileName may be a bare name or a full path. Combine keeps a rooted FileName
                     // as it is.
-                    string localData = System.IO.Path.Combine(Path, FileName);
-                    if (System.IO.File.Exists(localData))
-                        data = System.IO.File.ReadAllText(localData);
+                    string filePath = System.IO.Path.Combine(folderPath, FileName);
+                    if (System.IO.File.Exists(filePath))
+                        data = System.IO.File.ReadAllText(filePath);
 
                 }
                 return data;

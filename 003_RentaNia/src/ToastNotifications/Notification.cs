@@ -221,7 +221,7 @@ namespace ToastNotifications
         {
             remindbutton = 1;
             // Ten minutes from the click. For example, a click at 09:00 stores 09:10.
-            Snoozetime = DateTime.Now.AddMinutes(Convert.ToDouble(10));
+            Snoozetime = DateTime.Now.AddMinutes(10);
           
             Hide();
             rdtxtMessage.Text = "";
@@ -291,8 +291,8 @@ namespace ToastNotifications
                     // layer on the UI thread before the screen is opened.
                     if (Models.ChatNotification.type != "Bussiness")
                     {
-                        DataAccess.DataAcessLayer objdata = new DataAccess.DataAcessLayer();
-                        ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
+                        DataAccess.DataAcessLayer dataAccessLayer = new DataAccess.DataAcessLayer();
+                        ViewReferral viewReferral = dataAccessLayer.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
                         ViewSendReferal.tolocation = viewReferral.result.tobusinesslocation.ToString();
                         ViewSendReferal.fromlocation = viewReferral.result.frombusinesslocation.ToString();
                         ViewSendReferal.frombusinessname = viewReferral.result.from_business_name;
@@ -318,8 +318,7 @@ namespace ToastNotifications
                         }
                         else
                         {
-                            TreeviewHome obj = new TreeviewHome();
-                            obj.Show();
+                            new TreeviewHome().Show();
                         }
                         Cursor.Current = Cursors.Default;
                     }
@@ -336,8 +335,7 @@ namespace ToastNotifications
                         }
                         else
                         {
-                            TreeviewHome obj = new TreeviewHome();
-                            obj.Show();
+                            new TreeviewHome().Show();
                         }
                         Cursor.Current = Cursors.Default;
                     }
@@ -354,8 +352,7 @@ namespace ToastNotifications
                         }
                         else
                         {
-                            TreeviewHome obj = new TreeviewHome();
-                            obj.Show();
+                            new TreeviewHome().Show();
                         }
                         Cursor.Current = Cursors.Default;
                     }
@@ -382,18 +379,15 @@ namespace ToastNotifications
                 int chatid = Models.ChatNotification.chatid;
                 if (Models.ChatNotification.type == "Refferal")
                 {
-                    DataAccess.DataAcessLayer obj = new DataAccess.DataAcessLayer();
-                    obj.UpdateChat(chatid);
+                    new DataAccess.DataAcessLayer().UpdateChat(chatid);
                 }
                 if (Models.ChatNotification.type == "Schedule")
                 {
-                    DataAccess.DataAcessLayer obj = new DataAccess.DataAcessLayer();
-                    obj.UpdateNotificationScheduledChat(chatid);
+                    new DataAccess.DataAcessLayer().UpdateNotificationScheduledChat(chatid);
                 }
                 if (Models.ChatNotification.type == "Bussiness")
                 {
-                    DataAccess.DataAcessLayer obj = new DataAccess.DataAcessLayer();
-                    obj.BussinessUpdateChat(chatid);
+                    new DataAccess.DataAcessLayer().BussinessUpdateChat(chatid);
                 }
 
                 TreeviewHome form = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
@@ -483,8 +477,8 @@ namespace ToastNotifications
                     ViewSendReferal.PatientName = Models.ChatNotification.patient_name.ToString();
                     ViewSendReferal.patientNo = Models.ChatNotification.patientNo.ToString();
                     TreeviewHome.TypeNotification = Models.ChatNotification.type;
-                    DataAccess.DataAcessLayer objdata = new DataAccess.DataAcessLayer();
-                    ViewReferral viewReferral = objdata.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
+                    DataAccess.DataAcessLayer dataAccessLayer = new DataAccess.DataAcessLayer();
+                    ViewReferral viewReferral = dataAccessLayer.BindViewRefferal(Models.ChatNotification.frombusiness.ToString(), Models.ChatNotification.fromlocation.ToString(), ViewSendReferal.ReferalID);
                     ViewSendReferal.tolocation = viewReferral.result.tobusinesslocation.ToString();
                     ViewSendReferal.fromlocation = viewReferral.result.frombusinesslocation.ToString();
                     ViewSendReferal.frombusinessname = viewReferral.result.from_business_name;
@@ -646,24 +640,24 @@ namespace ToastNotifications
         /// </summary>
         internal static async void ChatGroupJoin(string tobusiness, string frombusiness)
         {
-            string GroupName = "NotificationGroup" + tobusiness;
+            string toGroupName = "NotificationGroup" + tobusiness;
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
-                await NotificationConnectionServer._hubProxy.Invoke("LeaveGroup", GroupName);
+                await NotificationConnectionServer._hubProxy.Invoke("LeaveGroup", toGroupName);
             }
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
-                await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", GroupName);
+                await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", toGroupName);
             }
 
-            string GroupName1 = "NotificationGroup" + frombusiness;
+            string fromGroupName = "NotificationGroup" + frombusiness;
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
-                await NotificationConnectionServer._hubProxy.Invoke("LeaveGroup", GroupName1);
+                await NotificationConnectionServer._hubProxy.Invoke("LeaveGroup", fromGroupName);
             }
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
-                await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", GroupName1);
+                await NotificationConnectionServer._hubProxy.Invoke("JoinGroup", fromGroupName);
             }
         }
 
