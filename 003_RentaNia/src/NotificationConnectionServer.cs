@@ -275,19 +275,16 @@ namespace RentaNia
         private async void ReceiveNotification(string FromBusinessID, string Message, int FromPatient, int ChatID, int RefferalID, string NotificationType,string UnreadChats)
         {
             
-            Print _print = new Print();
-            _print.ReceiveNotification(FromBusinessID, Message, FromPatient, ChatID, RefferalID, NotificationType, UnreadChats);
+            new Print().ReceiveNotification(FromBusinessID, Message, FromPatient, ChatID, RefferalID, NotificationType, UnreadChats);
         }
         private async void BindAttachmentsDetailsViaWeb(string FromBusinessID, string ReferralId, string Response)
         {
-            Print _print = new Print();
-            _print.BindAttachmentsDetailsViaWeb(FromBusinessID, ReferralId, Response);
+            new Print().BindAttachmentsDetailsViaWeb(FromBusinessID, ReferralId, Response);
         }
 
         private async void BindNotesDetailViaWeb(string FromBusinessID, string ReferralId, string Response)
         {
-            Print _print = new Print();
-            _print.BindNotesDetailViaWeb(FromBusinessID, ReferralId, Response);
+            new Print().BindNotesDetailViaWeb(FromBusinessID, ReferralId, Response);
         }
 
         private void BindSubscriptionDetails(string FromBusinessID, string Response)
@@ -319,8 +316,7 @@ namespace RentaNia
         public void ReceiveMessage(string FromBusinessID, ParticipantModel participant, string Message,string ChatID)
         {
             
-            Print _Print = new Print();
-            _Print.ReceiveMessage(FromBusinessID, participant, Message,ChatID);
+            new Print().ReceiveMessage(FromBusinessID, participant, Message,ChatID);
         }
 
         /// <summary>
@@ -335,8 +331,7 @@ namespace RentaNia
                 StaticRefferalStorage.UnreadChatLevel2WithoutAPI(unreadChatLevel2);
                 StaticRefferalStorage.BindLocationsFromNotification(locations);
             }
-            Print _Print = new Print();
-            _Print.BindUnreadChatCount(FromBusinessID);
+            new Print().BindUnreadChatCount(FromBusinessID);
         }
 
         public async void CallUpdateReferralStatus(string sender, string FromBusinessID, string ReferralId, string ReferralStatus, string ReferralStatusId)
@@ -351,8 +346,7 @@ namespace RentaNia
             {
 
             }
-            Print _Print = new Print();
-            _Print.CallUpdateReferralStatus(sender, FromBusinessID, ReferralId, ReferralStatus, ReferralStatusId);
+            new Print().CallUpdateReferralStatus(sender, FromBusinessID, ReferralId, ReferralStatus, ReferralStatusId);
 
             return;
         }
@@ -374,14 +368,12 @@ namespace RentaNia
             {
 
             }
-            Print _Print = new Print();
-            _Print.UpdateReferralsList(FromBusinessID, response, FromBusinessId, FromBusinessName, ToBusinessName, ReferralName, ReferralId);
+            new Print().UpdateReferralsList(FromBusinessID, response, FromBusinessId, FromBusinessName, ToBusinessName, ReferralName, ReferralId);
         }
 
         public async void UpdateAttachments(string FromBusinessID, string LoginedBusinessId, string ToBussinessId, string FromBusinessName, string ToBusinessName, string ReferralName, string ReferralId)
         {
-            Print _Print = new Print();
-            _Print.UpdateAttachments(FromBusinessID, LoginedBusinessId, ToBussinessId, FromBusinessName, ToBusinessName, ReferralName, ReferralId);
+            new Print().UpdateAttachments(FromBusinessID, LoginedBusinessId, ToBussinessId, FromBusinessName, ToBusinessName, ReferralName, ReferralId);
         }
 
         private async void BindReferralsUnreadCount(string FromBusinessID, string sendReferrals, string ReceiveReferrals)

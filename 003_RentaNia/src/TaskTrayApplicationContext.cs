@@ -42,13 +42,11 @@ namespace RentaNia
                 if (login != null)
                 {
                     login.Close();
-                    LoginNew l = new LoginNew();
-                    l.Show();
+                    new LoginNew().Show();
                 }
                 else
                 {
-                    LoginNew l = new LoginNew();
-                    l.Show();
+                    new LoginNew().Show();
                 }          
             }
         }
@@ -122,8 +120,8 @@ namespace RentaNia
                             LoginNew.LoginUserBusinessInfo.Subscribed = loginresult.result.businessInfo.subscribed;
                             LoginNew.LoginUserBusinessInfo.IsTwilioNumber = loginresult.result.businessInfo.vr_no;
                             LoginNew.LoginUserBusinessInfo.StripeCustomerId = loginresult.result.businessInfo.stripe_customer_id!=null?loginresult.result.businessInfo.stripe_customer_id.ToString():"";
-                            var obj = Application.OpenForms.OfType<ToastNotifications.Notification>().FirstOrDefault();
-                            if (obj != null)
+                            var openNotification = Application.OpenForms.OfType<ToastNotifications.Notification>().FirstOrDefault();
+                            if (openNotification != null)
                             {
 
                             }
@@ -135,10 +133,10 @@ namespace RentaNia
                                 popup.Hide();
                             }
 
-                            var ob2 = Application.OpenForms.OfType<UI.Print>().FirstOrDefault();
-                            if (ob2 != null)
+                            var print = Application.OpenForms.OfType<UI.Print>().FirstOrDefault();
+                            if (print != null)
                             {
-                                ob2.Close();
+                                print.Close();
                                 new UI.Print().Show();
 
                             }
@@ -162,13 +160,11 @@ namespace RentaNia
                         if (login != null)
                         {
                             login.Close();
-                            LoginNew l = new LoginNew();
-                            l.Show();
+                            new LoginNew().Show();
                         }
                         else
                         {
-                            LoginNew l = new LoginNew();
-                            l.Show();
+                            new LoginNew().Show();
                         }  
 
                     }
@@ -185,13 +181,11 @@ namespace RentaNia
                 if (login != null)
                 {
                     login.Close();
-                    LoginNew l = new LoginNew();
-                    l.Show();
+                    new LoginNew().Show();
                 }
                 else
                 {
-                    LoginNew l = new LoginNew();
-                    l.Show();
+                    new LoginNew().Show();
                 }  
             
           
@@ -203,11 +197,11 @@ namespace RentaNia
         private void GetHomeScreen()
         {
           
-            string update = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(@"\bin\Debug", ""), "update.xml");
-            int otpdate = 0;
+            string updateFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(@"\bin\Debug", ""), "update.xml");
+            int updates = 0;
 
             XmlTextReader reader = null;
-            reader = new XmlTextReader(update);
+            reader = new XmlTextReader(updateFilePath);
             reader.DtdProcessing = DtdProcessing.Prohibit;
             reader.MoveToContent();
             string elementname = "";
@@ -249,52 +243,52 @@ namespace RentaNia
                 reader.Close();
 
             //read the live update file from internet 
-            string path = System.Configuration.ConfigurationManager.AppSettings["liveupdateurl"].ToString();
-            XmlTextReader reader2 = null;
-            reader2 = new XmlTextReader(path);
-            reader2.DtdProcessing = DtdProcessing.Prohibit;
+            string liveUpdateUrl = System.Configuration.ConfigurationManager.AppSettings["liveupdateurl"].ToString();
+            XmlTextReader liveReader = null;
+            liveReader = new XmlTextReader(liveUpdateUrl);
+            liveReader.DtdProcessing = DtdProcessing.Prohibit;
             try
             {
-                reader2.MoveToContent();
+                liveReader.MoveToContent();
             }
             catch (Exception)
             {
                 // Offline or the update server out of reach: no new version is read and sign-in
                 // goes on.
             }
-            string elementname2 = "";
+            string liveElementName = "";
 
-            if ((reader2.NodeType == XmlNodeType.Element) && (reader2.Name == "DentrixAPP"))
+            if ((liveReader.NodeType == XmlNodeType.Element) && (liveReader.Name == "DentrixAPP"))
             {
 
-                while (reader2.Read())
+                while (liveReader.Read())
                 {
 
-                    if (reader2.NodeType == XmlNodeType.Element)
+                    if (liveReader.NodeType == XmlNodeType.Element)
                     {
-                        elementname2 = reader2.Name;
+                        liveElementName = liveReader.Name;
                     }
                     else
                     {
-                        if ((reader2.NodeType == XmlNodeType.Text) && (reader2.HasValue))
+                        if ((liveReader.NodeType == XmlNodeType.Text) && (liveReader.HasValue))
                         {
 
-                            switch (elementname2)
+                            switch (liveElementName)
                             {
 
                                 case "version":
-                                    Program.newversion = reader2.Value;
+                                    Program.newversion = liveReader.Value;
                                     Program.NewVersion = Program.newversion;
                                     break;
                                 case "url":
-                                    Program.downloadUrl = reader2.Value;
+                                    Program.downloadUrl = liveReader.Value;
 
                                     break;
                                 case "updates":
-                                    otpdate = Convert.ToInt32(reader2.Value);
+                                    updates = Convert.ToInt32(liveReader.Value);
                                     break;
                                 case "checkupdates":
-                                    Program.checkupdates = Convert.ToInt32(reader2.Value);
+                                    Program.checkupdates = Convert.ToInt32(liveReader.Value);
                                     break;
                             }
                         }
@@ -303,16 +297,15 @@ namespace RentaNia
               
 
             }
-            if (reader2 != null)
-                reader2.Close();
+            if (liveReader != null)
+                liveReader.Close();
 
             if (Program.newversion != null && new Version(Program.newversion) > new Version(Program.oldversion))
             {
                
                 if (Convert.ToDateTime(Properties.Settings.Default.UpdateReminder) < DateTime.Now)
                 {
-                    Updates f = new Updates();
-                    f.Show();
+                    new Updates().Show();
                     
                 }
                 else

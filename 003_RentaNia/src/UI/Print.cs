@@ -100,8 +100,7 @@ namespace RentaNia.UI
         public Print()
         {
             InitializeComponent();
-            int width = Screen.PrimaryScreen.WorkingArea.Right - 90;
-            Location = new Point(width, 0);
+            Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - 90, 0);
             // GetModifierValue turns the saved modifier into a RegisterHotKey flag, and KeySet is
             // the key itself.
             ghk = new Hotkeys.GlobalHotkey(GetModifierValue(), Properties.Settings.Default.KeySet, this);
@@ -160,18 +159,18 @@ namespace RentaNia.UI
                     // capture.
                     Cursor.Current = Cursors.WaitCursor;
                     //-Wait for Applications to hide
-                    foreach (Form openForms in Application.OpenForms)
-                        if (openForms.Name != "Print")
-                            openForms.WindowState = FormWindowState.Minimized;
+                    foreach (Form openForm in Application.OpenForms)
+                        if (openForm.Name != "Print")
+                            openForm.WindowState = FormWindowState.Minimized;
                     EditForm.returnForm = "AnyWhere";
                     // The configured "delay" in milliseconds gives the minimize animations time to
                     // finish before the screen is grabbed. It blocks the UI thread for that long.
                     Thread.Sleep(Settings.GetValue<int>("delay"));
                     var captureCursor = Settings.GetValue<bool>("captureCursor");
                     //- capture the ScreenShot from with in EditForm
-                    var ifExists = Application.OpenForms.OfType<CropForm>().FirstOrDefault();
-                    if (ifExists != null)
-                        ifExists.Activate();
+                    var cropForm = Application.OpenForms.OfType<CropForm>().FirstOrDefault();
+                    if (cropForm != null)
+                        cropForm.Activate();
                     else
                         new CropForm(Screenshot.CaptureScreen(captureCursor), false).Show();
                     Cursor.Current = Cursors.Default;
@@ -200,10 +199,10 @@ namespace RentaNia.UI
                 // Yielding returns control to the message loop once, so the wait screen can paint
                 // before the connection attempt starts.
                 await Task.Yield();
-                var NotificationServer = new NotificationConnectionServer();
+                var notificationServer = new NotificationConnectionServer();
                 // The connection is keyed by business id and access token. Any failure here lands
                 // in the catch below with the wait screen still open.
-                await NotificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
+                await notificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
                     LoginNew.LoginUserBusinessInfo.AccessToken);
 
                 // NoUpdateCall runs only after the connection succeeds, so the home screen never
@@ -215,11 +214,11 @@ namespace RentaNia.UI
             {
                 // On failure, the wait screen and any home screen are closed before the user is
                 // asked, so that Retry starts from a clean state.
-                WaitScreen waitscreenf1 = Application.OpenForms.OfType<WaitScreen>().FirstOrDefault();
-                if (waitscreenf1 != null) waitscreenf1.Close();
+                WaitScreen openWaitScreen = Application.OpenForms.OfType<WaitScreen>().FirstOrDefault();
+                if (openWaitScreen != null) openWaitScreen.Close();
 
-                TreeviewHome TreeviewHomef1 = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-                if (TreeviewHomef1 != null) TreeviewHomef1.Close();
+                TreeviewHome openHomeForm = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+                if (openHomeForm != null) openHomeForm.Close();
 
                 DialogResult dialogResult = MsgBox.Show(ex.Message, "Information",
                     MsgBox.Buttons.RetryCancel, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
@@ -238,8 +237,8 @@ namespace RentaNia.UI
                         GroupName = "NotificationGroup" + LoginNew.LoginUserBusinessInfo.BussinessID;
 
                         await Task.Yield();
-                        var NotificationServer = new NotificationConnectionServer();
-                        await NotificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
+                        var notificationServer = new NotificationConnectionServer();
+                        await notificationServer.connectStartAsync(LoginNew.LoginUserBusinessInfo.BussinessID,
                             LoginNew.LoginUserBusinessInfo.AccessToken);
 
                         NoUpdateCall();
@@ -247,8 +246,8 @@ namespace RentaNia.UI
                     }
                     catch (Exception retryex)
                     {
-                        WaitScreen waitscreenf2 = Application.OpenForms.OfType<WaitScreen>().FirstOrDefault();
-                        if (waitscreenf2 != null) waitscreenf2.Close();
+                        WaitScreen retryWaitScreen = Application.OpenForms.OfType<WaitScreen>().FirstOrDefault();
+                        if (retryWaitScreen != null) retryWaitScreen.Close();
 
                         MsgBox.Show(retryex.Message, "Information", MsgBox.Buttons.OK, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                     }
@@ -271,9 +270,9 @@ namespace RentaNia.UI
             if (e.Modifiers == Properties.Settings.Default.Modifers && e.KeyCode == Properties.Settings.Default.KeySet)
             {
                 //- Wait for Applications to hide
-                foreach (Form openForms in Application.OpenForms)
-                    if (openForms.Name != "Print")
-                        openForms.WindowState = FormWindowState.Minimized;
+                foreach (Form openForm in Application.OpenForms)
+                    if (openForm.Name != "Print")
+                        openForm.WindowState = FormWindowState.Minimized;
                 EditForm.returnForm = "AnyWhere";
                 Thread.Sleep(Settings.GetValue<int>("delay"));
                 var captureCursor = Settings.GetValue<bool>("captureCursor");
@@ -317,9 +316,9 @@ namespace RentaNia.UI
         private void HandleHotkey()
         {
             //-Wait for Applications to hide
-            foreach (Form openForms in Application.OpenForms)
-                if (openForms.Name != "Print")
-                    openForms.WindowState = FormWindowState.Minimized;
+            foreach (Form openForm in Application.OpenForms)
+                if (openForm.Name != "Print")
+                    openForm.WindowState = FormWindowState.Minimized;
             // This tells the editor where the capture came from.
             EditForm.returnForm = "AnyWhere";
             Thread.Sleep(Settings.GetValue<int>("delay"));
@@ -365,18 +364,18 @@ namespace RentaNia.UI
         {
             // The home form is looked up on the calling thread before work moves to the pool, and
             // the same reference is used afterwards.
-            var formp = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+            var homeForm = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
             await Task.Run(() =>
             {
                 // Business ids are compared as strings, so "07" and "7" count as different
                 // senders.
                 if (FromBusinessID != LoginNew.LoginUserBusinessInfo.BussinessID)
                 {
-                    if (formp != null)
+                    if (homeForm != null)
                     {
                         // UpdateNotificationCount is called from a pool thread here, so it has to
                         // marshal to the UI thread itself if it touches controls.
-                        formp.UpdateNotificationCount();
+                        homeForm.UpdateNotificationCount();
                         // While the user has not minimized the home form, a toast is only raised
                         // for conversations they are not already looking at. When it is minimized,
                         // every message raises a toast.
@@ -441,7 +440,7 @@ namespace RentaNia.UI
             });
 
 
-            if (formp != null)
+            if (homeForm != null)
             {
                 await Task.Run(() =>
                 {
@@ -456,7 +455,7 @@ namespace RentaNia.UI
                             Convert.ToInt32(ViewSendReferal.ReferalID) == RefferalID)
                         {
                             PatientMessage = Message;
-                            formp.BindMessaage();
+                            homeForm.BindMessaage();
                         }
                     }
                 });
@@ -748,26 +747,26 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.referralchat)
                     {
-                        var chatList = new AllChats();
+                        var chatRow = new AllChats();
                         // For referral rows, id is the referral id and chatid is the chat message
                         // id. The toast uses id as its referral id and chat id labels.
-                        chatList.id = item.referral_id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.type = "Refferal";
+                        chatRow.id = item.referral_id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.type = "Refferal";
 
                         if (item.base64_media_image != null)
                         {
@@ -778,27 +777,24 @@ namespace RentaNia.UI
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        chatList.chatid = item.id;
+                        chatRow.chatid = item.id;
                         // frombusiness_name must be non-empty. Substring(0, 1) throws on an empty
                         // string, and a null name throws as well.
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
                         // A radius of 17 becomes a 34-pixel arc box in RoundCorners. That is
                         // larger than the 32-pixel avatar, so the avatar comes out close to a
                         // circle.
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -806,32 +802,31 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.schedulechat)
                     {
-                        var chatList = new AllChats();
+                        var chatRow = new AllChats();
                         // For schedule rows, id holds the patient id, not a referral id.
-                        chatList.id = item.patientid;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.referaltype = item.referral_type;
-                        chatList.message = item.message;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.schedulingNo = item.schedulingNo;
-                        chatList.patientNo = item.patientNo;
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.type = "Schedule";
-                        chatList.chatid = item.id;
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        chatRow.id = item.patientid;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.message = item.message;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.schedulingNo = item.schedulingNo;
+                        chatRow.patientNo = item.patientNo;
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.type = "Schedule";
+                        chatRow.chatid = item.id;
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -839,48 +834,45 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.businesschat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = "";
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
+                        var chatRow = new AllChats();
+                        chatRow.id = item.id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = "";
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
                         // Rows built here are tagged "Bussiness", and that text is what reaches
                         // the toast's type label.
-                        chatList.type = "Bussiness";
-                        chatList.chatid = item.id;
-                        chatList.referaltype = item.referral_type;
+                        chatRow.type = "Bussiness";
+                        chatRow.chatid = item.id;
+                        chatRow.referaltype = item.referral_type;
 
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
             }
@@ -891,31 +883,30 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.schedulechat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.patientid;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.schedulingNo = item.schedulingNo;
-                        chatList.patientNo = item.patientNo;
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.type = "Schedule";
-                        chatList.chatid = item.id;
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var chatRow = new AllChats();
+                        chatRow.id = item.patientid;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.schedulingNo = item.schedulingNo;
+                        chatRow.patientNo = item.patientNo;
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.type = "Schedule";
+                        chatRow.chatid = item.id;
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -923,45 +914,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.referralchat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.referral_id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.type = "Refferal";
+                        var chatRow = new AllChats();
+                        chatRow.id = item.referral_id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.type = "Refferal";
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        chatList.chatid = item.id;
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        chatRow.chatid = item.id;
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -969,45 +957,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.businesschat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = "";
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.type = "Bussiness";
-                        chatList.chatid = item.id;
-                        chatList.referaltype = item.referral_type;
+                        var chatRow = new AllChats();
+                        chatRow.id = item.id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = "";
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.type = "Bussiness";
+                        chatRow.chatid = item.id;
+                        chatRow.referaltype = item.referral_type;
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
             }
@@ -1018,45 +1003,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.businesschat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = "";
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.type = "Bussiness";
-                        chatList.chatid = item.id;
-                        chatList.referaltype = item.referral_type;
+                        var chatRow = new AllChats();
+                        chatRow.id = item.id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = "";
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.type = "Bussiness";
+                        chatRow.chatid = item.id;
+                        chatRow.referaltype = item.referral_type;
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -1064,45 +1046,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.referralchat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.referral_id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.type = "Refferal";
+                        var chatRow = new AllChats();
+                        chatRow.id = item.referral_id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.type = "Refferal";
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        chatList.chatid = item.id;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        chatRow.chatid = item.id;
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -1110,31 +1089,30 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.schedulechat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.patientid;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.schedulingNo = item.schedulingNo;
-                        chatList.patientNo = item.patientNo;
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.type = "Schedule";
-                        chatList.chatid = item.id;
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var chatRow = new AllChats();
+                        chatRow.id = item.patientid;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.schedulingNo = item.schedulingNo;
+                        chatRow.patientNo = item.patientNo;
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.type = "Schedule";
+                        chatRow.chatid = item.id;
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
             }
@@ -1145,45 +1123,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.businesschat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = "";
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.type = "Bussiness";
-                        chatList.chatid = item.id;
-                        chatList.referaltype = item.referral_type;
+                        var chatRow = new AllChats();
+                        chatRow.id = item.id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = "";
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.type = "Bussiness";
+                        chatRow.chatid = item.id;
+                        chatRow.referaltype = item.referral_type;
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -1191,45 +1166,42 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.referralchat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.referral_id;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.schedulingNo = "";
-                        chatList.patientNo = "";
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.type = "Refferal";
+                        var chatRow = new AllChats();
+                        chatRow.id = item.referral_id;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.schedulingNo = "";
+                        chatRow.patientNo = "";
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.type = "Refferal";
                         if (item.base64_media_image != null)
                         {
                             var fileBytes = Convert.FromBase64String(
                                 Regex.Replace(item.base64_media_image, @"^data:image\/[a-zA-Z]+;base64,",
                                     string.Empty));
-                            Image img = null;
                             using (var memoryStream = new MemoryStream(fileBytes))
                             using (var streamed = Image.FromStream(memoryStream))
                             {
-                                img = new Bitmap(streamed);
-                                chatList.photo = img;
+                                chatRow.photo = new Bitmap(streamed);
                             }
                         }
 
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        chatList.chatid = item.id;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        chatRow.chatid = item.id;
+                        listChat.Add(chatRow);
                     }
                 }
 
@@ -1237,31 +1209,30 @@ namespace RentaNia.UI
                 {
                     foreach (var item in list.schedulechat)
                     {
-                        var chatList = new AllChats();
-                        chatList.id = item.patientid;
-                        chatList.frombusiness = item.frombusiness;
-                        chatList.fromlocation = item.fromlocation;
-                        chatList.tobusiness = item.tobusiness;
-                        chatList.tolocation = item.tolocation;
-                        chatList.message = item.message;
-                        chatList.noti_heading = item.noti_heading;
-                        chatList.noti_user_name = item.noti_user_name;
-                        chatList.referaltype = item.referral_type;
-                        chatList.schedulingNo = item.schedulingNo;
-                        chatList.patientNo = item.patientNo;
-                        chatList.fromlocation_name = item.fromlocation_name;
-                        chatList.tolocation_name = item.tolocation_name;
-                        chatList.frombusiness_name = item.frombusiness_name;
-                        chatList.tobusiness_name = item.tobusiness_name;
-                        chatList.patient_name = item.patient_name;
-                        chatList.type = "Schedule";
-                        chatList.chatid = item.id;
-                        var str = item.frombusiness_name.Substring(0, 1).ToUpper();
-                        var imging = DrawText(str, fontinitial, Color.Black,
+                        var chatRow = new AllChats();
+                        chatRow.id = item.patientid;
+                        chatRow.frombusiness = item.frombusiness;
+                        chatRow.fromlocation = item.fromlocation;
+                        chatRow.tobusiness = item.tobusiness;
+                        chatRow.tolocation = item.tolocation;
+                        chatRow.message = item.message;
+                        chatRow.noti_heading = item.noti_heading;
+                        chatRow.noti_user_name = item.noti_user_name;
+                        chatRow.referaltype = item.referral_type;
+                        chatRow.schedulingNo = item.schedulingNo;
+                        chatRow.patientNo = item.patientNo;
+                        chatRow.fromlocation_name = item.fromlocation_name;
+                        chatRow.tolocation_name = item.tolocation_name;
+                        chatRow.frombusiness_name = item.frombusiness_name;
+                        chatRow.tobusiness_name = item.tobusiness_name;
+                        chatRow.patient_name = item.patient_name;
+                        chatRow.type = "Schedule";
+                        chatRow.chatid = item.id;
+                        var initial = item.frombusiness_name.Substring(0, 1).ToUpper();
+                        var initialImage = DrawText(initial, fontinitial, Color.Black,
                             Color.FromArgb(185, 212, 222));
-                        var image_ = RoundCorners(imging, 17, Color.Transparent);
-                        chatList.name = image_;
-                        listChat.Add(chatList);
+                        chatRow.name = RoundCorners(initialImage, 17, Color.Transparent);
+                        listChat.Add(chatRow);
                     }
                 }
             }
@@ -1324,8 +1295,8 @@ namespace RentaNia.UI
                     {
                         // The photo is scaled to 150x150 whatever its aspect ratio, so non-square
                         // images are stretched.
-                        var temp = new Bitmap(ChatNotification.photo, new Size(150, 150));
-                        form.Invoke(new Action(() => form.pcImagePhoto = temp));
+                        var scaledPhoto = new Bitmap(ChatNotification.photo, new Size(150, 150));
+                        form.Invoke(new Action(() => form.pcImagePhoto = scaledPhoto));
                     }
                 }
             }
@@ -1484,17 +1455,17 @@ namespace RentaNia.UI
         public async void UpdateReferralsList(string FromBusinessID, string response, string FromBusinessId,
             string FromBusinessName, string ToBusinessName, string ReferralName, string ReferralId)
         {
-            var formp = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-            if (formp != null)
+            var homeForm = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+            if (homeForm != null)
             {
-                if (formp.InvokeRequired)
+                if (homeForm.InvokeRequired)
                 {
-                    formp.BeginInvoke(new Action(() => formp.BindNotificationIncommingReferral()));
+                    homeForm.BeginInvoke(new Action(() => homeForm.BindNotificationIncommingReferral()));
                 }
 
-                if (formp.InvokeRequired)
+                if (homeForm.InvokeRequired)
                 {
-                    formp.BeginInvoke(new Action(() => formp.BindNotificationOutgoingReferral()));
+                    homeForm.BeginInvoke(new Action(() => homeForm.BindNotificationOutgoingReferral()));
                 }
             }
 
@@ -1555,11 +1526,10 @@ namespace RentaNia.UI
                     // list as it is; the toast below is still filled.
                     try
                     {
-                        var temporary = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindAttachments",
+                        var attachments = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindAttachments",
                             GroupName,
                             ViewSendReferal.frombussiness, ViewSendReferal.fromlocation, ViewSendReferal.ReferalID,
                             LoginNew.LoginUserBusinessInfo.AccessToken);
-                        var attachments = temporary;
 
                         var form = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
                         if (form != null)
@@ -1738,23 +1708,23 @@ namespace RentaNia.UI
                 if (LoginNew.LoginUserBusinessInfo.AccessToken != null &&
                     LoginNew.LoginUserBusinessInfo.AccessToken != "")
                 {
-                    var login = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-                    if (login != null)
+                    var openHomeForm = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+                    if (openHomeForm != null)
                     {
                         // A home form the user minimized stays minimized, so its counts are not
                         // refreshed here either.
                         if (TreeviewHome.MinimizedByUser == false)
                         {
-                            login.Activate();
-                            login.Show();
-                            login.RefershTabsCount();
+                            openHomeForm.Activate();
+                            openHomeForm.Show();
+                            openHomeForm.RefershTabsCount();
                         }
                     }
                     else
                     {
-                        var TreeviewHome = new TreeviewHome();
-                        TreeviewHome.Show();
-                        TreeviewHome.RefershTabsCount();
+                        var homeForm = new TreeviewHome();
+                        homeForm.Show();
+                        homeForm.RefershTabsCount();
                     }
                 }
                 else
@@ -1766,21 +1736,21 @@ namespace RentaNia.UI
                         if (LoginNew.LoginUserBusinessInfo.AccessToken != null &&
                             LoginNew.LoginUserBusinessInfo.AccessToken != "")
                         {
-                            var login = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
-                            if (login != null)
+                            var openHomeForm = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault();
+                            if (openHomeForm != null)
                             {
                                 if (TreeviewHome.MinimizedByUser == false)
                                 {
-                                    login.Activate();
-                                    login.Show();
-                                    login.RefershTabsCount();
+                                    openHomeForm.Activate();
+                                    openHomeForm.Show();
+                                    openHomeForm.RefershTabsCount();
                                 }
                             }
                             else
                             {
-                                var TreeviewHome = new TreeviewHome();
-                                TreeviewHome.Show();
-                                TreeviewHome.RefershTabsCount();
+                                var homeForm = new TreeviewHome();
+                                homeForm.Show();
+                                homeForm.RefershTabsCount();
                             }
                         }
                         else
@@ -1791,13 +1761,11 @@ namespace RentaNia.UI
                                 // An existing login form is closed and replaced, so the user
                                 // always gets a fresh login form.
                                 login.Close();
-                                var Login = new LoginNew();
-                                Login.Show();
+                                new LoginNew().Show();
                             }
                             else
                             {
-                                var Login = new LoginNew();
-                                Login.Show();
+                                new LoginNew().Show();
                             }
                         }
                     }
@@ -1807,13 +1775,11 @@ namespace RentaNia.UI
                         if (login != null)
                         {
                             login.Close();
-                            var Login = new LoginNew();
-                            Login.Show();
+                            new LoginNew().Show();
                         }
                         else
                         {
-                            var Login = new LoginNew();
-                            Login.Show();
+                            new LoginNew().Show();
                         }
                     }
                 }
