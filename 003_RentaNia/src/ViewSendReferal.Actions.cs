@@ -310,13 +310,13 @@ namespace RentaNia
             if (fmChild != null)
             {
                 fmChild.Close();
-                ManageFile frm2 = new ManageFile(null, "", "");
-                frm2.Show();
+                ManageFile frm = new ManageFile(null, "", "");
+                frm.Show();
             }
             else
             {
-                ManageFile frm2 = new ManageFile(null, "", "");
-                frm2.Show();
+                ManageFile frm = new ManageFile(null, "", "");
+                frm.Show();
             }
             Capshot.EditForm.returnForm = "";
             Cursor.Current = Cursors.Default;
@@ -358,11 +358,11 @@ namespace RentaNia
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            DataAcessLayer objBrows = new DataAcessLayer();
+            DataAcessLayer objclass = new DataAcessLayer();
             // Saves the note text against the current referral. The private flag comes from the
             // radio button. The ID is converted with Convert.ToString, so a null ReferalID becomes
             // an empty string instead of throwing.
-            objBrows.AddNotes(rdtxtReferralNote.Text, Convert.ToString(ReferalID), rbtnPrivateNote.Checked);
+            objclass.AddNotes(rdtxtReferralNote.Text, Convert.ToString(ReferalID), rbtnPrivateNote.Checked);
 
             // The text box is cleared and the referral reloaded only after AddNotes returns. If
             // AddNotes throws, the typed note is kept.

@@ -26,9 +26,9 @@ namespace RentaNia
         {
             //To Move the  form on mouse down
             ReleaseCapture();
-            // 0x2 is the caption hit-test code. Sending a non-client button-down with it after
+            // HT_CAPTION is the caption hit-test code. Sending a non-client button-down with it after
             // releasing mouse capture lets the user drag the borderless form.
-            SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+            SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
         }
 
         #region Methods
@@ -51,7 +51,7 @@ namespace RentaNia
                     // ascending id order and LastOrDefault always gives the highest id. For
                     // example, if result ends at id 40 and manageresult holds 38, 41 and 42, then
                     // only 41 and 42 are added.
-                    var newResult = ManageFile.manageresult.OrderBy(id => id.id).Where(xx => xx.id > lastID).OrderBy(id => id.id).ToList();
+                    var newResult = ManageFile.manageresult.OrderBy(attachment => attachment.id).Where(attachment => attachment.id > lastID).OrderBy(attachment => attachment.id).ToList();
                     if (newResult.Count > 0)
                     {
                         result.AddRange(newResult.ToList());
@@ -60,13 +60,13 @@ namespace RentaNia
 
                 if (result != null && result.Count > 0)
                 {
-                    foreach(var i in result)
+                    foreach(var attachment in result)
                     {
-                        if (!ManageFile.AttachmentIds.Contains(i.id)) ManageFile.AttachmentIds.Add(i.id);
+                        if (!ManageFile.AttachmentIds.Contains(attachment.id)) ManageFile.AttachmentIds.Add(attachment.id);
                     }
                     if (!bgNotification.CancellationPending)
                     {
-                        var GetLatestItems = result.Where(x => x.id > lastID).ToList();
+                        var latestItems = result.Where(x => x.id > lastID).ToList();
                         // LastIndex is the number of items shown before this pass. The loop below
                         // adds items starting from that index, so image index i, AllAttachedID[i]
                         // and result[i] must all refer to the same attachment.
@@ -81,8 +81,8 @@ namespace RentaNia
                                 // Each item's Name holds its attachment id. The last item
                                 // therefore has the highest id displayed, and only attachments
                                 // newer than it get fetched.
-                                int LastId = Convert.ToInt32(lstAttachments.Items[(lstAttachments.Items.Count) - 1].Name);
-                                GetLatestItems = result.Where(x => x.id > LastId).ToList();
+                                int lastShownId = Convert.ToInt32(lstAttachments.Items[(lstAttachments.Items.Count) - 1].Name);
+                                latestItems = result.Where(x => x.id > lastShownId).ToList();
                             }
                             else
                             {
@@ -90,11 +90,11 @@ namespace RentaNia
                                 // Images and ids are rebuilt from the start of result so their
                                 // indexes line up with the list items again.
                                 imglist.Images.Clear();
-                                GetLatestItems = result;
+                                latestItems = result;
                                 AllAttachedID = new List<string>();
                             }
                             
-                            foreach (var item in GetLatestItems.ToList())
+                            foreach (var item in latestItems.ToList())
                             {
                                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(item.thumb_url);
                                 try
@@ -164,24 +164,24 @@ namespace RentaNia
             {
                 // The list is sorted by id so the highest-id and index-alignment rules used in
                 // BindAttachments hold from the first load.
-                result = attachmentsList?.result?.OrderBy(id => id.id).ToList() ?? new List<Attachments>();
+                result = attachmentsList?.result?.OrderBy(attachment => attachment.id).ToList() ?? new List<Attachments>();
             }
            
 
             if (result != null && result.Count > 0)
             {
-                foreach (var i in result)
+                foreach (var attachment in result)
                 {
-                    if (!ManageFile.AttachmentIds.Contains(i.id)) ManageFile.AttachmentIds.Add(i.id);
+                    if (!ManageFile.AttachmentIds.Contains(attachment.id)) ManageFile.AttachmentIds.Add(attachment.id);
                 }
                 if (!bgNotification.CancellationPending)
                 {
-                    var GetLatestItems = result.Where(x => x.id > lastID).ToList();
+                    var latestItems = result.Where(x => x.id > lastID).ToList();
                     LastIndex = lstAttachments.Items.Count;
                     if (lstAttachments.Items.Count > 0)
                     {
-                        int LastId = Convert.ToInt32(lstAttachments.Items[(lstAttachments.Items.Count) - 1].Name);
-                        GetLatestItems = result.Where(x => x.id > LastId).ToList();
+                        int lastShownId = Convert.ToInt32(lstAttachments.Items[(lstAttachments.Items.Count) - 1].Name);
+                        latestItems = result.Where(x => x.id > lastShownId).ToList();
                     }
                     else
                     {
@@ -189,11 +189,11 @@ namespace RentaNia
                         // indexes start at zero in all three.
                         lstAttachments.Items.Clear();
                         imglist.Images.Clear();
-                        GetLatestItems = result.ToList();
+                        latestItems = result.ToList();
                         AllAttachedID = new List<string>();
                     }
                     
-                    foreach (var item in GetLatestItems.ToList())
+                    foreach (var item in latestItems.ToList())
                     {
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(item.thumb_url);
                         try
@@ -328,12 +328,12 @@ namespace RentaNia
             {
                 WebClient wc = new WebClient();
                 SaveFileDialog objSave = new SaveFileDialog();
-                string FileName = Path.GetExtension(DownloadURL);
+                string extension = Path.GetExtension(DownloadURL);
                 objSave.FileName = TitleName;
                 objSave.Title = TitleName;               
                 // The filter is built from the URL's extension. For example, a URL ending in .pdf
                 // gives "Save files (*.pdf*)|*.pdf*".
-                objSave.Filter = "Save files (*" + FileName + "*)|*" + FileName + "*";               
+                objSave.Filter = "Save files (*" + extension + "*)|*" + extension + "*";               
                 if (objSave.ShowDialog() == DialogResult.OK)
                 {
                     wc.DownloadFile(DownloadURL, objSave.FileName);
@@ -413,10 +413,10 @@ namespace RentaNia
                 Guid guid = Guid.NewGuid();
                 bmp.Save(Path.Combine(path, "basicinfo" + guid.ToString() + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 bmp.Dispose();
-                Bitmap bitmap2 = new Bitmap(Path.Combine(path, "basicinfo" + guid.ToString() + ".png"));
+                Bitmap savedBitmap = new Bitmap(Path.Combine(path, "basicinfo" + guid.ToString() + ".png"));
                 // returnForm tells the edit form which window the capture came from.
                 Capshot.EditForm.returnForm = "ViewReferal";
-                new Capshot.EditForm(bitmap2).Show();
+                new Capshot.EditForm(savedBitmap).Show();
             }
         }
 
@@ -429,21 +429,21 @@ namespace RentaNia
                 Guid guid = Guid.NewGuid();
                 bmp.Save(Path.Combine(path, "insuranceinfo" + guid.ToString() + ".png"), System.Drawing.Imaging.ImageFormat.Png);
                 bmp.Dispose();
-                Bitmap bitmap2 = new Bitmap(Path.Combine(path, "insuranceinfo" + guid.ToString() + ".png"));
+                Bitmap savedBitmap = new Bitmap(Path.Combine(path, "insuranceinfo" + guid.ToString() + ".png"));
                 Capshot.EditForm.returnForm = "ViewReferal";
-                new Capshot.EditForm(bitmap2).Show();
+                new Capshot.EditForm(savedBitmap).Show();
             }
         }
         #endregion
         #region Draw Panel Border
         private void panel18_Paint(object sender, PaintEventArgs e)
         {
-            Rectangle rec1 = panel18.ClientRectangle;
+            Rectangle rec = panel18.ClientRectangle;
             // Width and height are reduced by one so the right and bottom edges of the rectangle
             // fall inside the client area and stay visible.
-            rec1.Width -= 1;
-            rec1.Height -= 1;
-            e.Graphics.DrawRectangle(Pens.DarkGray, rec1);
+            rec.Width -= 1;
+            rec.Height -= 1;
+            e.Graphics.DrawRectangle(Pens.DarkGray, rec);
         }
 
         private void panel16_Paint(object sender, PaintEventArgs e)
@@ -469,22 +469,22 @@ namespace RentaNia
                 using (Form f = new Form())
                 {
                     DataAcessLayer DAL = new DataAcessLayer();
-                    AttachmentDetail Url = DAL.GetReferalAttachment(basicinfourl);
+                    AttachmentDetail attachmentDetail = DAL.GetReferalAttachment(basicinfourl);
 
                     // The image is shown only when the service reports status 200 and returns a
                     // result. Any exception along the way is swallowed and no window opens.
-                    if (Url.status == 200)
+                    if (attachmentDetail.status == 200)
                     {
-                        if (Url.result != null)
+                        if (attachmentDetail.result != null)
                         {
-                            System.Net.WebRequest req = System.Net.WebRequest.Create(Url.result.url);
+                            System.Net.WebRequest req = System.Net.WebRequest.Create(attachmentDetail.result.url);
                             System.Net.WebResponse response = req.GetResponse();
                             Stream reader = response.GetResponseStream();
                             System.Drawing.Image image = System.Drawing.Image.FromStream(reader);
                             PictureBox pb = new PictureBox();
                             f.StartPosition = FormStartPosition.CenterScreen;
                             f.Size = image.Size;
-                            f.Text = Url.result.letterName;
+                            f.Text = attachmentDetail.result.letterName;
                             pb.Size = f.Size;
                             f.Name = "CapturedImage";
                             pb.Image = image;
@@ -511,20 +511,20 @@ namespace RentaNia
                 using (Form f = new Form())
                 {
                     DataAcessLayer DAL = new DataAcessLayer();
-                    AttachmentDetail Url = DAL.GetReferalAttachment(insuranceinfourl);
+                    AttachmentDetail attachmentDetail = DAL.GetReferalAttachment(insuranceinfourl);
 
-                    if (Url.status == 200)
+                    if (attachmentDetail.status == 200)
                     {
-                        if (Url.result != null)
+                        if (attachmentDetail.result != null)
                         {
-                            System.Net.WebRequest req = System.Net.WebRequest.Create(Url.result.url);
+                            System.Net.WebRequest req = System.Net.WebRequest.Create(attachmentDetail.result.url);
                             System.Net.WebResponse response = req.GetResponse();
                             Stream reader = response.GetResponseStream();
                             System.Drawing.Image image = System.Drawing.Image.FromStream(reader);
                             PictureBox pb = new PictureBox();
                             f.StartPosition = FormStartPosition.CenterScreen;
                             f.Size = image.Size;
-                            f.Text = Url.result.letterName;
+                            f.Text = attachmentDetail.result.letterName;
 
                             pb.Size = f.Size;
                             f.Name = "CapturedImage";
@@ -622,9 +622,9 @@ namespace RentaNia
                 // Each pass aims at a 20 ms cycle: it sleeps whatever is left, but never less than
                 // 1 ms. For example, a 5 ms pass sleeps 15 ms, while a 300 ms pass sleeps only 1
                 // ms.
-                int s = 20 - (int)watch.ElapsedMilliseconds;
-                if (s < 1) s = 1;
-                Thread.Sleep(s);
+                int sleepMs = 20 - (int)watch.ElapsedMilliseconds;
+                if (sleepMs < 1) sleepMs = 1;
+                Thread.Sleep(sleepMs);
             }
         }
         /// <summary>
@@ -635,49 +635,49 @@ namespace RentaNia
         {
             if (ReferalID != "")
             {
-                List<int> items = new List<int>();
-                items.Add(Convert.ToInt32(fromlocation));
-                items.Add(Convert.ToInt32(tolocation));
-                items.Add(Convert.ToInt32(ReferalID));
+                List<int> chatGroup = new List<int>();
+                chatGroup.Add(Convert.ToInt32(fromlocation));
+                chatGroup.Add(Convert.ToInt32(tolocation));
+                chatGroup.Add(Convert.ToInt32(ReferalID));
                 // The three ids are sorted ascending, so both directions of the referral give the
                 // same key list to the chat queries.
-                items = items.OrderBy(i => i).ToList();
+                chatGroup = chatGroup.OrderBy(i => i).ToList();
                 RentaNia.DataAccess.DataAcessLayer DAL = new RentaNia.DataAccess.DataAcessLayer();
                 // Both queries ask for 10 entries starting at offset 0. A badge is updated only on
                 // status 200 with at least one entry, so an empty or failed reply leaves the
                 // previous count showing.
-                var ScheduledList = DAL.BindScduledChat(items, 10, 0);
-                var ChatList = DAL.BindChat(items, 10, 0);
-                if (ScheduledList != null)
+                var scheduledList = DAL.BindScduledChat(chatGroup, 10, 0);
+                var chatList = DAL.BindChat(chatGroup, 10, 0);
+                if (scheduledList != null)
                 {
-                    if (ScheduledList.status == 200)
+                    if (scheduledList.status == 200)
                     {
-                        if (ScheduledList.result != null)
+                        if (scheduledList.result != null)
                         {
-                            if (ScheduledList.result.Count > 0)
+                            if (scheduledList.result.Count > 0)
                             {
                                 // The badges are controls, so they are set on the UI thread
                                 // through Invoke, as BindAttachments does.
                                 scChat.Invoke(new MethodInvoker(delegate ()
                                 {
-                                    scChat.NotificationCount = ScheduledList.unreadcount;
+                                    scChat.NotificationCount = scheduledList.unreadcount;
                                     scChat.NotificationColor = Color.Red;
                                 }));
                             }
                         }
                     }
                 }
-                if (ChatList != null)
+                if (chatList != null)
                 {
-                    if (ChatList.status == 200)
+                    if (chatList.status == 200)
                     {
-                        if (ChatList.result != null)
+                        if (chatList.result != null)
                         {
-                            if (ChatList.result.Count > 0)
+                            if (chatList.result.Count > 0)
                             {
                                 nchat.Invoke(new MethodInvoker(delegate ()
                                 {
-                                    nchat.NotificationCount = ChatList.unreadcount;
+                                    nchat.NotificationCount = chatList.unreadcount;
                                     nchat.NotificationColor = Color.Red;
                                 }));
                             }
@@ -710,9 +710,9 @@ namespace RentaNia
             {
                 BindAttachments();
                 watch.Stop();
-                int s = 20 - (int)watch.ElapsedMilliseconds;
-                if (s < 1) s = 1;
-                Thread.Sleep(s);
+                int sleepMs = 20 - (int)watch.ElapsedMilliseconds;
+                if (sleepMs < 1) sleepMs = 1;
+                Thread.Sleep(sleepMs);
                 watch.Restart();
             }
         }

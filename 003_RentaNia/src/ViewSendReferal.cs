@@ -452,7 +452,7 @@ namespace RentaNia
                 // AppSettings returns null for a missing key, and the ToString call on it would
                 // then throw a NullReferenceException. The "newbasicurl" key must therefore be
                 // present in the config file.
-                var connetionstring = ConfigurationManager.AppSettings["newbasicurl"].ToString().Trim();
+                var newBasicUrl = ConfigurationManager.AppSettings["newbasicurl"].ToString().Trim();
                 // Chat counts, the tooth chart and notes are loaded only when a referral id is
                 // present. An empty id leaves all three blank.
                 if (ReferalID != "")
@@ -532,20 +532,19 @@ namespace RentaNia
                         // Notes are sorted by id in descending order, so the newest note is shown
                         // first. This assumes ids increase as notes are created. For example, ids
                         // 3, 9 and 7 display as 9, 7, 3.
-                        var list = objReminder.result.OrderByDescending(sx => sx.id);
-                        foreach (var item in list)
+                        foreach (var item in objReminder.result.OrderByDescending(note => note.id))
                         {
                             objclass = new DataAcessLayer();
-                            ReferralNote objAppoint = new ReferralNote();
-                            objAppoint = item;
+                            ReferralNote objNote = new ReferralNote();
+                            objNote = item;
                             // One doctor lookup is made per note, so a referral with twenty notes
                             // makes twenty extra calls while the form loads. An author who does not
                             // resolve to a doctor leaves the name blank.
                             DoctorDetails objReferralby = objclass.BindDoctor(item.user_id.ToString());
                             // The leading " by : " is part of the stored value, so the label shows
                             // text such as " by : Jane Roe" with no further formatting.
-                            objAppoint.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
-                            lstReminder.Add(objAppoint);
+                            objNote.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
+                            lstReminder.Add(objNote);
                         }
                     }
                     // If the referral has no notes, the labels are never bound and firsttime stays
@@ -590,17 +589,16 @@ namespace RentaNia
             {
                 if (objReminder.result != null && objReminder.result.Count > 0)
                 {
-                    var list = objReminder.result.OrderByDescending(sx => sx.id);
-                    foreach (var item in list)
+                    foreach (var item in objReminder.result.OrderByDescending(note => note.id))
                     {
                         // A new data access object is created for each note's author lookup, the
                         // same way the load path does it.
                         objclass = new DataAcessLayer();
-                        ReferralNote objAppoint = new ReferralNote();
-                        objAppoint = item;
+                        ReferralNote objNote = new ReferralNote();
+                        objNote = item;
                         DoctorDetails objReferralby = objclass.BindDoctor(item.user_id.ToString());
-                        objAppoint.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
-                        lstReminder.Add(objAppoint);
+                        objNote.refferby = " by : " + objReferralby?.result?.first_name + " " + objReferralby?.result?.last_name;
+                        lstReminder.Add(objNote);
                     }
                 }
 
