@@ -28,8 +28,8 @@ namespace RentaNia
             using (Font font = new Font("Tahoma", 7, FontStyle.Bold))
             {
                 SizeF size = e.Graphics.MeasureString(text, font);
-                float d = System.Math.Max(size.Width, size.Height) + 2;
-                RectangleF badge = new RectangleF(Width - d - 1, 1, d, d);
+                float diameter = System.Math.Max(size.Width, size.Height) + 2;
+                RectangleF badge = new RectangleF(Width - diameter - 1, 1, diameter, diameter);
                 e.Graphics.FillEllipse(Brushes.Red, badge);
                 using (Brush fore = new SolidBrush(NotificationColor))
                 using (StringFormat centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })

@@ -43,7 +43,7 @@ namespace RentaNia.UI
                     // repeated refresh adds no duplicates. Example: cached ids 3, 5 and 8 with
                     // server rows 5, 8 and 9 adds only 9.
                     lastID = result.LastOrDefault().id;
-                    var latestResult = ManageFile.manageresult.OrderBy(id => id.id).Where(xx => xx.id > lastID).OrderBy(id => id.id).ToList().ToList();
+                    var latestResult = ManageFile.manageresult.OrderBy(attachment => attachment.id).Where(attachment => attachment.id > lastID).OrderBy(attachment => attachment.id).ToList().ToList();
                     if (latestResult.Count > 0)
                     {
                         result.AddRange(latestResult);
@@ -57,7 +57,7 @@ namespace RentaNia.UI
                             ManageFile.AttachmentIds.Add(attached.id);
                     }
 
-                    List<Attachments> GetLatestItems = result.Where(x => x.id > lastID).ToList();
+                    List<Attachments> latestItems = result.Where(x => x.id > lastID).ToList();
                     LastIndex = lstAttachments.Items.Count;
                     // The thumbnails are built inside Invoke because this method resumes after an
                     // await and touches the list view and image list.
@@ -68,18 +68,18 @@ namespace RentaNia.UI
                             // Item names hold attachment ids, so the last item's name gives the
                             // highest id already shown; only attachments with a higher id get new
                             // thumbnails.
-                            int LastId = Convert.ToInt32(lstAttachments.Items[lstAttachments.Items.Count - 1].Name);
-                            GetLatestItems = result.Where(x => x.id > LastId).ToList();
+                            int lastShownId = Convert.ToInt32(lstAttachments.Items[lstAttachments.Items.Count - 1].Name);
+                            latestItems = result.Where(x => x.id > lastShownId).ToList();
                         }
                         else
                         {
                             // An empty list view means a fresh bind, so the image list and the id
                             // list start over and every attachment in result is shown.
                             imglist.Images.Clear();
-                            GetLatestItems = result;
+                            latestItems = result;
                             AllAttachedID = new List<string>();
                         }
-                        foreach (var attachment in GetLatestItems.ToList())
+                        foreach (var attachment in latestItems.ToList())
                         {
                             Helper compressor = new Helper();
                             // Removes any "data:image/...;base64," prefix, because
@@ -110,8 +110,8 @@ namespace RentaNia.UI
                         {
                             ListViewItem lstViewItem = new ListViewItem();
                             lstViewItem.Name = AllAttachedID[i].ToString();
-                            var arrested = result.ToArray();
-                            lstViewItem.Text = arrested[i].letterName?.ToString() + Environment.NewLine + arrested[i].letterdate + Environment.NewLine + arrested[i].type;
+                            var attachmentArray = result.ToArray();
+                            lstViewItem.Text = attachmentArray[i].letterName?.ToString() + Environment.NewLine + attachmentArray[i].letterdate + Environment.NewLine + attachmentArray[i].type;
                             lstViewItem.ImageIndex = i;
                             lstAttachments.Items.Add(lstViewItem);
                         }
@@ -201,7 +201,7 @@ namespace RentaNia.UI
                 {
                     // Sorting by id keeps the order that the last-id comparisons and index pairing
                     // below depend on.
-                    result = responsse.result.OrderBy(id => id.id).ToList();
+                    result = responsse.result.OrderBy(attachment => attachment.id).ToList();
                 }
             }
             if (result != null && result.Count > 0)
@@ -212,20 +212,20 @@ namespace RentaNia.UI
                         ManageFile.AttachmentIds.Add(attached.id);
                 }
 
-                List<Attachments> GetLatestItems = result.Where(x => x.id > lastID).ToList();
+                List<Attachments> latestItems = result.Where(x => x.id > lastID).ToList();
                 LastIndex = lstAttachments.Items.Count;
                 if (lstAttachments.Items.Count > 0)
                 {
-                    int LastId = Convert.ToInt32(lstAttachments.Items[lstAttachments.Items.Count - 1].Name);
-                    GetLatestItems = result.Where(x => x.id > LastId).ToList();
+                    int lastShownId = Convert.ToInt32(lstAttachments.Items[lstAttachments.Items.Count - 1].Name);
+                    latestItems = result.Where(x => x.id > lastShownId).ToList();
                 }
                 else
                 {
                     imglist.Images.Clear();
-                    GetLatestItems = result;
+                    latestItems = result;
                     AllAttachedID = new List<string>();
                 }
-                foreach (var attachment in GetLatestItems.ToList())
+                foreach (var attachment in latestItems.ToList())
                 {
                     Helper compressor = new Helper();
                     byte[] bytes = Convert.FromBase64String(Regex.Replace(attachment.thumb_url_binary, @"^data:image\/[a-zA-Z]+;base64,", string.Empty));
@@ -252,9 +252,9 @@ namespace RentaNia.UI
                     // result cannot throw an out-of-range error here.
                     if (!(result.ToArray().Length <= i))
                     {
-                        var arrested = result.ToArray();
+                        var attachmentArray = result.ToArray();
                         lstViewItem.Name = AllAttachedID[i].ToString();
-                        lstViewItem.Text = arrested[i].letterName?.ToString() + Environment.NewLine + arrested[i].letterdate + Environment.NewLine + arrested[i].type;
+                        lstViewItem.Text = attachmentArray[i].letterName?.ToString() + Environment.NewLine + attachmentArray[i].letterdate + Environment.NewLine + attachmentArray[i].type;
                         lstViewItem.ImageIndex = i;
                         lstAttachments.Items.Add(lstViewItem);
                     }
@@ -284,11 +284,11 @@ namespace RentaNia.UI
             lastID = 0;
             result = null;
             // This window is still in OpenForms while it is closing, so the lookup leaves it out.
-            var fViewSendReferal = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault(f => f != this);
-            var fEditSendReferal = Application.OpenForms.OfType<EditReferal>().FirstOrDefault();
+            var otherHomeWindow = Application.OpenForms.OfType<TreeviewHome>().FirstOrDefault(f => f != this);
+            var editWindow = Application.OpenForms.OfType<EditReferal>().FirstOrDefault();
             // When neither this window nor an edit window is still open, a later screen capture
             // returns to the send-referral view.
-            if (fViewSendReferal == null && fEditSendReferal == null)
+            if (otherHomeWindow == null && editWindow == null)
             {
                 Capshot.EditForm.returnForm = "SendReferal";
             }

@@ -54,15 +54,15 @@ namespace RentaNia.UI
                 this.scChat.Visible = true;
                 this.mainchat.ShowMessagesOnOneSide = false;
 
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
                 // The pair key is sorted ascending, so the same three ids always produce the same
                 // key whichever side sent the referral. Example: referral 42 from location 7 to
                 // location 3 becomes [3, 7, 42].
-                chatch = chatch.OrderBy(i => i).ToList();
-                ViewSendReferal.ReferralPairId = chatch;
+                pairId = pairId.OrderBy(i => i).ToList();
+                ViewSendReferal.ReferralPairId = pairId;
                 CurrentPairId = ViewSendReferal.ReferralPairId;
                 if (!isScrollUp)
                 {
@@ -98,7 +98,7 @@ namespace RentaNia.UI
                             // paged by limit and newoffset, and authorized with the current access
                             // token. The returned JSON is parsed and bound by CallBindChatList.
                             string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat",
-                                NotificationConnectionServer.GroupName, chatch, limit, newoffset,
+                                NotificationConnectionServer.GroupName, pairId, limit, newoffset,
                                 LoginNew.LoginUserBusinessInfo.AccessToken);
                             await CallBindChatList(chats);
                             // ReferralPairId is set only for this bind and cleared afterwards, so
@@ -119,22 +119,22 @@ namespace RentaNia.UI
                         // Both referral lists are refreshed from offset "0" with the configured
                         // Limit. The tab counts are updated afterwards so they reflect the newly
                         // bound data.
-                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>(
+                        string outgoingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>(
                             "CallSendReferralWithLimit",
                             NotificationConnectionServer.GroupName,
                             Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID),
                             LoginNew.LoginUserBusinessInfo.AccessToken,
                             Settings.Default.Limit,
                             "0");
-                        StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
-                        string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>(
+                        StaticRefferalStorage.BindOutgoingReferralFromNotification(outgoingReferrals);
+                        string incomingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>(
                             "CallReceivedReferralWithLimit",
                             NotificationConnectionServer.GroupName,
                             Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID),
                             LoginNew.LoginUserBusinessInfo.AccessToken,
                             Settings.Default.Limit,
                             "0");
-                        StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                        StaticRefferalStorage.BindIncommingReferralFromNotification(incomingReferrals);
                         RefershTabsCount();
                         RefershTabsCount();
                     }
@@ -297,13 +297,13 @@ namespace RentaNia.UI
             {
                 Cursor.Current = Cursors.WaitCursor;
                 this.mainchat.ShowMessagesOnOneSide = false;
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                chatch = chatch.OrderBy(i => i).ToList();
-                ViewSendReferal.ReferralPairId = chatch;
-                CurrentPairId = chatch;
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                pairId = pairId.OrderBy(i => i).ToList();
+                ViewSendReferal.ReferralPairId = pairId;
+                CurrentPairId = pairId;
 
                 await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
@@ -315,7 +315,7 @@ namespace RentaNia.UI
                         // ReferralPairId is not cleared here, so later timer refreshes still
                         // filter on it.
                         string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat",
-                            NotificationConnectionServer.GroupName, chatch, limit, newoffset,
+                            NotificationConnectionServer.GroupName, pairId, limit, newoffset,
                             Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID),
                             LoginNew.LoginUserBusinessInfo.AccessToken);
                         await CallBindChatList(chats);
@@ -343,11 +343,11 @@ namespace RentaNia.UI
             // author setup and bind below still run.
             if (ViewSendReferal.ReferalID != "")
             {
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                chatch = chatch.OrderBy(i => i).ToList();
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                pairId = pairId.OrderBy(i => i).ToList();
                 obj = new ParticipantModel();
                 obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
                 obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
@@ -367,19 +367,19 @@ namespace RentaNia.UI
             Font f = new Font("Tahoma", 10, FontStyle.Bold);
             // Avatars use the first letter of the business name, uppercased. An empty business
             // name would make Substring(0, 1) throw, and this method has no try block.
-            string tooffoce = LoginNew.LoginUserBusinessInfo.BussinessID ==
+            string toOfficeInitial = LoginNew.LoginUserBusinessInfo.BussinessID ==
                               ViewSendReferal.frombussiness
                 ? ViewSendReferal.tobusinessname.Substring(0, 1)
                     .ToUpper()
                 : ViewSendReferal.frombusinessname.Substring(0, 1)
                     .ToUpper();
-            Image tooffice = DrawText(tooffoce, f, ColorTranslator.FromHtml("#0078d4"),
+            Image toOfficeAvatar = DrawText(toOfficeInitial, f, ColorTranslator.FromHtml("#0078d4"),
                 ColorTranslator.FromHtml("#e5e4e8"));
             // ToOffice is always the other business. For example, if the user belongs to the
             // sending business, ToOffice carries the receiving business's name.
             ToOffice = LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness
-                ? new Author(tooffice, ViewSendReferal.tobusinessname)
-                : new Author(tooffice, ViewSendReferal.frombusinessname);
+                ? new Author(toOfficeAvatar, ViewSendReferal.tobusinessname)
+                : new Author(toOfficeAvatar, ViewSendReferal.frombusinessname);
 
             this.mainchat.ChatElement.MessagesViewElement.ShowMessagesOnOneSide = false;
             mainchat.AutoAddUserMessages = false;
@@ -429,19 +429,19 @@ namespace RentaNia.UI
                 this.mainchat.ChatElement.InputTextBox.ButtonsStack.Children.RemoveAt(0);
             }
 
-            RadImageButtonElement b = new RadImageButtonElement();
-            b.AutoSize = false;
-            b.ImageAlignment = ContentAlignment.MiddleCenter;
-            b.Size = new Size(32, 32);
-            b.Shape = new RoundRectShape(25);
-            Image c = RentaNia.Properties.Resources.imgaeIcon;
-            b.DisplayStyle = DisplayStyle.Image;
-            b.Image = c;
-            b.Click += new EventHandler(ReferralImageClick);
-            b.Margin = new System.Windows.Forms.Padding(25, 5, 0, 0);
+            RadImageButtonElement imageButton = new RadImageButtonElement();
+            imageButton.AutoSize = false;
+            imageButton.ImageAlignment = ContentAlignment.MiddleCenter;
+            imageButton.Size = new Size(32, 32);
+            imageButton.Shape = new RoundRectShape(25);
+            Image imageIcon = RentaNia.Properties.Resources.imgaeIcon;
+            imageButton.DisplayStyle = DisplayStyle.Image;
+            imageButton.Image = imageIcon;
+            imageButton.Click += new EventHandler(ReferralImageClick);
+            imageButton.Margin = new System.Windows.Forms.Padding(25, 5, 0, 0);
             if (ChatType == "Business" || (ChatType == "Refferal"))
             {
-                this.mainchat.ChatElement.InputTextBox.ButtonsStack.Children.Insert(0, b);
+                this.mainchat.ChatElement.InputTextBox.ButtonsStack.Children.Insert(0, imageButton);
                 this.mainchat.ChatElement.InputTextBox.Fill.Margin = new System.Windows.Forms.Padding(0, 0, 40, 0);
             }
             else

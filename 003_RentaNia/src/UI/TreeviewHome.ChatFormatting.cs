@@ -22,7 +22,7 @@ namespace RentaNia.UI
         private void mainchat_ItemFormatting(object sender, Telerik.WinControls.UI.ChatItemElementEventArgs e)
             {
 
-                Telerik.WinControls.UI.LightVisualElement lightVisualElement1 = e.ItemElement.MainMessageElement;
+                Telerik.WinControls.UI.LightVisualElement messageElement = e.ItemElement.MainMessageElement;
                 Telerik.WinControls.UI.ChatMessageNameElement chatMessageNameElement = e.ItemElement.NameLabelElement;
 
                 e.ItemElement.Padding = new System.Windows.Forms.Padding(0, 0, 0, 0);
@@ -31,22 +31,22 @@ namespace RentaNia.UI
                 e.ItemElement.Margin = new System.Windows.Forms.Padding(0, -3, 40, 0);
                 e.ItemElement.Font = chatItemFont;
                 e.ItemElement.DrawFill = false;
-                lightVisualElement1.ShadowDepth = 3;
+                messageElement.ShadowDepth = 3;
                 // A depth is set but the colour is transparent, so no shadow is visible while this
                 // colour stays.
-                lightVisualElement1.ShadowColor = System.Drawing.Color.Transparent;
+                messageElement.ShadowColor = System.Drawing.Color.Transparent;
                 e.ItemElement.GradientStyle = Telerik.WinControls.GradientStyles.Solid;
-                lightVisualElement1.Font = chatItemFont;
+                messageElement.Font = chatItemFont;
                 chatMessageNameElement.Font = chatItemFont;
 
                 if (!e.ItemElement.IsOwnMessage)
                 {
-                    lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
+                    messageElement.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
 
                 }
                 else
                 {
-                    lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
+                    messageElement.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
 
                 }
                     // This check must come after the default colours: in referral or business
@@ -56,26 +56,24 @@ namespace RentaNia.UI
                 {
                     if (e.ItemElement.IsOwnMessage)
                     {
-                        lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
+                        messageElement.BackColor = System.Drawing.ColorTranslator.FromHtml("#dcf4fd");
 
                     }
                     else
                     {
-                        lightVisualElement1.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
+                        messageElement.BackColor = System.Drawing.ColorTranslator.FromHtml("#f2f6f9");
 
                     }
                 }
           
-
-                System.Drawing.Font nameFont = chatItemFont;
 
                 Telerik.WinControls.UI.ChatMessageAvatarElement avatarElement = e.ItemElement.AvatarPictureElement;
                 // The avatar is drawn and the bubble filled only for other people's messages.
                 if (!e.ItemElement.IsOwnMessage)
                 {
                     avatarElement.DrawImage = true;
-                    chatMessageNameElement.Font = nameFont;
-                    lightVisualElement1.DrawFill = true;
+                    chatMessageNameElement.Font = chatItemFont;
+                    messageElement.DrawFill = true;
                 }
             else
             {
@@ -83,7 +81,7 @@ namespace RentaNia.UI
                     // for another sender's message are cleared here rather than left on the
                     // element.
                     avatarElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.DrawImageProperty, Telerik.WinControls.ValueResetFlags.Local);
-                    lightVisualElement1.ResetValue(Telerik.WinControls.UI.LightVisualElement.DrawFillProperty, Telerik.WinControls.ValueResetFlags.Local);
+                    messageElement.ResetValue(Telerik.WinControls.UI.LightVisualElement.DrawFillProperty, Telerik.WinControls.ValueResetFlags.Local);
 
                 }
             

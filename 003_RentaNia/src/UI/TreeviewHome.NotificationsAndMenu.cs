@@ -95,21 +95,21 @@ namespace RentaNia.UI {
             {
                 Telerik.WinControls.UI.ChatImageCardElement imgelement = sender as Telerik.WinControls.UI.ChatImageCardElement;
                 WebClient webClient = new WebClient();
-                SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
                 // The extension and title are taken from the file name stored in the card's
                 // UserData, and the save filter is limited to that extension.
                 string ext = System.IO.Path.GetExtension(imgelement.DataItem.UserData.ToString());
                 TitleName = System.IO.Path.GetFileNameWithoutExtension(imgelement.DataItem.UserData.ToString());
-                saveFileDialog1.FileName = TitleName;
-                saveFileDialog1.Title = TitleName;
-                saveFileDialog1.Filter = "Save files (*" + ext + "*)|*" + ext + "*";
+                saveFileDialog.FileName = TitleName;
+                saveFileDialog.Title = TitleName;
+                saveFileDialog.Filter = "Save files (*" + ext + "*)|*" + ext + "*";
 
 
-                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     // The file is fetched from DownloadURL, not from the clicked card, so it is
                     // saved only if DownloadURL was set for this image beforehand.
-                    webClient.DownloadFile(DownloadURL, saveFileDialog1.FileName);
+                    webClient.DownloadFile(DownloadURL, saveFileDialog.FileName);
                 }
             }
         }
@@ -127,13 +127,12 @@ namespace RentaNia.UI {
                     IsSend = 1;
                     Image img = Image.FromFile(ActionForm.fileUrl);
                     Telerik.WinControls.UI.ChatImageCardDataItem imageCard = new Telerik.WinControls.UI.ChatImageCardDataItem(img, "", "","", actions, null);
-                    Telerik.WinControls.UI.ChatCardMessage mediaMessage = new Telerik.WinControls.UI.ChatCardMessage(imageCard, this.mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                    Telerik.WinControls.UI.ChatCardMessage mediaMessage = new Telerik.WinControls.UI.ChatCardMessage(imageCard, this.mainchat.Author, DateTime.UtcNow);
                     // The image card is added to the local chat before the upload, so the sender
                     // sees it even when the hub is not connected.
                     this.mainchat.AddMessage(mediaMessage);
                     Cursor.Current = Cursors.WaitCursor;
-                    Helper objhelp = new Helper();
-                    byte[] image = objhelp.ImageToByteArray(img);
+                    byte[] imageBytes = new Helper().ImageToByteArray(img);
                     // CheckConnection is called first so that the state test below sees a
                     // connection that may just have been re-established.
                     await CheckConnection(NotificationConnectionServer.GroupName);
@@ -141,7 +140,7 @@ namespace RentaNia.UI {
                     {
                         try
                         {
-                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, ActionForm.fileUrl);
+                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, ActionForm.fileUrl);
                         }
                         catch (Exception ex)
                         {
@@ -166,17 +165,16 @@ namespace RentaNia.UI {
                     IsSend = 1;
                     Image img = Image.FromFile(ActionForm.fileUrl);
                     Telerik.WinControls.UI.ChatImageCardDataItem imageCard = new Telerik.WinControls.UI.ChatImageCardDataItem(img, "", "", "", actions, null);
-                    Telerik.WinControls.UI.ChatCardMessage mediaMessage = new Telerik.WinControls.UI.ChatCardMessage(imageCard, this.mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                    Telerik.WinControls.UI.ChatCardMessage mediaMessage = new Telerik.WinControls.UI.ChatCardMessage(imageCard, this.mainchat.Author, DateTime.UtcNow);
                     this.mainchat.AddMessage(mediaMessage);                    
                     Cursor.Current = Cursors.WaitCursor;
-                    Helper objhelp = new Helper();
-                    byte[] image = objhelp.ImageToByteArray(img);
+                    byte[] imageBytes = new Helper().ImageToByteArray(img);
                     await CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == Microsoft.AspNet.SignalR.Client.ConnectionState.Connected)
                     {
                         try
                         {
-                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, ActionForm.fileUrl);
+                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, ActionForm.fileUrl);
                         }
                         catch (Exception ex)
                         {
@@ -200,20 +198,20 @@ namespace RentaNia.UI {
             {
                 try
                 {
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                    List<int> pairIds = new List<int>();
+                    pairIds.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                    pairIds.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                    pairIds.Add(Convert.ToInt32(ViewSendReferal.tolocation));
                     // Sorting in ascending order gives the same key whatever order the ids are
                     // added in. For example, ids 42, 7 and 19 become 7, 19, 42.
-                    chatch = chatch.OrderBy(i => i).ToList();
+                    pairIds = pairIds.OrderBy(i => i).ToList();
                     // The three ids are sorted first, so the check does not depend on which
                     // location is "from" and which is "to". Only the two smallest ids are compared
                     // with CurrentPairId, so scheduled chat is fetched only when the open
                     // conversation matches.
-                    if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1])
+                    if (CurrentPairId != null && CurrentPairId[0] == pairIds[0] && CurrentPairId[1] == pairIds[1])
                     {
-                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairIds, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                     }
                 }
                 catch (Exception)
@@ -330,90 +328,90 @@ namespace RentaNia.UI {
         {
             // update.xml is read from the application folder, with any \bin\Debug part removed so
             // that debug runs find the same file.
-            string Path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(@"\bin\Debug", ""), "update.xml");
+            string updateXmlPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(@"\bin\Debug", ""), "update.xml");
             int updates = 0;
-            System.Xml.XmlTextReader xr = null;
-            xr = new System.Xml.XmlTextReader(Path);
+            System.Xml.XmlTextReader localReader = null;
+            localReader = new System.Xml.XmlTextReader(updateXmlPath);
             // Setting the resolver to null stops the reader from fetching external DTDs or
             // entities.
-            xr.XmlResolver = null;
-            xr.MoveToContent();
+            localReader.XmlResolver = null;
+            localReader.MoveToContent();
             string elementName = "";
             // Only documents whose root element is DentrixAPP are read. Text nodes are matched to
             // the element name seen last.
-            if ((xr.NodeType == System.Xml.XmlNodeType.Element) && (xr.Name == "DentrixAPP"))
+            if ((localReader.NodeType == System.Xml.XmlNodeType.Element) && (localReader.Name == "DentrixAPP"))
             {
-                while (xr.Read())
+                while (localReader.Read())
                 {
-                    if (xr.NodeType == System.Xml.XmlNodeType.Element)
+                    if (localReader.NodeType == System.Xml.XmlNodeType.Element)
                     {
-                        elementName = xr.Name;
+                        elementName = localReader.Name;
                     }
                     else
-                        if ((xr.NodeType == System.Xml.XmlNodeType.Text) && (xr.HasValue))
+                        if ((localReader.NodeType == System.Xml.XmlNodeType.Text) && (localReader.HasValue))
                     {
                         switch (elementName)
                         {
                             case "version":
-                                Program.oldversion = xr.Value;
+                                Program.oldversion = localReader.Value;
                                 Program.currentversion = Program.oldversion;
                                 break;
                         }
                     }
                 }
             }
-            if (xr != null) xr.Close();
+            if (localReader != null) localReader.Close();
 
 
             // The live update URL comes from app settings. A missing key throws here.
             string updateurl = System.Configuration.ConfigurationManager.AppSettings["liveupdateurl"].ToString();
-            System.Xml.XmlTextReader xr1 = null;
-            xr1 = new System.Xml.XmlTextReader(updateurl);
-            xr1.XmlResolver = null;
+            System.Xml.XmlTextReader liveReader = null;
+            liveReader = new System.Xml.XmlTextReader(updateurl);
+            liveReader.XmlResolver = null;
             try
             {
-                xr1.MoveToContent();
+                liveReader.MoveToContent();
             }
             catch (Exception)
             {
                 // Offline or the update server out of reach: no new version is read.
             }
-            string elementName1 = "";
-            if ((xr1.NodeType == System.Xml.XmlNodeType.Element) && (xr1.Name == "DentrixAPP"))
+            string liveElementName = "";
+            if ((liveReader.NodeType == System.Xml.XmlNodeType.Element) && (liveReader.Name == "DentrixAPP"))
             {
-                while (xr1.Read())
+                while (liveReader.Read())
                 {
-                    if (xr1.NodeType == System.Xml.XmlNodeType.Element)
+                    if (liveReader.NodeType == System.Xml.XmlNodeType.Element)
                     {
-                        elementName1 = xr1.Name;
+                        liveElementName = liveReader.Name;
                     }
                     else
                     {
-                        if ((xr1.NodeType == System.Xml.XmlNodeType.Text) && (xr1.HasValue))
+                        if ((liveReader.NodeType == System.Xml.XmlNodeType.Text) && (liveReader.HasValue))
                         {
-                            switch (elementName1)
+                            switch (liveElementName)
                             {
                                 case "version":
-                                    Program.newversion = xr1.Value;
+                                    Program.newversion = liveReader.Value;
                                     Program.NewVersion = Program.newversion;
                                     break;
                                 case "url":
-                                    Program.downloadUrl = xr1.Value;
+                                    Program.downloadUrl = liveReader.Value;
                                     break;
                                 case "updates":
                                     // Convert.ToInt32 throws on non-numeric text, which aborts the
                                     // whole check.
-                                    updates = Convert.ToInt32(xr1.Value);
+                                    updates = Convert.ToInt32(liveReader.Value);
                                     break;
                                 case "checkupdates":
-                                    Program.checkupdates = Convert.ToInt32(xr1.Value);
+                                    Program.checkupdates = Convert.ToInt32(liveReader.Value);
                                     break;
                             }
                         }
                     }
                 }
             }
-            if (xr1 != null) xr1.Close();
+            if (liveReader != null) liveReader.Close();
 
             // The versions are compared part by part, so "1.2.10" is newer than "1.2.9".
             if (Program.newversion != null && new Version(Program.newversion) > new Version(Program.oldversion))
@@ -441,14 +439,13 @@ namespace RentaNia.UI {
         private void rdHelp_Click(object sender, EventArgs e)
         {
 
-            DefaultBroswer d = new DefaultBroswer();
-            string st = d.GetSystemDefaultBrowser();
+            string browser = new DefaultBroswer().GetSystemDefaultBrowser();
             // The help page opens only when a default browser was found. On an error result,
             // nothing happens.
-            if (!st.Contains("ERROR"))
+            if (!browser.Contains("ERROR"))
             {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = st;
+                p.StartInfo.FileName = browser;
                 p.StartInfo.Arguments = "home.helpcenter.example/help";
                 p.Start();
             }
@@ -466,10 +463,10 @@ namespace RentaNia.UI {
         {
             // Any open settings form is closed and a fresh one is opened, so only one instance is
             // ever open.
-            ManageSettings sform1 = Application.OpenForms.OfType<ManageSettings>().FirstOrDefault();
-            if (sform1 != null)
+            ManageSettings openSettingsForm = Application.OpenForms.OfType<ManageSettings>().FirstOrDefault();
+            if (openSettingsForm != null)
             {
-                sform1.Close();
+                openSettingsForm.Close();
                 ManageSettings setting = new ManageSettings();
                 setting.Show();
             }
@@ -482,10 +479,10 @@ namespace RentaNia.UI {
 
         private void rdLogout_Click(object sender, EventArgs e)
         {
-            LoginNew lform1 = Application.OpenForms.OfType<LoginNew>().FirstOrDefault();
-            if (lform1 != null)
+            LoginNew openLoginForm = Application.OpenForms.OfType<LoginNew>().FirstOrDefault();
+            if (openLoginForm != null)
             {
-                lform1.Close();
+                openLoginForm.Close();
                 LoginNew lform = new LoginNew();
                 lform.Show();
             }

@@ -655,32 +655,32 @@ namespace RentaNia.UI
                         // sorted ascending. This makes it independent of direction. For example,
                         // referral 42 from location 7 to 3 gives [3, 7, 42], and so does the reverse
                         // direction. The sort mixes the referral id in with the location ids.
-                        List<int> chatch = new List<int>();
-                        chatch.Add(Convert.ToInt32(participant.ReferralID));
-                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                        chatch = chatch.OrderBy(i => i).ToList();
+                        List<int> pairId = new List<int>();
+                        pairId.Add(participant.ReferralID);
+                        pairId.Add(participant.FromlocationID);
+                        pairId.Add(participant.ToLocationID);
+                        pairId = pairId.OrderBy(i => i).ToList();
                         // CurrentPairId must hold at least three entries here, or indexing throws. The
                         // open chat is re-fetched only when it is the conversation this message
                         // belongs to.
-                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
+                        if (CurrentPairId != null && CurrentPairId[0] == pairId[0] && CurrentPairId[1] == pairId[1] && CurrentPairId[2] == pairId[2])
                         {
                             // The fetched text is assigned to a local and not used in this method. The
                             // open chat is therefore not rebound from it here.
-                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
 
 
                         }
                         // Both referral lists are reloaded from offset "0" up to the configured Limit.
                         // The first page is replaced, whichever chat the message was in. The sent list
                         // is fetched and bound before the received list.
-                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+                        string outgoingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
 
-                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(outgoingReferrals);
 
-                        string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+                        string incomingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
 
-                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(incomingReferrals);
                         // Tab counts are refreshed only after both lists are bound, so they reflect
                         // the new data.
                         RefershTabsCount();
@@ -690,24 +690,24 @@ namespace RentaNia.UI
 
                         // This builds the same three-part sorted key as the scheduled case. The only
                         // difference is the hub method, CallBindChat, which takes no business id.
-                        List<int> chatch = new List<int>();
-                        chatch.Add(Convert.ToInt32(participant.ReferralID));
-                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                        chatch = chatch.OrderBy(i => i).ToList();
-                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1] && CurrentPairId[2] == chatch[2])
+                        List<int> pairId = new List<int>();
+                        pairId.Add(participant.ReferralID);
+                        pairId.Add(participant.FromlocationID);
+                        pairId.Add(participant.ToLocationID);
+                        pairId = pairId.OrderBy(i => i).ToList();
+                        if (CurrentPairId != null && CurrentPairId[0] == pairId[0] && CurrentPairId[1] == pairId[1] && CurrentPairId[2] == pairId[2])
                         {
-                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
 
 
                         }
-                        string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+                        string outgoingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
 
-                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+                        StaticDataStorage.StaticRefferalStorage.BindOutgoingReferralFromNotification(outgoingReferrals);
 
-                        string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
+                        string incomingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, RentaNia.Properties.Settings.Default.Limit, "0");
 
-                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                        StaticDataStorage.StaticRefferalStorage.BindIncommingReferralFromNotification(incomingReferrals);
                         RefershTabsCount();
                     }
                     else
@@ -715,13 +715,13 @@ namespace RentaNia.UI
 
                         // Business chats key on the two location ids only. For example, locations 9
                         // and 4 give [4, 9]. The match compares just two entries of CurrentPairId.
-                        List<int> chatch = new List<int>();
-                        chatch.Add(Convert.ToInt32(participant.FromlocationID));
-                        chatch.Add(Convert.ToInt32(participant.ToLocationID));
-                        chatch = chatch.OrderBy(i => i).ToList();
-                        if (CurrentPairId != null && CurrentPairId[0] == chatch[0] && CurrentPairId[1] == chatch[1])
+                        List<int> pairId = new List<int>();
+                        pairId.Add(participant.FromlocationID);
+                        pairId.Add(participant.ToLocationID);
+                        pairId = pairId.OrderBy(i => i).ToList();
+                        if (CurrentPairId != null && CurrentPairId[0] == pairId[0] && CurrentPairId[1] == pairId[1])
                         {
-                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
+                            var chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
 
 
                         }

@@ -36,7 +36,7 @@ namespace RentaNia.UI
             else if (subcriptionAccessResult != null && subcriptionAccessResult.result != null && (subcriptionAccessResult.result.chat || ViewSendReferal.ReferralType.ToLower() == "sent"))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Telerik.WinControls.UI.ToolbarActionDataItem action = (Telerik.WinControls.UI.ToolbarActionDataItem)e.DataItem;
+                Telerik.WinControls.UI.ToolbarActionDataItem action = e.DataItem;
                 var userData = action.UserData;
                 string tag = (userData == null ? "" : userData.ToString());
                 string fileUrl = "";
@@ -53,16 +53,16 @@ namespace RentaNia.UI
                         // sending fails. A failed send is reported to the user.
                         var img = System.Drawing.Image.FromFile(dlg.FileName);
                         Helper objhelp = new Helper();
-                        var image = objhelp.ImageToByteArray(img);
+                        var imageBytes = objhelp.ImageToByteArray(img);
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
-                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, DateTime.UtcNow);
                         mainchat.AddMessage(mediaMessage);
                         await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -82,7 +82,7 @@ namespace RentaNia.UI
                 && subcriptionAccessResult.result.referral && subcriptionAccessResult.allowedReferralsIds.Count == 0)
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Telerik.WinControls.UI.ToolbarActionDataItem action = (Telerik.WinControls.UI.ToolbarActionDataItem)e.DataItem;
+                Telerik.WinControls.UI.ToolbarActionDataItem action = e.DataItem;
                 var userData = action.UserData;
                 string tag = (userData == null ? "" : userData.ToString());
                 string fileUrl = "";
@@ -97,16 +97,16 @@ namespace RentaNia.UI
                         fileUrl = dlg.FileName;
                         var img = System.Drawing.Image.FromFile(dlg.FileName);
                         Helper objhelp = new Helper();
-                        var image = objhelp.ImageToByteArray(img);
+                        var imageBytes = objhelp.ImageToByteArray(img);
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
-                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, DateTime.UtcNow);
                         mainchat.AddMessage(mediaMessage);
                         await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -125,7 +125,7 @@ namespace RentaNia.UI
                 && subcriptionAccessResult.allowedReferralsIds.Contains(Convert.ToInt32(ViewSendReferal.ReferalID)))
             {
                 Cursor.Current = Cursors.WaitCursor;
-                Telerik.WinControls.UI.ToolbarActionDataItem action = (Telerik.WinControls.UI.ToolbarActionDataItem)e.DataItem;
+                Telerik.WinControls.UI.ToolbarActionDataItem action = e.DataItem;
                 var userData = action.UserData;
                 string tag = (userData == null ? "" : userData.ToString());
                 string fileUrl = "";
@@ -140,16 +140,16 @@ namespace RentaNia.UI
                         fileUrl = dlg.FileName;
                         var img = System.Drawing.Image.FromFile(dlg.FileName);
                         Helper objhelp = new Helper();
-                        var image = objhelp.ImageToByteArray(img);
+                        var imageBytes = objhelp.ImageToByteArray(img);
                         ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
-                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                        ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, DateTime.UtcNow);
                         mainchat.AddMessage(mediaMessage);
                         await CheckConnection(NotificationConnectionServer.GroupName);
                         if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -197,16 +197,16 @@ namespace RentaNia.UI
                 fileUrl = dlg.FileName;
                 var img = System.Drawing.Image.FromFile(dlg.FileName);
                 Helper objhelp = new Helper();
-                var image = objhelp.ImageToByteArray(img);
+                var imageBytes = objhelp.ImageToByteArray(img);
                 ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions);
-                ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, Convert.ToDateTime(DateTime.UtcNow));
+                ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, DateTime.UtcNow);
                 mainchat.AddMessage(mediaMessage);
                 await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
                     {
-                        await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, image, fileUrl);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
                     }
                     catch (System.Exception ex)
                     {
@@ -348,12 +348,12 @@ namespace RentaNia.UI
             if (BussinessChat.fromlocation != "" && BussinessChat.tolocation != "")
             {
                 mainchat.ShowMessagesOnOneSide = false;
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(BussinessChat.fromlocation));
-                chatch.Add(Convert.ToInt32(BussinessChat.tolocation));
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(BussinessChat.fromlocation));
+                pairId.Add(Convert.ToInt32(BussinessChat.tolocation));
                 // The pair is stored in ascending order so that both sides of a conversation share
                 // one key no matter who opened it.
-                chatch = chatch.OrderBy(i => i).ToList();
+                pairId = pairId.OrderBy(i => i).ToList();
                 if (BussinessChat.frombussiness != "")
                 {
                     obj = new ParticipantModel();
@@ -417,15 +417,15 @@ namespace RentaNia.UI
                 scChat.Visible = false;
                 #endregion
                 mainchat.ShowMessagesOnOneSide = false;
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(BussinessChat.fromlocation));
-                chatch.Add(Convert.ToInt32(BussinessChat.tolocation));
-                chatch = chatch.OrderBy(i => i).ToList();
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(BussinessChat.fromlocation));
+                pairId.Add(Convert.ToInt32(BussinessChat.tolocation));
+                pairId = pairId.OrderBy(i => i).ToList();
                 // The shared pair is set before the history call because
                 // CallBindBussinessChatListUI filters rows against it. It is cleared afterwards,
                 // which also stops later loads from showing rows until it is set again.
-                ViewSendReferal.BussinessPairId = (chatch);
-                CurrentPairId = chatch;
+                ViewSendReferal.BussinessPairId = pairId;
+                CurrentPairId = pairId;
 
                 #region New Code
                 await CheckConnection(NotificationConnectionServer.GroupName);
@@ -433,7 +433,7 @@ namespace RentaNia.UI
                 {
                     try
                     {
-                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
+                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindBussinessChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.AccessToken);
                         await CallBindBussinessChatList(chats);
                         ViewSendReferal.BussinessPairId = null;
                     }
@@ -516,13 +516,12 @@ namespace RentaNia.UI
                             foreach (PairedChat chat in ChatHistory)
                             {
                                 DateTime chatTime = TimeZoneInfo.ConvertTimeFromUtc(Convert.ToDateTime(chat.created_at), TimeZoneInfo.Local);
-                                List<string> chatch = new List<string>();
-                                chatch = chat.pair_id.Split('|').ToList();
+                                List<string> pairParts = chat.pair_id.Split('|').ToList();
                                 // Only rows whose pair_id matches the sorted location pair set
                                 // just before the hub call are shown. The pair is ordered
                                 // ascending, so pair_id is compared in the same order: locations 7
                                 // and 3 give "3|7". If BussinessPairId is null, nothing is shown.
-                                if (ViewSendReferal.BussinessPairId != null && ViewSendReferal.BussinessPairId[0].ToString() == chatch[0] && ViewSendReferal.BussinessPairId[1].ToString() == chatch[1])
+                                if (ViewSendReferal.BussinessPairId != null && ViewSendReferal.BussinessPairId[0].ToString() == pairParts[0] && ViewSendReferal.BussinessPairId[1].ToString() == pairParts[1])
                                 {
                                     // id advances for every row of the current pair, including
                                     // rows whose text and media are both empty, so such rows are

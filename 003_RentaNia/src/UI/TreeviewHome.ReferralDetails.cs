@@ -225,7 +225,7 @@ namespace RentaNia.UI
             {
                 // The scheduled-chat badge count comes from static ViewSendReferal state rather
                 // than from the referral passed in.
-                scChat.NotificationCount = Convert.ToInt32(ViewSendReferal.schuledChatCount);
+                scChat.NotificationCount = ViewSendReferal.schuledChatCount;
 
                 if (rdddlReferralStatus != null)
                 {
@@ -235,14 +235,12 @@ namespace RentaNia.UI
                         // Status ids are matched to dropdown items by comparing their string
                         // forms. If there is no match, the status button keeps whatever text it
                         // had before.
-                        var GetStatus = rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.referral.status.ToString()).FirstOrDefault();
+                        var statusItem = rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.referral.status.ToString()).FirstOrDefault();
 
-                        if (GetStatus != null)
+                        if (statusItem != null)
                         {
 
-                            string Status = GetStatus.Text;
-
-                            lblReferalStatusText = Status;
+                            lblReferalStatusText = statusItem.Text;
 
                             if (lblReferalStatusText != "" && lblReferalStatusText != null)
                             {
@@ -384,9 +382,7 @@ namespace RentaNia.UI
                     if (rdddlReferralStatus.Items != null && rdddlReferralStatus.Items.Count > 0)
                     {
                         // If no status item matches, the status text is cleared.
-                        var Status =  rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.status.ToString()).FirstOrDefault()?.Text;
-
-                        lblReferalStatusText = Status;
+                        lblReferalStatusText = rdddlReferralStatus.Items.Where(x => x.Value.ToString() == referral.status.ToString()).FirstOrDefault()?.Text;
                         if (lblReferalStatusText != "" && lblReferalStatusText != null)
                         {
                             btnStatus.Text = lblReferalStatusText;
@@ -632,14 +628,14 @@ namespace RentaNia.UI
                 try
                 {
 
-                    var result = await NotificationConnectionServer._hubProxy.Invoke<string>(
+                    var notesJson = await NotificationConnectionServer._hubProxy.Invoke<string>(
                     "CallBindReferralNotes",
                       new object[] { NotificationConnectionServer.GroupName, ViewSendReferal.ReferalID, LoginNew.LoginUserBusinessInfo.AccessToken });
 
 
                     // Any exception is swallowed, so a failed invoke or bind shows no notes. The
                     // load screen opened above is closed below in every case.
-                    CallBindReferralNotesList(result);
+                    CallBindReferralNotesList(notesJson);
 
                 }
                 catch (Exception)
@@ -671,14 +667,12 @@ namespace RentaNia.UI
                     // Notes are shown newest first by descending id. All four labels bind to the
                     // same list, so they share one currency manager and follow the grid's current
                     // row.
-                    var SortedList = ReferalNotes.result.OrderByDescending(sx => sx.id);
+                    var sortedNotes = ReferalNotes.result.OrderByDescending(sx => sx.id);
 
-                    foreach (var note in SortedList)
+                    foreach (var note in sortedNotes)
                     {
                         DataAcessLayer objDataAcessLayerHSB = new DataAcessLayer();
-                        ReferralNote obj = new ReferralNote();
-                        obj = note;
-                        Notes.Add(obj);
+                        Notes.Add(note);
 
                     }
 

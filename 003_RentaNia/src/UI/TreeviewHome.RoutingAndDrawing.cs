@@ -44,7 +44,7 @@ namespace RentaNia.UI
                     RefershTabsCount();
 
                     // At least one of chat, referral or networkchat must be granted. Otherwise,
-                    // from 170, the subscription prompt is shown instead.
+                    // the subscription prompt is shown instead.
                     if (subcriptionAccessResult != null && subcriptionAccessResult.result != null && (subcriptionAccessResult.result.chat == true || subcriptionAccessResult.result.referral == true || subcriptionAccessResult.result.networkchat == true))
                     {
                         if (TypeNotification == "Bussiness")
@@ -122,8 +122,8 @@ namespace RentaNia.UI
                             {
                                 if (MyNumberResult != null)
                                 {
-                                    // Cancel returns and skips the referral routing at 123. OK
-                                    // opens the number screen and then carries on to 123.
+                                    // Cancel returns and skips the referral routing below. OK
+                                    // opens the number screen and then carries on to it.
                                     DialogResult DialogResult = MsgBox.Show(MyNumberResult.message, "Information", MsgBox.Buttons.OKCancelNumber, MsgBox.Icon.Info, MsgBox.AnimateStyle.FadeIn);
                                     if (DialogResult == DialogResult.OK)
                                     {
@@ -275,15 +275,15 @@ namespace RentaNia.UI
                 // Nulls and unknown JSON members are ignored, so a response with extra or absent
                 // fields still deserializes. A null result or an empty patient_pdf opens nothing.
                 JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore, MissingMemberHandling = MissingMemberHandling.Ignore };
-                var RefDetail = JsonConvert.DeserializeObject<RentaNia.Models.GeneratePDFResponse>(generatePDFResult, jsonSerializerSettings);
-                if (RefDetail != null)
+                var pdfResponse = JsonConvert.DeserializeObject<RentaNia.Models.GeneratePDFResponse>(generatePDFResult, jsonSerializerSettings);
+                if (pdfResponse != null)
                 {
-                    if (RefDetail.patient_pdf != null && RefDetail.patient_pdf.ToString() != "")
+                    if (pdfResponse.patient_pdf != null && pdfResponse.patient_pdf.ToString() != "")
                     {
                         // The default browser opens it, when one was found.
                         string browser = new RentaNia.Models.DefaultBroswer().GetSystemDefaultBrowser();
                         if (!browser.Contains("ERROR"))
-                            System.Diagnostics.Process.Start(browser, "https://app.example/storage/unverifiedpdf/" + RefDetail.patient_pdf?.ToString());
+                            System.Diagnostics.Process.Start(browser, "https://app.example/storage/unverifiedpdf/" + pdfResponse.patient_pdf?.ToString());
                     }
                 }
                 Cursor.Current = Cursors.Default;
@@ -327,20 +327,20 @@ namespace RentaNia.UI
 
 
 
-                bool MCapshot = Settings.GetValue<bool>("captureCursor");
+                bool captureCursor = Settings.GetValue<bool>("captureCursor");
 
                 // If a crop form is already open it is brought forward and no new capture is
                 // taken, so at most one crop window exists at a time.
-                var frmEdit = Application.OpenForms.OfType<CropForm>().FirstOrDefault();
-                if (frmEdit != null)
+                var cropWindow = Application.OpenForms.OfType<CropForm>().FirstOrDefault();
+                if (cropWindow != null)
                 {
-                    frmEdit.Activate();
+                    cropWindow.Activate();
                 }
                 else
                 {
                     // The cursor is drawn into the image only when the "captureCursor" setting is
                     // true.
-                    new CropForm(Screenshot.CaptureScreen(MCapshot), false).Show();
+                    new CropForm(Screenshot.CaptureScreen(captureCursor), false).Show();
                 }
 
                 Cursor.Current = Cursors.Default;
@@ -354,27 +354,27 @@ namespace RentaNia.UI
         /// </summary>
         private void tbReferrals_DrawItem(object sender, DrawItemEventArgs e)
         {
-            TabControl obj = (TabControl)sender;
+            TabControl tabControl = (TabControl)sender;
 
             Brush _textBrush;
 
             _textBrush = Brushes.Black;
 
-            string _tabName = obj.TabPages[e.Index].Text;
+            string _tabName = tabControl.TabPages[e.Index].Text;
             StringFormat _stringFlags = new StringFormat();
             _stringFlags.Alignment = StringAlignment.Near;
             _stringFlags.LineAlignment = StringAlignment.Center;
 
             int margin = 3;
             Rectangle _tabBound = new Rectangle(e.Bounds.X, e.Bounds.Y + margin, e.Bounds.Width, e.Bounds.Height - margin);
-            e.Graphics.DrawString(_tabName, obj.Font, _textBrush, _tabBound, _stringFlags);
+            e.Graphics.DrawString(_tabName, tabControl.Font, _textBrush, _tabBound, _stringFlags);
             _stringFlags.Dispose();
             // A tab with no image index gets only its text.
-            if (obj.TabPages[e.Index].ImageIndex < 0)
+            if (tabControl.TabPages[e.Index].ImageIndex < 0)
             {
                 return;
             }
-            Image img = obj.ImageList.Images[obj.TabPages[e.Index].ImageIndex];
+            Image img = tabControl.ImageList.Images[tabControl.TabPages[e.Index].ImageIndex];
             float x = _tabBound.X + _tabBound.Width - img.Width - margin;
 
             float y = (_tabBound.Height - img.Height) / 2f + _tabBound.Y;
@@ -396,8 +396,7 @@ namespace RentaNia.UI
                     // The one bold font is set on every formatting pass. Telerik reuses node
                     // elements while scrolling, so each branch must set or reset the font, or a
                     // recycled element keeps the previous node's bold.
-                    Font fnt = boldNodeFont;
-                    e.NodeElement.ContentElement.Font = fnt;
+                    e.NodeElement.ContentElement.Font = boldNodeFont;
                 }
                 else
                 {
@@ -423,8 +422,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = boldNodeFont;
-                    e.NodeElement.ContentElement.Font = fnt;
+                    e.NodeElement.ContentElement.Font = boldNodeFont;
                 }
                 else
                 {
@@ -447,8 +445,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = boldNodeFont;
-                    e.NodeElement.ContentElement.Font = fnt;
+                    e.NodeElement.ContentElement.Font = boldNodeFont;
                 }
                 else
                 {
@@ -472,8 +469,7 @@ namespace RentaNia.UI
             {
                 if ((e.Node.Tag.ToString() != "0" || e.Node.Tag.ToString() == "U") && e.Node.Tag.ToString() != "")
                 {
-                    Font fnt = boldNodeFont;
-                    e.NodeElement.ContentElement.Font = fnt;
+                    e.NodeElement.ContentElement.Font = boldNodeFont;
                 }
                 else
                 {
@@ -502,26 +498,26 @@ namespace RentaNia.UI
         {
             // Each hover handler swaps in a larger or highlighted image, and the matching Leave
             // handler restores the normal one. Both must change together if an icon is replaced.
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.minusgray_24;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.minusgray_24;
         }
 
         private void pcMinus_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.minus_16;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.minus_16;
         }
 
         private void pictureBox2_MouseHover(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.close_window_24;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.close_window_24;
         }
 
         private void pictureBox2_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.x_mark_16;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.x_mark_16;
         }
 
         private void rdbtnAddNewReferral_MouseHover(object sender, EventArgs e)
@@ -567,38 +563,38 @@ namespace RentaNia.UI
 
         private void pcEdit_MouseHover(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.edit_11_24;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.edit_11_24;
         }
 
         private void pcEdit_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.edit_2_16;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.edit_2_16;
         }
 
         private void pcPDF_MouseHover(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.pdf_24;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.pdf_24;
         }
 
         private void pcPDF_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.pdf_16;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.pdf_16;
         }
 
         private void pcScreenCaptured_MouseLeave(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.camera_6_16;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.camera_6_16;
         }
 
         private void pcScreenCaptured_MouseHover(object sender, EventArgs e)
         {
-            PictureBox d = sender as PictureBox;
-            d.Image = Properties.Resources.screenshot_24;
+            PictureBox pictureBox = sender as PictureBox;
+            pictureBox.Image = Properties.Resources.screenshot_24;
         }
 
         private void nchat_MouseHover(object sender, EventArgs e)

@@ -50,14 +50,14 @@ namespace RentaNia.UI
                 if (ViewSendReferal.ReferalID != "" && ViewSendReferal.tolocation != "" && ViewSendReferal.fromlocation != "" && ViewSendReferal.frombussiness != "")
                 {
 
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                    List<int> pairId = new List<int>();
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
                     // The three IDs are sorted so that both offices build the same key whatever
                     // the referral's direction. For example, from 12, to 7 and referral 305 gives
                     // [7, 12, 305], and so does from 7, to 12.
-                    chatch = chatch.OrderBy(i => i).ToList();
+                    pairId = pairId.OrderBy(i => i).ToList();
 
 
                     //Auto join group for chat
@@ -109,10 +109,10 @@ namespace RentaNia.UI
             Random Rnd = new Random();
             // The avatar uses the other office's first letter, so the business and patient names
             // must be non-empty here.
-            string tooffoce = LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness ? ViewSendReferal.tobusinessname.Substring(0, 1).ToUpper() : ViewSendReferal.frombusinessname.Substring(0, 1).ToUpper();
-            Image tooffice = DrawText(tooffoce, f, ColorTranslator.FromHtml("#0078d4"), ColorTranslator.FromHtml("#e5e4e8"));
+            string toOfficeInitial = LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness ? ViewSendReferal.tobusinessname.Substring(0, 1).ToUpper() : ViewSendReferal.frombusinessname.Substring(0, 1).ToUpper();
+            Image toOfficeAvatar = DrawText(toOfficeInitial, f, ColorTranslator.FromHtml("#0078d4"), ColorTranslator.FromHtml("#e5e4e8"));
             Image patientim = DrawText(ViewSendReferal.PatientName.Substring(0, 1).ToUpper(), f, ColorTranslator.FromHtml("#0078d4"), ColorTranslator.FromHtml("#e5e4e8"));
-            ToOffice = LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness ? new Author(tooffice, ViewSendReferal.tobusinessname) : new Author(tooffice, ViewSendReferal.frombusinessname);
+            ToOffice = LoginNew.LoginUserBusinessInfo.BussinessID == ViewSendReferal.frombussiness ? new Author(toOfficeAvatar, ViewSendReferal.tobusinessname) : new Author(toOfficeAvatar, ViewSendReferal.frombusinessname);
             patient = new Author(patientim, (ViewSendReferal.PatientName + " via SMS"));
 
             this.mainchat.ChatElement.MessagesViewElement.ShowMessagesOnOneSide = false;
@@ -138,11 +138,11 @@ namespace RentaNia.UI
             if (ViewSendReferal.ReferalID != "")
             {
 
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                chatch = chatch.OrderBy(i => i).ToList();
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                pairId = pairId.OrderBy(i => i).ToList();
 
 
                 if (ViewSendReferal.frombussiness != "")
@@ -204,13 +204,13 @@ namespace RentaNia.UI
                 Cursor.Current = Cursors.WaitCursor;
                 if (ViewSendReferal.ReferalID != "")
                 {
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                    chatch = chatch.OrderBy(i => i).ToList();
-                    ViewSendReferal.ScheduledPairId = chatch;
-                    CurrentPairId = chatch;
+                    List<int> pairId = new List<int>();
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                    pairId = pairId.OrderBy(i => i).ToList();
+                    ViewSendReferal.ScheduledPairId = pairId;
+                    CurrentPairId = pairId;
 
                     
                     // Reconnects to the hub group if needed. Every hub call below is skipped
@@ -220,7 +220,7 @@ namespace RentaNia.UI
                     if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                     {
                         this.mainchat.UseWaitCursor = true;
-                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                         await CallBindScduledChatList(chats);
                         // After the first page is bound the key is cleared. Rows arriving later
                         // through BindBindScduledChatListUI are then dropped until a load sets the
@@ -253,11 +253,11 @@ namespace RentaNia.UI
                         {
                             // Both referral lists are reloaded from offset "0" with the configured
                             // limit, so tab counts reflect any change made by this chat.
-                            string result = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Settings.Default.Limit, "0");
-                            StaticRefferalStorage.BindOutgoingReferralFromNotification(result);
+                            string outgoingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallSendReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Settings.Default.Limit, "0");
+                            StaticRefferalStorage.BindOutgoingReferralFromNotification(outgoingReferrals);
 
-                            string result2 = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Settings.Default.Limit, "0");
-                            StaticRefferalStorage.BindIncommingReferralFromNotification(result2);
+                            string incomingReferrals = await NotificationConnectionServer._hubProxy.Invoke<string>("CallReceivedReferralWithLimit", NotificationConnectionServer.GroupName, Convert.ToInt32(LoginNew.LoginUserBusinessInfo.BussinessID), LoginNew.LoginUserBusinessInfo.AccessToken, Settings.Default.Limit, "0");
+                            StaticRefferalStorage.BindIncommingReferralFromNotification(incomingReferrals);
                             RefershTabsCount();
                             RefershTabsCount();
                         }
@@ -318,16 +318,15 @@ namespace RentaNia.UI
                                 // that fail the pair check, so those rows are never looked at
                                 // again.
                                 id = chat.id;
-                                List<string> chatch = new List<string>();
-                                chatch = chat.chat_id.Split('|').ToList();
+                                List<string> pairParts = chat.chat_id.Split('|').ToList();
                                 // chat_id arrives as "a|b|c" and is compared position by position
                                 // with the sorted key. For example, "7|12|305" matches [7, 12,
                                 // 305] but "12|7|305" does not. While ScheduledPairId is null, no
                                 // message is bound at all.
                                 if (ViewSendReferal.ScheduledPairId != null
-                                    && ViewSendReferal.ScheduledPairId[0].ToString() == chatch[0]
-                                    && ViewSendReferal.ScheduledPairId[1].ToString() == chatch[1]
-                                    && ViewSendReferal.ScheduledPairId[2].ToString() == chatch[2])
+                                    && ViewSendReferal.ScheduledPairId[0].ToString() == pairParts[0]
+                                    && ViewSendReferal.ScheduledPairId[1].ToString() == pairParts[1]
+                                    && ViewSendReferal.ScheduledPairId[2].ToString() == pairParts[2])
                                 {
                                     // Whether a row shows as "me" or as the other office depends
                                     // on which side of the referral the logged-in business is on.
@@ -393,20 +392,20 @@ namespace RentaNia.UI
                 if (ViewSendReferal.ReferalID != "")
                 {
 
-                    List<int> chatch = new List<int>();
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                    chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                    chatch = chatch.OrderBy(i => i).ToList();
-                    ViewSendReferal.ScheduledPairId = chatch;
-                    CurrentPairId = chatch;
+                    List<int> pairId = new List<int>();
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                    pairId = pairId.OrderBy(i => i).ToList();
+                    ViewSendReferal.ScheduledPairId = pairId;
+                    CurrentPairId = pairId;
                     await this.CheckConnection(NotificationConnectionServer.GroupName);
                     if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                     {
                         try
                         {
                             mainchat.UseWaitCursor = true;
-                            string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, chatch, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+                            string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                             await CallBindScduledChatList(chats);
                             mainchat.UseWaitCursor = false;
                         }
@@ -514,11 +513,11 @@ namespace RentaNia.UI
             scChat.Visible = true;
             if (ViewSendReferal.ReferalID != "" && ViewSendReferal.fromlocation != "" && ViewSendReferal.tolocation != "")
             {
-                List<int> chatch = new List<int>();
-                chatch.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.tolocation));
-                chatch.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                chatch = chatch.OrderBy(i => i).ToList();
+                List<int> pairId = new List<int>();
+                pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                pairId = pairId.OrderBy(i => i).ToList();
                 //Auto join group for chat
                 obj = new ParticipantModel();
                 if (ViewSendReferal.frombussiness != "")
