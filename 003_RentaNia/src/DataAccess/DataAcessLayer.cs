@@ -1590,7 +1590,7 @@ namespace RentaNia.DataAccess
         }
 
 
-        public ViewReferral BindViewRefferalViasNoification(string responseFromServer)
+        public ViewReferral BindViewRefferalViaNotification(string responseFromServer)
         {
             try
             {

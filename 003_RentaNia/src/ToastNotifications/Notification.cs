@@ -65,7 +65,7 @@ namespace ToastNotifications
         /// </summary>
         private IntPtr _currentForegroundWindow;
         Chats list;
-        private ParticipantModel obj;
+        private ParticipantModel chatParticipant;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lblSummary;
@@ -496,21 +496,21 @@ namespace ToastNotifications
                     // sent.
                     if (ViewSendReferal.ReferalID != "")
                     {
-                        obj = new ParticipantModel();
+                        chatParticipant = new ParticipantModel();
                         // Convert.ToInt32 throws FormatException for text that is not numeric, and
                         // no try block surrounds this method.
-                        obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                        obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                        obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                        obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                        obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                        obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                        obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                        obj.ReferralType = ViewSendReferal.ReferralType;
-                        obj.ChatType = "Refferal";
-                        obj.PhoneNo = "";
-                        obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                        obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                        chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                        chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                        chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                        chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                        chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                        chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                        chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                        chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                        chatParticipant.ChatType = "Refferal";
+                        chatParticipant.PhoneNo = "";
+                        chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                        chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                         ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
                     }
                     Cursor.Current = Cursors.Default;
@@ -525,19 +525,19 @@ namespace ToastNotifications
                     {
                         if (ViewSendReferal.ReferalID != "")
                         {
-                            obj = new ParticipantModel();
-                            obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                            obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                            obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                            obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                            obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                            obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                            obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                            obj.ReferralType = ViewSendReferal.ReferralType;
-                            obj.PhoneNo = ViewSendReferal.patientNo;
-                            obj.ChatType = "Scheduled";
-                            obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                            obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                            chatParticipant = new ParticipantModel();
+                            chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                            chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                            chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                            chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                            chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                            chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                            chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                            chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                            chatParticipant.PhoneNo = ViewSendReferal.patientNo;
+                            chatParticipant.ChatType = "Scheduled";
+                            chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                            chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                             ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
                         }
                     }
@@ -575,33 +575,33 @@ namespace ToastNotifications
                 // BussinessChat, which the block above has already swapped.
                 if (Models.ChatNotification.type == "Bussiness")
                 {
-                    obj = new ParticipantModel();
-                    obj.FromBussinessID = Convert.ToInt32(BussinessChat.frombussiness);
-                    obj.ToBussinessID = Convert.ToInt32(BussinessChat.tobussiness);
-                    obj.FromBussinessName = "";
-                    obj.ToBussinessName = "";
-                    obj.ReferralID = 0;
-                    obj.ToLocationID = Convert.ToInt32(BussinessChat.tolocation);
-                    obj.FromlocationID = Convert.ToInt32(BussinessChat.fromlocation);
-                    obj.ReferralType = "";
-                    obj.ChatType = "Business";
-                    obj.PhoneNo = "";
-                    obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                    obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                    chatParticipant = new ParticipantModel();
+                    chatParticipant.FromBussinessID = Convert.ToInt32(BussinessChat.frombussiness);
+                    chatParticipant.ToBussinessID = Convert.ToInt32(BussinessChat.tobussiness);
+                    chatParticipant.FromBussinessName = "";
+                    chatParticipant.ToBussinessName = "";
+                    chatParticipant.ReferralID = 0;
+                    chatParticipant.ToLocationID = Convert.ToInt32(BussinessChat.tolocation);
+                    chatParticipant.FromlocationID = Convert.ToInt32(BussinessChat.fromlocation);
+                    chatParticipant.ReferralType = "";
+                    chatParticipant.ChatType = "Business";
+                    chatParticipant.PhoneNo = "";
+                    chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                    chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     ChatGroupJoin(BussinessChat.tobussiness, BussinessChat.frombussiness);
                 }
                 // When no participant was built for this reply (a scheduled chat without a
                 // virtual number) or the connection is not in the Connected state nothing is sent.
                 // The shared state below is still cleared and the typed text is still discarded.
-                if (obj != null && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
+                if (chatParticipant != null && NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
-                    await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, rdtxtMessage.Text);
+                    await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, rdtxtMessage.Text);
                 }
 
                 // Clears the shared chat state so the next toast or reply does not reuse these
                 // businesses, locations, referral or participant.
                 ChatNotification.chatid = 0;
-                obj = null;
+                chatParticipant = null;
                 BussinessChat.tobussiness = "";
                 BussinessChat.tolocation = "";
                 BussinessChat.toLocationName = "";

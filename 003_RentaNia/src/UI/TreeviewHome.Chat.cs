@@ -102,7 +102,7 @@ namespace RentaNia.UI
                                 LoginNew.LoginUserBusinessInfo.AccessToken);
                             await CallBindChatList(chats);
                             // ReferralPairId is set only for this bind and cleared afterwards, so
-                            // the BindBindChatListUI pair filter applies only to this load.
+                            // the BindChatListUI pair filter applies only to this load.
                             ViewSendReferal.ReferralPairId = null;
                             mainchat.UseWaitCursor = false;
                         }
@@ -163,11 +163,11 @@ namespace RentaNia.UI
             Cursor.Current = Cursors.WaitCursor;
             DataAcessLayer objData = new DataAcessLayer();
             PairedChatList responsse = objData.CallBindChatViaNotification(Resutl);
-            await BindBindChatListUI(responsse);
+            await BindChatListUI(responsse);
             Cursor.Current = Cursors.Default;
         }
 
-        private async Task BindBindChatListUI(PairedChatList Response)
+        private async Task BindChatListUI(PairedChatList Response)
         {
             // An empty reply, a reply with a non-200 status, or a reply with no results leaves the
             // chat unchanged.
@@ -348,19 +348,19 @@ namespace RentaNia.UI
                 pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
                 pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
                 pairId = pairId.OrderBy(i => i).ToList();
-                obj = new ParticipantModel();
-                obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                obj.ReferralType = ViewSendReferal.ReferralType;
-                obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                obj.ChatType = "Refferal";
-                obj.PhoneNo = "";
-                obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                chatParticipant = new ParticipantModel();
+                chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                chatParticipant.ChatType = "Refferal";
+                chatParticipant.PhoneNo = "";
+                chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                 ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
             }
 

@@ -28,7 +28,7 @@ namespace RentaNia.UI
         private int id, newoffset, IsSend, firsttime, lastID, LastIndex;
         private int limit = 10;
         private bool isScrollUp;
-        private ParticipantModel obj;
+        private ParticipantModel chatParticipant;
         private Author ToOffice, patient;
         private List<int> CurrentPairId;
         private List<ChatCardAction> actions = new List<ChatCardAction> { new ChatCardAction("Download") };
@@ -604,13 +604,13 @@ namespace RentaNia.UI
             if (!NetworkChatAllowed()) return;
             ChatTextMessage textMessage = e.Message as ChatTextMessage;
             mainchat.AddMessage(textMessage);
-            obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+            chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
             await CheckConnection(NotificationConnectionServer.GroupName);
             if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
             {
                 try
                 {
-                    await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
+                    await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, textMessage.Message);
                 }
                 catch (Exception ex)
                 {

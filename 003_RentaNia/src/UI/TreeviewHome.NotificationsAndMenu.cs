@@ -140,7 +140,7 @@ namespace RentaNia.UI {
                     {
                         try
                         {
-                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, ActionForm.fileUrl);
+                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, ActionForm.fileUrl);
                         }
                         catch (Exception ex)
                         {
@@ -174,7 +174,7 @@ namespace RentaNia.UI {
                     {
                         try
                         {
-                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, ActionForm.fileUrl);
+                            await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, ActionForm.fileUrl);
                         }
                         catch (Exception ex)
                         {

@@ -72,13 +72,13 @@ namespace RentaNia.UI
                                     // conversation.
                                     ChatTextMessage txtmessage = new ChatTextMessage(Message, mainchat.Author, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
                                         // In business chat the message is added only when the open
                                         // conversation's ChatType equals the participant's. This
                                         // keeps it out of an unrelated chat window. The referral
                                         // branches below do not make this check.
-                                        if (obj.ChatType == participant.ChatType && mainchat.Author != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && mainchat.Author != null)
                                         {
                                             mainchat.AddMessage(txtmessage);
                                         }
@@ -89,9 +89,9 @@ namespace RentaNia.UI
                                     ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions, null);
                                     ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && mainchat.Author != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && mainchat.Author != null)
                                         {
                                             mainchat.AddMessage(mediaMessage);
                                         }
@@ -104,9 +104,9 @@ namespace RentaNia.UI
                                 {
                                     ChatTextMessage txtmessage = new ChatTextMessage(Message, mainchat.Author, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && mainchat.Author != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && mainchat.Author != null)
                                         {
                                             mainchat.AddMessage(txtmessage);
                                         }
@@ -117,9 +117,9 @@ namespace RentaNia.UI
                                     ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions, null);
                                     ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, mainchat.Author, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && mainchat.Author != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && mainchat.Author != null)
                                         {
                                             mainchat.AddMessage(mediaMessage);
                                         }
@@ -138,9 +138,9 @@ namespace RentaNia.UI
                                     // is dropped.
                                     ChatTextMessage txtmessage = new ChatTextMessage(Message, ToOffice, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && ToOffice != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && ToOffice != null)
                                         {
                                             mainchat.AddMessage(txtmessage);
                                         }
@@ -151,9 +151,9 @@ namespace RentaNia.UI
                                     ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions, null);
                                     ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, ToOffice, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && ToOffice != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && ToOffice != null)
                                         {
                                             mainchat.AddMessage(mediaMessage);
                                         }
@@ -166,9 +166,9 @@ namespace RentaNia.UI
                                 {
                                     ChatTextMessage txtmessage = new ChatTextMessage(Message, ToOffice, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && ToOffice != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && ToOffice != null)
                                         {
                                             mainchat.AddMessage(txtmessage);
                                         }
@@ -179,9 +179,9 @@ namespace RentaNia.UI
                                     ChatImageCardDataItem imageCard = new ChatImageCardDataItem(img, "", "", "", actions, null);
                                     ChatCardMessage mediaMessage = new ChatCardMessage(imageCard, ToOffice, chatTime);
 
-                                    if (obj != null)
+                                    if (chatParticipant != null)
                                     {
-                                        if (obj.ChatType == participant.ChatType && ToOffice != null)
+                                        if (chatParticipant.ChatType == participant.ChatType && ToOffice != null)
                                         {
                                             mainchat.AddMessage(mediaMessage);
                                         }

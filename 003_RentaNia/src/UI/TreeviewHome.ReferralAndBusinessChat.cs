@@ -62,7 +62,7 @@ namespace RentaNia.UI
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -106,7 +106,7 @@ namespace RentaNia.UI
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -149,7 +149,7 @@ namespace RentaNia.UI
                         {
                             try
                             {
-                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
+                                await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, fileUrl);
                             }
                             catch (System.Exception ex)
                             {
@@ -206,7 +206,7 @@ namespace RentaNia.UI
                 {
                     try
                     {
-                        await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", obj, imageBytes, fileUrl);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendImageMessage", chatParticipant, imageBytes, fileUrl);
                     }
                     catch (System.Exception ex)
                     {
@@ -245,13 +245,13 @@ namespace RentaNia.UI
                 // textMessage.Message below throws.
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
-                obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                 await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
                     {
-                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, textMessage.Message);
                     }
                     catch (System.Exception ex)
                     {
@@ -266,13 +266,13 @@ namespace RentaNia.UI
                 Cursor.Current = Cursors.WaitCursor;
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
-                obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                 await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
                     {
-                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, textMessage.Message);
                     }
                     catch (System.Exception ex)
                     {
@@ -288,13 +288,13 @@ namespace RentaNia.UI
                 Cursor.Current = Cursors.WaitCursor;
                 ChatTextMessage textMessage = e.Message as ChatTextMessage;
                 mainchat.AddMessage(textMessage);
-                obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                 await CheckConnection(NotificationConnectionServer.GroupName);
                 if (NotificationConnectionServer._signalRConnection.State == ConnectionState.Connected)
                 {
                     try
                     {
-                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, textMessage.Message);
                     }
                     catch (System.Exception ex)
                     {
@@ -356,19 +356,19 @@ namespace RentaNia.UI
                 pairId = pairId.OrderBy(i => i).ToList();
                 if (BussinessChat.frombussiness != "")
                 {
-                    obj = new ParticipantModel();
-                    obj.FromBussinessID = Convert.ToInt32(BussinessChat.frombussiness);
-                    obj.ToBussinessID = Convert.ToInt32(BussinessChat.tobussiness);
-                    obj.FromBussinessName = "";
-                    obj.ToBussinessName = "";
-                    obj.ReferralID = 0;
-                    obj.ToLocationID = Convert.ToInt32(BussinessChat.tolocation);
-                    obj.FromlocationID = Convert.ToInt32(BussinessChat.fromlocation);
-                    obj.ReferralType = "";
-                    obj.ChatType = "Business";
-                    obj.PhoneNo = "";
-                    obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                    obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                    chatParticipant = new ParticipantModel();
+                    chatParticipant.FromBussinessID = Convert.ToInt32(BussinessChat.frombussiness);
+                    chatParticipant.ToBussinessID = Convert.ToInt32(BussinessChat.tobussiness);
+                    chatParticipant.FromBussinessName = "";
+                    chatParticipant.ToBussinessName = "";
+                    chatParticipant.ReferralID = 0;
+                    chatParticipant.ToLocationID = Convert.ToInt32(BussinessChat.tolocation);
+                    chatParticipant.FromlocationID = Convert.ToInt32(BussinessChat.fromlocation);
+                    chatParticipant.ReferralType = "";
+                    chatParticipant.ChatType = "Business";
+                    chatParticipant.PhoneNo = "";
+                    chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                    chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     ChatGroupJoin(BussinessChat.tobussiness, BussinessChat.frombussiness);
                     TimerBusinessBindChat(ToOffice);
                 }

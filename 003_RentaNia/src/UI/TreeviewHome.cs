@@ -61,19 +61,19 @@ namespace RentaNia.UI
 
 
                     //Auto join group for chat
-                    obj = new ParticipantModel();
-                    obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                    obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                    obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                    obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                    obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                    obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                    obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                    obj.ReferralType = ViewSendReferal.ReferralType;
-                    obj.PhoneNo = ViewSendReferal.patientNo;
-                    obj.ChatType = "Scheduled";
-                    obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                    obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                    chatParticipant = new ParticipantModel();
+                    chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                    chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                    chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                    chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                    chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                    chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                    chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                    chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                    chatParticipant.PhoneNo = ViewSendReferal.patientNo;
+                    chatParticipant.ChatType = "Scheduled";
+                    chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                    chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     //Auto join group for chat end
             ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
             Cursor.Current = Cursors.WaitCursor;
@@ -148,19 +148,19 @@ namespace RentaNia.UI
                 if (ViewSendReferal.frombussiness != "")
                 {
                     //Auto join group for chat
-                    obj = new ParticipantModel();
-                    obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                    obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                    obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                    obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                    obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                    obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                    obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                    obj.ReferralType = ViewSendReferal.ReferralType;
-                    obj.ChatType = "Scheduled";
-                    obj.PhoneNo = ViewSendReferal.patientNo;
-                    obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                    obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                    chatParticipant = new ParticipantModel();
+                    chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                    chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                    chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                    chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                    chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                    chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                    chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                    chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                    chatParticipant.ChatType = "Scheduled";
+                    chatParticipant.PhoneNo = ViewSendReferal.patientNo;
+                    chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                    chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     //Auto join group for chat end
                     ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
 
@@ -223,7 +223,7 @@ namespace RentaNia.UI
                         string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                         await CallBindScduledChatList(chats);
                         // After the first page is bound the key is cleared. Rows arriving later
-                        // through BindBindScduledChatListUI are then dropped until a load sets the
+                        // through BindScduledChatListUI are then dropped until a load sets the
                         // key again.
                         ViewSendReferal.ScheduledPairId = null;
                         this.mainchat.UseWaitCursor = false;
@@ -292,10 +292,10 @@ namespace RentaNia.UI
             Cursor.Current = Cursors.WaitCursor;
             DataAcessLayer objData = new DataAcessLayer();
             ChatList responsse = objData.CallBindScduledChatViaNotification(Resutl);
-            await BindBindScduledChatListUI(responsse);
+            await BindScduledChatListUI(responsse);
             Cursor.Current = Cursors.Default;
         }
-        private async Task BindBindScduledChatListUI(ChatList Response)
+        private async Task BindScduledChatListUI(ChatList Response)
         {
             if (Response != null)
             {
@@ -453,9 +453,9 @@ namespace RentaNia.UI
                 {
                     try
                     {
-                        // obj is the participant model built when the chat was opened. It tells
+                        // chatParticipant is the participant model built when the chat was opened. It tells
                         // the hub which referral, offices and phone number the message belongs to.
-                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", obj, textMessage.Message);
+                        await NotificationConnectionServer._hubProxy.Invoke("SendMessage", chatParticipant, textMessage.Message);
                     }
                     catch (Exception ex)
                     {
@@ -519,22 +519,22 @@ namespace RentaNia.UI
                 pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
                 pairId = pairId.OrderBy(i => i).ToList();
                 //Auto join group for chat
-                obj = new ParticipantModel();
+                chatParticipant = new ParticipantModel();
                 if (ViewSendReferal.frombussiness != "")
                 {
-                    obj.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
-                    obj.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
-                    obj.FromBussinessName = ViewSendReferal.frombusinessname;
-                    obj.ToBussinessName = ViewSendReferal.tobusinessname;
-                    obj.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
-                    obj.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
-                    obj.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
-                    obj.ReferralType = ViewSendReferal.ReferralType;
-                    obj.ChatType = "Refferal";
+                    chatParticipant.FromBussinessID = Convert.ToInt32(ViewSendReferal.frombussiness);
+                    chatParticipant.ToBussinessID = Convert.ToInt32(ViewSendReferal.tobussiness);
+                    chatParticipant.FromBussinessName = ViewSendReferal.frombusinessname;
+                    chatParticipant.ToBussinessName = ViewSendReferal.tobusinessname;
+                    chatParticipant.ReferralID = Convert.ToInt32(ViewSendReferal.ReferalID);
+                    chatParticipant.ToLocationID = Convert.ToInt32(ViewSendReferal.tolocation);
+                    chatParticipant.FromlocationID = Convert.ToInt32(ViewSendReferal.fromlocation);
+                    chatParticipant.ReferralType = ViewSendReferal.ReferralType;
+                    chatParticipant.ChatType = "Refferal";
                     // Referral chat has no patient, so no phone number is sent.
-                    obj.PhoneNo = "";
-                    obj.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
-                    obj.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
+                    chatParticipant.PhoneNo = "";
+                    chatParticipant.AccessToken = LoginNew.LoginUserBusinessInfo.AccessToken;
+                    chatParticipant.LoginedBusinessId = LoginNew.LoginUserBusinessInfo.BussinessID;
                     //Auto join group for chat end
                     ChatGroupJoin(ViewSendReferal.tobussiness, ViewSendReferal.frombussiness);
 
