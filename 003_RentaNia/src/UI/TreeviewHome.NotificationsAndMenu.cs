@@ -198,20 +198,20 @@ namespace RentaNia.UI {
             {
                 try
                 {
-                    List<int> pairIds = new List<int>();
-                    pairIds.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
-                    pairIds.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
-                    pairIds.Add(Convert.ToInt32(ViewSendReferal.tolocation));
+                    List<int> pairId = new List<int>();
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.ReferalID));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.fromlocation));
+                    pairId.Add(Convert.ToInt32(ViewSendReferal.tolocation));
                     // Sorting in ascending order gives the same key whatever order the ids are
                     // added in. For example, ids 42, 7 and 19 become 7, 19, 42.
-                    pairIds = pairIds.OrderBy(i => i).ToList();
+                    pairId = pairId.OrderBy(i => i).ToList();
                     // The three ids are sorted first, so the check does not depend on which
                     // location is "from" and which is "to". Only the two smallest ids are compared
                     // with CurrentPairId, so scheduled chat is fetched only when the open
                     // conversation matches.
-                    if (CurrentPairId != null && CurrentPairId[0] == pairIds[0] && CurrentPairId[1] == pairIds[1])
+                    if (CurrentPairId != null && CurrentPairId[0] == pairId[0] && CurrentPairId[1] == pairId[1])
                     {
-                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairIds, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
+                        string chats = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindScduledChat", NotificationConnectionServer.GroupName, pairId, limit, newoffset, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                     }
                 }
                 catch (Exception)
