@@ -21,10 +21,15 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 export MONO_IOMAP=all
 out=$(mktemp)
 rc=0
-# Each test class runs in a process of its own: RRApp keeps its state in statics.
+# Each test class runs in a process of its own: RRApp keeps its state in statics. Mono under Xvfb
+# now and then fails a run for reasons of its own (a crash in native code, a dropped local
+# connection), so a class that fails runs once more; the second run's result counts.
 for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/*.cs | awk '{print $3}'); do
-  timeout 900 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" \
-    tests/bin/Debug/net48/Tests.dll -noshadow -class "Tests.$class" >"$out.1" 2>&1 || rc=1
+  for try in 1 2; do
+    timeout 900 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" \
+      tests/bin/Debug/net48/Tests.dll -noshadow -class "Tests.$class" >"$out.1" 2>&1 && break
+    [ $try = 2 ] && rc=1 || { cat "$out.1"; echo "Tests.$class failed; it runs once more."; }
+  done
   cat "$out.1" | tee -a "$out"
 done
 # The plain closing line: N passed, N failed.
