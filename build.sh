@@ -22,8 +22,8 @@ export MONO_IOMAP=all
 out=$(mktemp)
 rc=0
 # Each test class runs in a process of its own: RRApp keeps its state in statics. Mono under Xvfb
-# now and then fails a run for reasons of its own (a crash in native code, a dropped local
-# connection), so a class that fails runs once more; the second run's result counts.
+# now and then fails a run that passes when repeated (GLib reports a corrupted list, or a test
+# process dies), so a class that fails runs once more; the second run's result counts.
 for class in $(grep -ho 'public class [A-Za-z]*Tests\b' tests/*.cs | awk '{print $3}'); do
   for try in 1 2; do
     timeout 900 xvfb-run -a mono "$packages/xunit.runner.console/2.9.3/tools/net462/xunit.console.exe" \
