@@ -7,6 +7,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
+using Newtonsoft.Json.Linq;
 using RentaNia;
 using RentaNia.DataAccess;
 using RentaNia.UI;
@@ -130,6 +131,9 @@ namespace Tests
             Assert.Equal(2, new DataAcessLayer().BindViewRefferal("2", "21", t.referralId.ToString()).result.status);
             // issue 14 item 3: the pushed change reloads the lists, so the tree holds the new status.
             Assert.True(Ui.Pump(() => ((RentaNia.Models.ReferralListSingle)t.Node(t.referralId).Value).status == 2));
+            // issue 42: and the cache that the next start reads holds it too.
+            string cache = Path.Combine("/zenvitro/DataStorage", LoginNew.LoginUserBusinessInfo.BussinessCode, "IncommingReferral.json");
+            Assert.True(Ui.Pump(() => { try { return JObject.Parse(File.ReadAllText(cache))["result"].Single(r => (int)r["id"] == t.referralId)["status"].ToString() == "2"; } catch (Exception) { return false; } }));
         });
 
         [Fact]
@@ -151,6 +155,18 @@ namespace Tests
             Click("rdbtnAddNewReferral_Click");
             var form = Application.OpenForms.OfType<SendReferal>().Single();
             Assert.True(Ui.Pump(() => Ui.F<RadTextBox>(form, "rdtxtRefBusiness").Text == "Office B"));
+        });
+
+        // issue 41: the new referral window's Home label puts a new home window in place of the open one, which had left
+        // the office's group on the same connection; a referral sent to the office still reaches it.
+        [Fact]
+        public void HomeLabelOfANewReferralReplacesTheHomeWindowAndPushesStillArrive() => t.Run(() =>
+        {
+            Click("rdbtnAddNewReferral_Click");
+            Ui.Click(Application.OpenForms.OfType<SendReferal>().Single(), "lblHome_Click");
+            t.home = Application.OpenForms.OfType<TreeviewHome>().Single(f => f != t.home);
+            Assert.True(Ui.Pump(() => F<RadDropDownList>("rdDDLReferringLocation").Items.Count > 1));
+            t.Send("21");
         });
 
         [Fact]

@@ -66,7 +66,7 @@ namespace Tests
 
         // Office A uploads an image as ManageFile does and sends the referral (primary tooth 11 unless told, permanent 21)
         // with it through the data client with its own token; office B's list gets it through the hub push.
-        int Send(string toLocation, string primaryTooth = "11")
+        internal int Send(string toLocation, string primaryTooth = "11")
         {
             string tokenA = new DataAcessLayer().Login("a@office-a.test", "a-secret").access_token, tokenB = LoginNew.LoginUserBusinessInfo.AccessToken;
             string png = Path.Combine(Path.GetTempPath(), "xray-" + Guid.NewGuid().ToString("N") + ".png");

@@ -336,11 +336,18 @@ namespace RentaNia
 
         public async void CallUpdateReferralStatus(string sender, string FromBusinessID, string ReferralId, string ReferralStatus, string ReferralStatusId)
         {
-            // The trees, the status filter and the detail pane read the lists, so they are fetched again first.
+            // The trees, the status filter and the detail pane read the lists, so they are fetched again first;
+            // the cache gets them too, for the next start.
             try
             {
-                StaticRefferalStorage.BindOutgoingReferralFromNotification(await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
-                StaticRefferalStorage.BindIncommingReferralFromNotification(await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0"));
+                string Response = await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+                LocalStorageData _Data = new LocalStorageData();
+                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
+                _Data.BindOutgoingReferral(Response);
+                StaticRefferalStorage.BindOutgoingReferralFromNotification(Response);
+                Response = await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+                _Data.BindIncommingReferral(Response);
+                StaticRefferalStorage.BindIncommingReferralFromNotification(Response);
             }
             catch (Exception ex)
             {
@@ -382,6 +389,10 @@ namespace RentaNia
             {
                 StaticRefferalStorage.BindOutgoingReferralFromNotification(sendReferrals);
                 StaticRefferalStorage.BindIncommingReferralFromNotification(ReceiveReferrals);
+                LocalStorageData _Data = new LocalStorageData();
+                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
+                _Data.BindOutgoingReferral(sendReferrals);
+                _Data.BindIncommingReferral(ReceiveReferrals);
             }
         }
 

@@ -69,7 +69,7 @@ namespace RentaNia.UI
         }
 
         /// <summary>
-        /// Fills the two filters, builds the trees and counts, and routes a pending notification.
+        /// Joins the office's group, fills the two filters, builds the trees and counts, and routes a pending notification.
         /// Runs at the first Show, after sign-in, never in the constructor (the tray builds one at
         /// start-up).
         /// </summary>
@@ -90,6 +90,9 @@ namespace RentaNia.UI
             {
                 try
                 {
+                    // A home window closed before this one left the group on the same connection, so it is joined again;
+                    // not awaited, so the load goes on at once, as before.
+                    _ = NotificationConnectionServer._hubProxy.Invoke("JoinGroup", NotificationConnectionServer.GroupName);
                     string response = await NotificationConnectionServer._hubProxy.Invoke<string>("CallBindLocation", NotificationConnectionServer.GroupName, LoginNew.LoginUserBusinessInfo.BussinessID, LoginNew.LoginUserBusinessInfo.AccessToken);
                     Locations locations = objData.BindLocationViaNotification(response);
                     rdDDLReferringLocation.Items.Clear();
