@@ -340,14 +340,9 @@ namespace RentaNia
             // the cache gets them too, for the next start.
             try
             {
-                string Response = await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
-                LocalStorageData _Data = new LocalStorageData();
-                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
-                _Data.BindOutgoingReferral(Response);
-                StaticRefferalStorage.BindOutgoingReferralFromNotification(Response);
-                Response = await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
-                _Data.BindIncommingReferral(Response);
-                StaticRefferalStorage.BindIncommingReferralFromNotification(Response);
+                string sendReferrals = await _hubProxy.Invoke<string>("CallSendReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+                string receiveReferrals = await _hubProxy.Invoke<string>("CallReceivedReferralWithLimit", GroupName, Convert.ToInt32(BussinessID), AccessToken, Properties.Settings.Default.Limit, "0");
+                BindReferralLists(sendReferrals, receiveReferrals);
             }
             catch (Exception ex)
             {
@@ -387,13 +382,22 @@ namespace RentaNia
         {
             if (FromBusinessID == LoginNew.LoginUserBusinessInfo.BussinessID)
             {
-                StaticRefferalStorage.BindOutgoingReferralFromNotification(sendReferrals);
-                StaticRefferalStorage.BindIncommingReferralFromNotification(ReceiveReferrals);
-                LocalStorageData _Data = new LocalStorageData();
-                LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
-                _Data.BindOutgoingReferral(sendReferrals);
-                _Data.BindIncommingReferral(ReceiveReferrals);
+                BindReferralLists(sendReferrals, ReceiveReferrals);
             }
+        }
+
+        /// <summary>
+        /// Puts both referral lists into StaticRefferalStorage for the interface and into the cache
+        /// that the next start reads.
+        /// </summary>
+        private void BindReferralLists(string sendReferrals, string ReceiveReferrals)
+        {
+            StaticRefferalStorage.BindOutgoingReferralFromNotification(sendReferrals);
+            StaticRefferalStorage.BindIncommingReferralFromNotification(ReceiveReferrals);
+            LocalStorageData _Data = new LocalStorageData();
+            LocalStorageData._BussinessCode = LoginNew.LoginUserBusinessInfo.BussinessCode;
+            _Data.BindOutgoingReferral(sendReferrals);
+            _Data.BindIncommingReferral(ReceiveReferrals);
         }
 
         private async void BindLocations(string FromBusinessID, string locations)
